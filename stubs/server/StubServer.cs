@@ -71,6 +71,8 @@ namespace StubServer
         public string BaseUrl => "http://127.0.0.1:" + Port + "/";
         /// <summary>Where uploaded files are kept (served back under files/).</summary>
         public string FilesDir { get; }
+        /// <summary>The data folder: seed files and shipped art/packages (served under files/ too).</summary>
+        public string DataDir { get; }
         public Action<string> Log = s => Console.WriteLine(DateTime.Now.ToString("HH:mm:ss ") + s);
         /// <summary>IM user signatures issued at login: txToken → sig (TIMLogin checks them).</summary>
         public readonly Dictionary<string, string> IssuedSigs = new Dictionary<string, string>();
@@ -82,7 +84,7 @@ namespace StubServer
         public StubServer(int port, string dataDir = null)
         {
             Port = port;
-            dataDir = dataDir ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            DataDir = dataDir = dataDir ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
             foreach (var f in Directory.GetFiles(dataDir, "*.json").OrderBy(x => x, StringComparer.Ordinal))
                 Seed.Merge(JObject.Parse(System.IO.File.ReadAllText(f, Encoding.UTF8)));
             FilesDir = Path.Combine(Path.GetTempPath(), "tms-stub-files-" + port);
