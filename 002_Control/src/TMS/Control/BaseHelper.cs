@@ -39,7 +39,15 @@ namespace TMS.Control
             /// 即时通讯用色
             /// </summary>
             IMColor = 6,
-            IMColorBlue = 7
+            IMColorBlue = 7,
+            /// <summary>
+            /// 灰色（分隔线）
+            /// </summary>
+            Gray = 8,
+            /// <summary>
+            /// 中灰色（分隔线）
+            /// </summary>
+            Medium = 9
         }
         #endregion boderColor
 
@@ -303,7 +311,19 @@ namespace TMS.Control
             changepaytype,
             pay,
             updateandpay,
-            paysign
+            paysign,
+            /// <summary>
+            /// 取消
+            /// </summary>
+            Cancel,
+            /// <summary>
+            /// 导出
+            /// </summary>
+            Export,
+            /// <summary>
+            /// 查询
+            /// </summary>
+            Query
             #endregion 按钮类型
         }
         /// <summary>
@@ -317,7 +337,11 @@ namespace TMS.Control
             String = 0,
             Int32 = 1,
             Decimal = 2,
-            Phone = 3
+            Phone = 3,
+            /// <summary>
+            /// 整数（同Int32）
+            /// </summary>
+            Integer = 4
         }
         /// <summary>
         /// 消息类型
@@ -330,7 +354,11 @@ namespace TMS.Control
             /// </summary>
             Information = 0,
             Question = 1,
-            Warning = 2
+            Warning = 2,
+            /// <summary>
+            /// 确定/取消，确定时ShowDialog返回DialogResult.OK
+            /// </summary>
+            AffirmOrCancel = 3
         }
         #region 分页
         /// <summary>
@@ -362,7 +390,11 @@ namespace TMS.Control
             /// </summary>
             None = 0,
             SelectedData = 1,
-            MeasureUnit = 2
+            MeasureUnit = 2,
+            /// <summary>
+            /// 普通文本
+            /// </summary>
+            String = 3
         }
     }
 }
