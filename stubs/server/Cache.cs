@@ -76,12 +76,14 @@ namespace StubServer
         }
 
         [Route("api/platform/apphome/findcity")]
+        [Route("api/platform/apphome/pc/findcity")]
         Reply FindCity(Req r)
         {
             lock (Gate) return Reply.Ok(Filter(Rows("cities"), "proNumber", r["proNumber"]).ToList());
         }
 
         [Route("api/platform/apphome/findarea")]
+        [Route("api/platform/apphome/pc/findarea")]
         Reply FindArea(Req r)
         {
             lock (Gate) return Reply.Ok(Filter(Rows("areas"), "cityNumber", r["cityNumber"]).ToList());

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
-using TMS.Dialog;
 using Utils;
 
 namespace TMS

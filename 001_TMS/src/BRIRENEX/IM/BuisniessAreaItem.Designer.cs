@@ -1,4 +1,4 @@
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     partial class BuisniessAreaItem
     {
@@ -233,7 +233,7 @@ namespace BRIRENEX.IM
             // lbTag1
             // 
             this.lbTag1.AutoSize = true;
-            this.lbTag1.BackgroundImage = global::BRIRENEX.IM.Properties.Resources.标签图;
+            this.lbTag1.BackgroundImage = global::TMS.IM.Properties.Resources.标签图;
             this.lbTag1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.lbTag1.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbTag1.FlatAppearance.BorderSize = 0;
@@ -254,7 +254,7 @@ namespace BRIRENEX.IM
             // lbTag2
             // 
             this.lbTag2.AutoSize = true;
-            this.lbTag2.BackgroundImage = global::BRIRENEX.IM.Properties.Resources.标签图;
+            this.lbTag2.BackgroundImage = global::TMS.IM.Properties.Resources.标签图;
             this.lbTag2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.lbTag2.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbTag2.FlatAppearance.BorderSize = 0;
@@ -275,7 +275,7 @@ namespace BRIRENEX.IM
             // lbTag3
             // 
             this.lbTag3.AutoSize = true;
-            this.lbTag3.BackgroundImage = global::BRIRENEX.IM.Properties.Resources.标签图;
+            this.lbTag3.BackgroundImage = global::TMS.IM.Properties.Resources.标签图;
             this.lbTag3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.lbTag3.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lbTag3.FlatAppearance.BorderSize = 0;
@@ -307,7 +307,7 @@ namespace BRIRENEX.IM
             // pBhaveImage
             // 
             this.pBhaveImage.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pBhaveImage.Image = global::BRIRENEX.IM.Properties.Resources.商圈图片;
+            this.pBhaveImage.Image = global::TMS.IM.Properties.Resources.商圈图片;
             this.pBhaveImage.Location = new System.Drawing.Point(741, 3);
             this.pBhaveImage.Name = "pBhaveImage";
             this.pBhaveImage.Size = new System.Drawing.Size(20, 16);
@@ -320,7 +320,7 @@ namespace BRIRENEX.IM
             // pictureBox2
             // 
             this.pictureBox2.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox2.Image = global::BRIRENEX.IM.Properties.Resources.定位;
+            this.pictureBox2.Image = global::TMS.IM.Properties.Resources.定位;
             this.pictureBox2.Location = new System.Drawing.Point(904, 2);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(15, 19);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Utils;
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     public partial class BuisniessAreaItem : UserControl
     {

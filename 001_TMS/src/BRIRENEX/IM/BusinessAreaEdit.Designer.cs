@@ -1,4 +1,4 @@
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     partial class BusinessAreaEdit
     {
@@ -38,11 +38,11 @@ namespace BRIRENEX.IM
             this.rbtnBuy = new System.Windows.Forms.RadioButton();
             this.rbtnSell = new System.Windows.Forms.RadioButton();
             this.rbtnOther = new System.Windows.Forms.RadioButton();
-            this.txtTag3 = new BRIRENEX.Control.ZGTextBox();
-            this.txtTag2 = new BRIRENEX.Control.ZGTextBox();
-            this.txtTag1 = new BRIRENEX.Control.ZGTextBox();
+            this.txtTag3 = new TMS.Control.ZGTextBox();
+            this.txtTag2 = new TMS.Control.ZGTextBox();
+            this.txtTag1 = new TMS.Control.ZGTextBox();
             this.btnRelease = new CCWin.SkinControl.SkinButton();
-            this.txtContent = new BRIRENEX.Control.ZGTextBox();
+            this.txtContent = new TMS.Control.ZGTextBox();
             this.flpImages = new System.Windows.Forms.FlowLayoutPanel();
             this.label11 = new System.Windows.Forms.Label();
             this.lbAddImage = new System.Windows.Forms.Label();
@@ -256,7 +256,7 @@ namespace BRIRENEX.IM
             this.txtTag3.NullText = "请输入6字以内的关键字";
             this.txtTag3.Size = new System.Drawing.Size(196, 26);
             this.txtTag3.TabIndex = 3;
-            this.txtTag3.TextStyle = BRIRENEX.Control.BaseHelper.TextStyle.String;
+            this.txtTag3.TextStyle = TMS.Control.BaseHelper.TextStyle.String;
             this.txtTag3.TextChanged += new System.EventHandler(this.txtTag_TextChanged);
             // 
             // txtTag2
@@ -274,7 +274,7 @@ namespace BRIRENEX.IM
             this.txtTag2.NullText = "请输入6字以内的关键字";
             this.txtTag2.Size = new System.Drawing.Size(196, 26);
             this.txtTag2.TabIndex = 2;
-            this.txtTag2.TextStyle = BRIRENEX.Control.BaseHelper.TextStyle.String;
+            this.txtTag2.TextStyle = TMS.Control.BaseHelper.TextStyle.String;
             this.txtTag2.TextChanged += new System.EventHandler(this.txtTag_TextChanged);
             // 
             // txtTag1
@@ -292,7 +292,7 @@ namespace BRIRENEX.IM
             this.txtTag1.NullText = "请输入6字以内的关键字";
             this.txtTag1.Size = new System.Drawing.Size(196, 26);
             this.txtTag1.TabIndex = 1;
-            this.txtTag1.TextStyle = BRIRENEX.Control.BaseHelper.TextStyle.String;
+            this.txtTag1.TextStyle = TMS.Control.BaseHelper.TextStyle.String;
             this.txtTag1.TextChanged += new System.EventHandler(this.txtTag_TextChanged);
             // 
             // btnRelease
@@ -336,7 +336,7 @@ namespace BRIRENEX.IM
             this.txtContent.NullText = "请描述您的需求，限制200字";
             this.txtContent.Size = new System.Drawing.Size(749, 137);
             this.txtContent.TabIndex = 5;
-            this.txtContent.TextStyle = BRIRENEX.Control.BaseHelper.TextStyle.String;
+            this.txtContent.TextStyle = TMS.Control.BaseHelper.TextStyle.String;
             // 
             // flpImages
             // 
@@ -371,7 +371,7 @@ namespace BRIRENEX.IM
             // btnAddImage
             // 
             this.btnAddImage.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnAddImage.Image = global::BRIRENEX.IM.Properties.Resources.添加图片;
+            this.btnAddImage.Image = global::TMS.IM.Properties.Resources.添加图片;
             this.btnAddImage.Location = new System.Drawing.Point(77, 466);
             this.btnAddImage.Name = "btnAddImage";
             this.btnAddImage.Size = new System.Drawing.Size(48, 43);
@@ -543,10 +543,10 @@ namespace BRIRENEX.IM
         private System.Windows.Forms.RadioButton rbtnBuy;
         private System.Windows.Forms.RadioButton rbtnSell;
         private System.Windows.Forms.RadioButton rbtnOther;
-        private BRIRENEX.Control.ZGTextBox txtTag1;
-        private BRIRENEX.Control.ZGTextBox txtTag2;
-        private BRIRENEX.Control.ZGTextBox txtTag3;
-        private BRIRENEX.Control.ZGTextBox txtContent;
+        private TMS.Control.ZGTextBox txtTag1;
+        private TMS.Control.ZGTextBox txtTag2;
+        private TMS.Control.ZGTextBox txtTag3;
+        private TMS.Control.ZGTextBox txtContent;
         private CCWin.SkinControl.SkinButton btnRelease;
         private System.Windows.Forms.FlowLayoutPanel flpImages;
         private System.Windows.Forms.Label label11;

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using BRIRENEX.Control;
+using TMS.Control;
 using Utils;
 
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     using Control = System.Windows.Forms.Control;
 
@@ -62,6 +62,9 @@ namespace BRIRENEX.IM
 
             //显示用户的主营品牌
             DataTable dtMy = SysData.listMyBrands;
+            // With no main brands nothing is built or marked done, so a visit after the brands are set
+            // builds the buttons; Release asks the user to set them meanwhile.
+            if (dtMy == null || dtMy.Rows.Count == 0) return;
             for (int i = 0; i < dtMy.Rows.Count; i++)
             {
                 createBrandButton(dtMy.Rows[i]["brandName"].ToString(), dtMy.Rows[i]["brandId"].ToString(), dtMy.Rows[i]["groupId"].ToString());

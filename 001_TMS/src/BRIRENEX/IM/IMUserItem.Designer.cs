@@ -1,4 +1,4 @@
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     partial class IMUserItem
     {
@@ -32,7 +32,7 @@ namespace BRIRENEX.IM
             this.lbName = new System.Windows.Forms.Label();
             this.lbLastMsg = new System.Windows.Forms.Label();
             this.lbTime = new System.Windows.Forms.Label();
-            this.zgImage1 = new BRIRENEX.Control.Control.ZGImage();
+            this.zgImage1 = new TMS.Control.Control.ZGImage();
             this.pnluser.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.zgImage1)).BeginInit();
@@ -146,7 +146,7 @@ namespace BRIRENEX.IM
             // zgImage1
             // 
             this.zgImage1.ConfirmText = null;
-            this.zgImage1.Image = global::BRIRENEX.IM.Properties.Resources.默认头像;
+            this.zgImage1.Image = global::TMS.IM.Properties.Resources.默认头像;
             this.zgImage1.Location = new System.Drawing.Point(7, 11);
             this.zgImage1.Name = "zgImage1";
             this.zgImage1.Size = new System.Drawing.Size(38, 38);
@@ -182,6 +182,6 @@ namespace BRIRENEX.IM
         public System.Windows.Forms.Label labelUnReadCount;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        public BRIRENEX.Control.Control.ZGImage zgImage1;
+        public TMS.Control.Control.ZGImage zgImage1;
     }
 }

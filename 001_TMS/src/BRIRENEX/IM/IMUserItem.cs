@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using BRIRENEX.Control.Control;
-using BRIRENEX.IM.Properties;
+using TMS.Control.Control;
+using TMS.IM.Properties;
 using Utils;
 
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     public partial class IMUserItem : UserControl
     {
@@ -25,6 +25,8 @@ namespace BRIRENEX.IM
             CurrConvInfoModel = convInfoModel;
 
             InitializeComponent();
+            //跳转
+            this.UserClick = callback;
 
             // The system conversation is checked before the conversation type and always gets a
             // fixed name. The empty URL is passed because GetHeadImage ignores it for this id.
@@ -103,8 +105,7 @@ namespace BRIRENEX.IM
                         //自定义消息  
                         if (convInfoModel.conv_last_msg.message_elem_array[0].elem_type == EnumHelper.TIMElemType.kTIMElem_Custom)
                         {
-                            // Returning here ends the constructor, so none of the steps below run,
-                            // including the UserClick assignment at the end.
+                            // Returning here ends the constructor, so none of the steps below run.
                             if (string.IsNullOrEmpty(convInfoModel.conv_last_msg.message_elem_array[0].custom_elem_data))
                                 return;
                             //自定义类型数组
@@ -200,9 +201,6 @@ namespace BRIRENEX.IM
                 // Tag stays numeric even with no message, 0 meaning none.
                 lbTime.Tag = 0;
             }
-
-            //跳转
-            this.UserClick = callback;
         }
 
         /// <summary>
@@ -285,7 +283,7 @@ namespace BRIRENEX.IM
                 UserModel userModel = null;
                 LoadingFormHelper.AsyncAction(this, () =>
                  {
-                     userModel = BRIRENEXCommon.GetUserModel(CurrConvInfoModel.conv_id);
+                     userModel = TMSCommon.GetUserModel(CurrConvInfoModel.conv_id);
                  });
 
                 // Without a user model no card is shown.
@@ -473,7 +471,7 @@ namespace BRIRENEX.IM
             // normal handle keeps the control reachable until the handle is freed.
             GCHandle gch = GCHandle.Alloc(this); //这里的this是指调用类
             IntPtr param = GCHandle.ToIntPtr(gch);
-            int r = TIMCommon.TIMConvDelete(Marshal.StringToHGlobalAnsi(CurrConvInfoModel.conv_id), EnumHelper.TIMConvType.kTIMConv_C2C, TIMCommCallback.CallbackConvDelete, param);
+            int r = TIMCommon.TIMConvDelete(Marshal.StringToHGlobalAnsi(CurrConvInfoModel.conv_id), CurrConvInfoModel.conv_type, TIMCommCallback.CallbackConvDelete, param);
         }
         /*********************************************移入/移除设置状态*****************************************/
         #region 移入，移出设置状态

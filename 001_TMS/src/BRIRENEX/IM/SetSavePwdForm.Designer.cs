@@ -1,4 +1,4 @@
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     partial class SetSavePwdForm
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using CCWin.SkinControl;
 using Utils;
 
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     /// <summary>
     /// 设置提现密码或支付密码

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     public partial class WebBroForm : BaseForm
     {

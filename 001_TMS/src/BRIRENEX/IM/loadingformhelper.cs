@@ -2,7 +2,7 @@ using System;
 using Newtonsoft.Json.Serialization;
 using System.Windows.Forms;
 
-namespace BRIRENEX.IM
+namespace TMS.IM
 {
     /// <summary>
     /// 异步执行工具（进度执行类）
@@ -12,7 +12,7 @@ namespace BRIRENEX.IM
         /// <summary>
         /// 异步执行工具（进度执行类）
         /// </summary>
-        public static void AsyncAction(Control owner, Action action)
+        public static void AsyncAction(System.Windows.Forms.Control owner, Action action)
         {
             // An empty message is passed, so the window shows no text.
             AsyncAction(owner, action, "");
@@ -22,7 +22,7 @@ namespace BRIRENEX.IM
         /// <summary>
         /// 异步执行工具（进度执行类）
         /// </summary>
-        public static void AsyncAction(Control owner, Action action, string message)
+        public static void AsyncAction(System.Windows.Forms.Control owner, Action action, string message)
         {
             // The owner's prior Enabled state is captured so the finally block restores it
             // exactly, including when the owner was already disabled before the call.
@@ -62,7 +62,7 @@ namespace BRIRENEX.IM
 
         }
 
-        public static void AsyncAction(Control owner, Action action, string message, bool ShowClose)
+        public static void AsyncAction(System.Windows.Forms.Control owner, Action action, string message, bool ShowClose)
         {
             bool enabled = owner.Enabled;
             try
@@ -89,7 +89,7 @@ namespace BRIRENEX.IM
             }
         }
 
-        public static void AsyncAction(Control owner, Action action, string message, bool ShowClose, string closeMessage)
+        public static void AsyncAction(System.Windows.Forms.Control owner, Action action, string message, bool ShowClose, string closeMessage)
         {
             bool enabled = owner.Enabled;
             try
@@ -121,7 +121,7 @@ namespace BRIRENEX.IM
                 owner.Enabled = enabled;
             }
         }
-        public static void AsyncAction(Control owner, Action action, string message, bool ShowClose,bool simple)
+        public static void AsyncAction(System.Windows.Forms.Control owner, Action action, string message, bool ShowClose,bool simple)
         {
             bool enabled = owner.Enabled;
             try

@@ -155,7 +155,7 @@ namespace TMS.IM
             // disposed one at a time to free its image and handle.
             while (flpImages.Controls.Count > 0)
             {
-                Control c = flpImages.Controls[0];
+                System.Windows.Forms.Control c = flpImages.Controls[0];
                 flpImages.Controls.Remove(c);
                 c.Dispose();
             }

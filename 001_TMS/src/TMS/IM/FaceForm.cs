@@ -65,6 +65,7 @@ namespace TMS.IM
             // Hides rather than closes, so the same instance and its built icons can be shown
             // again.
             this.Visible = false;
+            talk.txtmsg.Focus();
         }
         private void FaceForm_FormClosing(object sender, FormClosingEventArgs e)
         {

@@ -18,6 +18,7 @@ namespace TMS.IM
             // selection colour set here applies.
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(200, 224, 240);
+            dataGridViewCellStyle2.Font = this.zgGridViewSystemMessage.Font;
             this.zgGridViewSystemMessage.DefaultCellStyle = dataGridViewCellStyle2;
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; 
             this.zgGridViewSystemMessage.EnableHeadersVisualStyles = false;

@@ -16,9 +16,6 @@ using JWLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TMS.Control;
-using TIM_UICallBackFun;
-using TIM_Common_INTERFACE_Struct;
-using TIMUICallBackStruct;
 using TMS.IM.Properties;
 using Utils;
 using Vlc.DotNet.Core.Interops;
@@ -137,7 +134,7 @@ namespace TMS.IM
                         // Every pasted picture gets a new GUID file name, so an earlier file is
                         // never overwritten. The Data\Image folder must already exist for
                         // Image.Save to succeed.
-                        var filepath = AppDomain.CurrentDomain.BaseDirectory + "Data\\Image\\" + Guid.NewGuid() + ".png";
+                        var filepath = AppDomain.CurrentDomain.BaseDirectory + "Data/Image/" + Guid.NewGuid() + ".png";
                         img.Save(filepath);
                         SendImage(filepath);
                     }

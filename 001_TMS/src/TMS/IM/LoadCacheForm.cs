@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Utils;
-using Utils.MyAttribute;
 using System.Threading.Tasks;
 
 using System.Data;
@@ -200,6 +199,8 @@ namespace TMS.IM
             try
             {
                 GetSenderDefault();
+                // The label template follows the saved paper size (80 when none is saved yet).
+                SysData.ReportName = string.Format("Report({0}).mrt", ObjectDo.ObjectToInt(new IniHelper(Public.AppPath() + "/" + Public.AppName() + ".ini").ReadValue("打印设置", "纸张"), 80));
             }
             catch (System.SystemException ee) { TxtLog.Log(LogType.Msg, ee.Message); }
             #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Utils;
-using Utils.MyAttribute;
 using Newtonsoft.Json.Serialization;
 using TMS.Control.Control;
 using System.Drawing;
@@ -35,7 +34,7 @@ namespace TMS.IM
         /// <summary>
         /// 要执行的方法
         /// </summary>
-        public Newtonsoft.Json.Serialization.Action DoAction { get; set; }
+        public System.Action DoAction { get; set; }
 
         /// <summary>
         /// 是否允许关闭窗体

@@ -9,7 +9,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TMS.Control.BaseHelper;
+using static TMS.Control.BaseHelper;
 using TMS.Control.Control;
 using TMS.IM.CodeHelper;
 using Utils;
@@ -115,7 +115,7 @@ namespace TMS.IM
                 pars.Add("status", mcStatus.SelectedValue);
             DataTable dt = new DataTable();
             int totalRecord = 0;
-            LoadingFormHelper.AsyncAction(this, new Newtonsoft.Json.Serialization.Action(() =>
+            LoadingFormHelper.AsyncAction(this, new System.Action(() =>
             {
                 hr = HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", pars.ArrayToString(), "");
             }), "执行中，请稍候...");
@@ -175,7 +175,7 @@ namespace TMS.IM
             if (mcStatus.Text != "全部")
                 pars.Add("status", mcStatus.SelectedValue);
             DataTable dt = new DataTable();
-            LoadingFormHelper.AsyncAction(this, new Newtonsoft.Json.Serialization.Action(() =>
+            LoadingFormHelper.AsyncAction(this, new System.Action(() =>
             {
                 dt = new ExportHelper().GetExportData(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", pars);
             }), "正在导出物流消息数据，请稍候...");
@@ -309,6 +309,8 @@ namespace TMS.IM
         }
         private void PrintDesign()
         {
+            if (dgvResult.CurrentRow == null)
+                return;
             DataGridViewRow row = dgvResult.Rows[dgvResult.CurrentRow.Index];
             string waybillNo = row.Cells[0].Value.ToString();
             w_waybillModel waybill = TMS.IM.CodeHelper.WaybillHelper.GetWaybillByNo(waybillNo);
@@ -446,7 +448,7 @@ namespace TMS.IM
                 }
             }
             // The 500 ms busy overlay also runs when the print data set has no rows.
-            LoadingFormHelper.AsyncAction(this, new Newtonsoft.Json.Serialization.Action(() =>
+            LoadingFormHelper.AsyncAction(this, new System.Action(() =>
             {
                 Thread.Sleep(500);
             }), "正在打印，请稍候...");

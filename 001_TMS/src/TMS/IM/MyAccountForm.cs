@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using TMS_IM.Class;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Utils;
@@ -80,7 +79,7 @@ namespace TMS.IM
             HttpResult hr1 = new HttpResult();
             // hr and hr1 are assigned inside the lambda and read right after this call, so the
             // code below relies on AsyncAction returning only once both requests have run.
-            LoadingFormHelper.AsyncAction(this, new Newtonsoft.Json.Serialization.Action(() =>
+            LoadingFormHelper.AsyncAction(this, new System.Action(() =>
             {
                 Pars p = new Pars();
                 p.Add("account", SysData.User.account);

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TMS.Control.Control;
 using TMS.IM.Register;
+using Utils;
 
 namespace TMS.IM
 {
@@ -258,6 +259,9 @@ namespace TMS.IM
             {
                 Dictionary<string, object> Map = result.InfoToArray();
                 DataTable dt = Utils.JsonHelper.ToObject<DataTable>(Map["salesList"]);
+                // No saved contacts (empty or null salesList): keep the constructor's columns.
+                if (!Public.HasMoreRow(dt))
+                    dt = dtMain.Clone();
                 if (Public.HasMoreRow(dt))
                 {
                     // Renamed so the existing id lands in the hidden telId column, which

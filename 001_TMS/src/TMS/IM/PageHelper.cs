@@ -23,7 +23,7 @@ namespace TMS.IM
             try
             {
                 //  视频缓存地址
-                string strPath = Application.StartupPath + string.Format("\\Data\\Video\\{0}", id);
+                string strPath = Application.StartupPath + string.Format("/Data/Video/{0}", id);
                 // An id with ".." segments or a rooted path resolves outside the cache folder and
                 // gets "" instead. The Video folder must already exist, or FileStream cannot
                 // create the file and "" is returned.
@@ -62,7 +62,7 @@ namespace TMS.IM
             try
             {
                 //  语音缓存地址
-                string strPath = Application.StartupPath + string.Format("\\Data\\Sound\\{0}", id);
+                string strPath = Application.StartupPath + string.Format("/Data/Sound/{0}", id);
                 if (!IsInFolder(Application.StartupPath + "\\Data\\Sound", strPath))
                 {
                     return "";
@@ -96,7 +96,7 @@ namespace TMS.IM
             try
             {
                 //  图片缓存地址
-                string strPath = Application.StartupPath + "\\Data\\Image\\" + id;
+                string strPath = Application.StartupPath + "/Data/Image/" + id;
                 // Ids that resolve outside the Image folder, and any exception, return the
                 // Button_off resource instead.
                 if (!IsInFolder(Application.StartupPath + "\\Data\\Image", strPath))
@@ -114,7 +114,7 @@ namespace TMS.IM
                 {
                     DownloadFile1(url, Application.StartupPath + "\\Data\\Image\\" + id);
                     Path.ChangeExtension(Application.StartupPath + "\\Data\\Image\\" + id, "png");
-                    return System.Drawing.Image.FromFile(Application.StartupPath + "\\Data\\Image\\" + id);
+                    return System.Drawing.Image.FromFile(Application.StartupPath + "/Data/Image/" + id);
                 }
             }
             catch (Exception ex)
@@ -133,7 +133,7 @@ namespace TMS.IM
             try
             {
                 //  图片缓存地址
-                string strPath = Application.StartupPath + "\\Data\\HeadImage\\" + id + ".jpg";
+                string strPath = Application.StartupPath + "/Data/HeadImage/" + id + ".jpg";
                 if (!IsInFolder(Application.StartupPath + "\\Data\\HeadImage", strPath))
                 {
                     return Properties.Resources.默认头像;
@@ -145,7 +145,7 @@ namespace TMS.IM
                 }
                 else
                 {
-                    System.Drawing.Bitmap bitMap = new System.Drawing.Bitmap(new System.Net.WebClient().OpenRead(url));
+                    System.Drawing.Bitmap bitMap = new System.Drawing.Bitmap(new MemoryStream(new System.Net.WebClient().DownloadData(url)));
                     bitMap.Save(strPath, System.Drawing.Imaging.ImageFormat.Jpeg);
                     return bitMap;
                 }

@@ -122,7 +122,7 @@ namespace TMS.IM
         }
         private static bool CheckVersion()
         {
-            string url = Utils.HttpUtils.HttpGet(AppConfig.VersionUrl, "");
+            string url = Utils.HttpUtils.HttpGetJson(AppConfig.VersionUrl)?.ToString();
             // An empty response, such as an unreachable version server, skips the check and lets
             // the user log in on the current version.
             if (!url.IsNullOrEmpty())

@@ -37,9 +37,9 @@ namespace TMS.IM
             this.btnReleaseRegionQuery = new System.Windows.Forms.ToolStripLabel();
             this.btnTakeGoodsAmountQuery = new System.Windows.Forms.ToolStripLabel();
             this.btnCapitalAccount = new System.Windows.Forms.ToolStripLabel();
-            this.tabControl = new TMS.TabControlEx();
+            this.tabControl = new TMS.IM.TabControlEx();
             this.tabPageGoodsAmount = new System.Windows.Forms.TabPage();
-            this.tabControlGoodsAmount = new TMS.TabControlEx();
+            this.tabControlGoodsAmount = new TMS.IM.TabControlEx();
             this.tabPageGoodsAmountQuery = new System.Windows.Forms.TabPage();
             this.goodsAmountQuery1 = new TMS.IM.GoodsAmountQuery();
             this.tabPageGoodsAmountNeedModify = new System.Windows.Forms.TabPage();

@@ -1,4 +1,4 @@
-namespace BRIRENEX.IM.MyResources {
+namespace TMS.IM.MyResources {
     /// <summary>
     ///   一個強類型的資源類別，用以尋找當地語系化的字串等等。
     /// </summary>

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 using TMS.IM.Properties;
-using TMS.Control.BaseHelper;
-using CSkin;
+using static TMS.Control.BaseHelper;
 using Utils;
 using ThoughtWorks.QRCode.Codec;
 
@@ -192,10 +191,11 @@ namespace TMS.IM.Canvassion
                 pars.Add("claimDotId", CustomValue5);
                 //刷新订单支付状态
                 HttpResult result = HttpUtils.HttpGet(AppConfig.HostTMS + "api/tms/pc/waybill/pick/up/refresh/v1", pars.ArrayToString());
+                // A successful refresh means the fee is paid, so the dialog reports OK.
                 if (result != null && result.Success)
                 {
                     timer1.Stop();
-                    DialogResult = DialogResult.Cancel;
+                    DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception )

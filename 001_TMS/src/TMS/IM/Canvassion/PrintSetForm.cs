@@ -1,5 +1,5 @@
-using CSkin;
-using TMS.Control.BaseHelper;
+using Utils;
+using static TMS.Control.BaseHelper;
 using System;
 using System.Drawing.Printing;
 using System.Drawing.Text;

@@ -4,11 +4,9 @@ using Utils;
 using System.IO;
 using System.Windows.Forms;
 using System.Data;
-using TMS.IM.UI;
 using TMS.IM.Model;
 using System.Data.SqlClient;
 using ThoughtWorks.QRCode.Codec;
-using TMS.IM.Tools;
 
 namespace TMS.IM.CodeHelper
 {

@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Windows.Forms;
+using TMS.IM.Model;
+
+namespace TMS.IM.Canvassion
+{
+    /// <summary>
+    /// 支付取货费：显示运单号和应付取货费（服务站的上门取货设置：按单 settleAmount，按件再乘件数）。
+    /// “扫码支付”打开 PaySupplierClaimForm，支付成功返回 OK；“稍后支付”返回 Cancel，运单仍待支付取货费
+    /// </summary>
+    public class PayWayForm : BaseForm
+    {
+        public w_waybillModel waybill;
+        public claimGoodsModel claimGoodsModel;
+        /// <summary>
+        /// 支付方式，随支付码请求发送
+        /// </summary>
+        private readonly int payType;
+
+        public PayWayForm(int payType)
+        {
+            this.payType = payType;
+            Text = "支付取货费";
+            Font = new Font("微软雅黑", 10F);
+            ClientSize = new Size(360, 170);
+            BackColor = Color.White;
+            Label lbInfo = new Label { Bounds = new Rectangle(20, 20, 320, 80) };
+            Button btnPay = new Button { Text = "扫码支付", Bounds = new Rectangle(150, 120, 95, 32) };
+            btnPay.Click += (s, e) => {
+                PaySupplierClaimForm frm = new PaySupplierClaimForm();
+                frm.CustomValue1 = waybill.no;
+                frm.CustomValue2 = claimGoodsModel.settleType + "";
+                frm.CustomValue3 = PickUpAmount();
+                frm.CustomValue4 = this.payType + "";
+                frm.CustomValue5 = claimGoodsModel.dotId + "";
+                if (frm.ShowDialog() == DialogResult.OK) {
+                    DialogResult = DialogResult.OK;
+                }
+            };
+            Button btnLater = new Button { Text = "稍后支付", Bounds = new Rectangle(255, 120, 85, 32), DialogResult = DialogResult.Cancel };
+            Controls.AddRange(new System.Windows.Forms.Control[] { lbInfo, btnPay, btnLater });
+            CancelButton = btnLater;
+            Load += (s, e) => lbInfo.Text = string.Format("运单号：{0}\r\n\r\n上门取货，应付取货费：￥{1}", waybill.no, PickUpAmount());
+        }
+
+        /// <summary>
+        /// 与 StoreItemUC 显示的取货费算法相同
+        /// </summary>
+        private string PickUpAmount()
+        {
+            return (claimGoodsModel.settleType == 1 ? claimGoodsModel.settleAmount * waybill.goodsQuantity.Value : claimGoodsModel.settleAmount).ToString();
+        }
+    }
+}

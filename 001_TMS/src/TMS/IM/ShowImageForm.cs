@@ -1,0 +1,33 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TMS.IM
+{
+    /// <summary>
+    /// 查看大图：原尺寸显示一张图片，超出屏幕时可滚动
+    /// </summary>
+    public partial class ShowImageForm : Form
+    {
+        public ShowImageForm(Image image)
+        {
+            InitializeComponent();
+            picImage.Image = image;
+            if (image == null) return;
+            // 窗体按图片大小，最大为屏幕工作区
+            Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            this.ClientSize = new Size(Math.Min(image.Width, area.Width - 40), Math.Min(image.Height, area.Height - 40));
+        }
+
+        private void ShowImageForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+                this.Close();
+        }
+
+        private void picImage_DoubleClick(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

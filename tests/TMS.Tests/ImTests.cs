@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using TMS.Control;
+using TMS.IM;
+using Utils;
+using Xunit;
+
+namespace TMS.Tests
+{
+    /// <summary>
+    /// Login, main window and chat through LoginForm / MainForm / IMTalk as Program joins them. The client is
+    /// tx1001 (13800000001); the other side is played through the server's IM routes (im/login, send, poll).
+    /// </summary>
+    [Collection("server")]
+    public class ImTests
+    {
+        readonly ServerFixture fx;
+        public ImTests(ServerFixture fx) { this.fx = fx; }
+
+        static MainForm main;
+
+        /// <summary>Logs tx1001 in through LoginForm once and opens the MainForm, as Program.Main does.</summary>
+        MainForm Main()
+        {
+            lock (typeof(ImTests))
+            {
+                if (main != null) return main;
+                LoginForm login = Ui.Run(() => { var f = new LoginForm(); f.chkAutoLogin.Checked = false; f.Show(); return f; });
+                Assert.Null(Login(login, "13800000001", "123456"));
+                Assert.Equal(DialogResult.OK, Ui.Run(() => login.DialogResult));
+                Ui.Run(() => login.Close());
+                main = Ui.Run(() => { var m = new MainForm(); m.Show(); return m; });
+                return main;
+            }
+        }
+
+        [Fact]
+        public void LoginChecksTheServerAndLoadsTheCaches()
+        {
+            LoginForm login = Ui.Run(() => { var f = new LoginForm(); f.chkAutoLogin.Checked = false; f.Show(); return f; });
+            Assert.Equal("请输入账号！", Login(login, "", "123456"));
+            Assert.Equal("请输入密码！", Login(login, "13800000001", ""));
+            Assert.Equal("密码错误", Login(login, "13800000001", "bad"));
+            Assert.Equal("账号不存在", Login(login, "13899999999", "123456"));
+            Assert.NotEqual(DialogResult.OK, Ui.Run(() => login.DialogResult));
+            Ui.Run(() => login.Close());
+
+            Main();
+            Assert.Equal("tx1001", SysData.IMUserID);
+            Assert.True(SysData.IsLogin);
+            Assert.NotNull(SysData.FaceForm);
+            // the conversation list, the system conversation first
+            Assert.Equal("administrator", Ui.Run(() => Find<IMUserItem>(main).First().CurrConvInfoModel.conv_id));
+        }
+
+        /// <summary>删除会话 on a group row deletes the group conversation (its own type), on the server too.</summary>
+        [Fact]
+        public void DeletingAGroupConversation()
+        {
+            MainForm mf = Main();
+            IMUserItem group = Ui.Run(() => Find<IMUserItem>(mf).First(u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001"));
+            Ui.Run(() => typeof(IMUserItem).GetMethod("toolStripMenuItem1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(group, new object[] { null, null }));
+            Assert.DoesNotContain(Ui.Run(() => Find<IMUserItem>(mf).ToList()), u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001");
+            string json = null;
+            TIMCommCallback.CallbackDelegate done = (code, desc, p, ud) => json = (string)Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(p);
+            Ui.Run(() => TIMCommon.TIMConvGetConvList(done, IntPtr.Zero));
+            Assert.DoesNotContain("@TGS#2TMS0001", json);
+        }
+
+        [Fact]
+        public void MessagesGoBothWaysAndARevokeReachesThePeer()
+        {
+            MainForm mf = Main();
+            string peer = ImLogin("13800000002", "654321");
+            IMTalk talk = Ui.Run(() => { mf.ConvCreateAndOpen("tx1002"); return mf.talk; });
+            Assert.Equal("tx1002", Ui.Run(() => (string)talk.Tag));
+
+            // sent from IMTalk: shown in the own talk (send callback → SetMsgValue) and pushed to the peer
+            Ui.Run(() =>
+            {
+                talk.txtmsg.Text = "你好[龇牙]";
+                typeof(IMTalk).GetMethod("btnSend_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(talk, new object[] { null, null });
+            });
+            IMMessageItemNew mine = WaitItem(talk, "你好[龇牙]");
+            JArray got = Poll(peer, 'm');
+            Assert.Equal("你好[龇牙]", (string)got[0]["message_elem_array"][0]["text_elem_content"]);
+            Assert.Equal("tx1001", (string)got[0]["message_conv_id"]);
+
+            // from the peer: reaches MainForm through the new-message callback and shows in the open talk
+            Assert.StartsWith("0", Im("send?sid=" + peer + "&conv_type=1&conv_id=tx1001",
+                "{\"message_elem_array\":[{\"elem_type\":0,\"text_elem_content\":\"收到\"}]}"));
+            WaitItem(talk, "收到");
+
+            // revoke: the own item turns into the notice, the peer gets the conversation event
+            Ui.Run(() => typeof(IMMessageItemNew).GetMethod("toolStripMenuItemRevoke_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mine, new object[] { null, null }));
+            Assert.Equal(EnumHelper.TIMMsgStatus.kTIMMsg_Revoked, Ui.Run(() => mine.model.message_status));
+            JArray convs = Poll(peer, 'c');
+            Assert.Equal(6, (int)convs[0]["conv_last_msg"]["message_status"]);
+        }
+
+        [Fact]
+        public void HistoryPagesBackwardInOrder()
+        {
+            MainForm mf = Main();
+            string peer = ImLogin("kefu01", "kf123456");
+            for (int i = 1; i <= 23; i++)
+                Im("send?sid=" + peer + "&conv_type=1&conv_id=tx1001", "{\"message_elem_array\":[{\"elem_type\":0,\"text_elem_content\":\"第" + i + "条\"}]}");
+            // the pushes arrive as new messages: a row with the unread count before the conversation is opened
+            Assert.True(SpinUntil(() => Ui.Run(() => Find<IMUserItem>(mf).Any(u => u.CurrConvInfoModel.conv_id == "tx1003" && u.labelUnReadCount.Text == "23"))));
+            IMTalk talk = Ui.Run(() => { mf.ConvCreateAndOpen("tx1003"); return mf.talk; });
+            Assert.Equal(Range(14, 23), Texts(talk));
+            MethodInfo more = typeof(IMTalk).GetMethod("linkLabelMore_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+            Ui.Run(() => more.Invoke(talk, new object[] { null, null }));
+            Assert.Equal(Range(4, 23), Texts(talk));
+            Ui.Run(() => more.Invoke(talk, new object[] { null, null }));
+            Assert.Equal(Range(1, 23), Texts(talk));
+        }
+
+        /// <summary>IMMessageItemNew draws "[xx]" as a face only when it is one of SysData.FacePic.</summary>
+        [Fact]
+        public void FacesAreSplitOutOfText()
+        {
+            if (!SysData.FacePic.Contains("[龇牙]")) SysData.FacePic.Add("[龇牙]");
+            List<object> tokens = IMMessageItemNew.SplitFace("a[龇牙][无此]");
+            Assert.Equal("a", tokens[0]);
+            Assert.IsAssignableFrom<Image>(tokens[1]);
+            Assert.Equal("[无此]", string.Concat(tokens.Skip(2)));
+        }
+
+        static List<string> Range(int from, int to) => Enumerable.Range(from, to - from + 1).Select(i => "第" + i + "条").ToList();
+
+        static List<string> Texts(IMTalk talk) =>
+            Ui.Run(() => Find<IMMessageItemNew>(talk).Select(m => m.model.message_elem_array[0].text_elem_content).ToList());
+
+        static IMMessageItemNew WaitItem(IMTalk talk, string text)
+        {
+            IMMessageItemNew item = null;
+            Assert.True(SpinUntil(() => (item = Ui.Run(() => Find<IMMessageItemNew>(talk).FirstOrDefault(
+                m => m.model.message_elem_array != null && m.model.message_elem_array[0].text_elem_content == text))) != null));
+            return item;
+        }
+
+        static bool SpinUntil(Func<bool> f) => SpinWait.SpinUntil(() => { Thread.Sleep(50); return f(); }, 15000);
+
+        static IEnumerable<T> Find<T>(System.Windows.Forms.Control c) where T : System.Windows.Forms.Control =>
+            c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
+
+        /// <summary>Types into the boxes and clicks 登录; the text of the message box it shows (closed here), or null.</summary>
+        static string Login(LoginForm form, string account, string password)
+        {
+            Ui.Run(() => { form.txtAccount.Text = account; form.txtPassword.Text = password; });
+            Task click = Task.Run(() => Ui.Run(() => form.btnLogin.PerformClick()));
+            string text = null;
+            SpinWait.SpinUntil(() => click.IsCompleted || (text = Ui.Run(() =>
+            {
+                ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible);
+                if (box == null) return null;
+                string msg = Find<Label>(box).First().Text;
+                box.Close();
+                return msg;
+            })) != null, 30000);
+            click.Wait();
+            return text;
+        }
+
+        /// <summary>The other user: logs in over HTTP and opens an IM session on the server (its sid).</summary>
+        string ImLogin(string account, string password)
+        {
+            HttpResult r = HttpUtils.HttpPost(AppConfig.AppAPI + "api/platform/login/pc/login", "account=" + account + "&password=" + password);
+            JObject user = JObject.Parse(r.Info);
+            string[] answer = Im("login?user=" + user["txToken"] + "&sig=" + user["userSig"], "").Split('\n');
+            Assert.Equal("0", answer[0]);
+            return answer[2];
+        }
+
+        /// <summary>The next push of kind 'm' (new messages) or 'c' (conversation event) for the session.</summary>
+        JArray Poll(string sid, char kind)
+        {
+            for (int i = 0; i < 5; i++)
+                foreach (string line in Im("poll?sid=" + sid, "").Split('\n'))
+                    if (line.Length > 0 && line[0] == kind)
+                        return JArray.Parse(line.Substring(line.IndexOf('[')));
+            throw new TimeoutException("no push " + kind);
+        }
+
+        string Im(string route, string body)
+        {
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                return client.UploadString(fx.BaseUrl + "im/" + route, body);
+        }
+    }
+}

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using TMS.Control;
+using TMS.IM;
+using Utils;
+using Xunit;
+using Ctl = System.Windows.Forms.Control;
+
+namespace TMS.Tests
+{
+    /// <summary>
+    /// 发货记录 (LogisticsQuery) through MainForm's button as the program joins it, for 13800000001 (number S1001),
+    /// logged in once through ImTests' LoginForm/MainForm; the waybills are saved with 开单's request.
+    /// </summary>
+    [Collection("server")]
+    public class LogisticsTests
+    {
+        readonly ServerFixture fx;
+        public LogisticsTests(ServerFixture fx) { this.fx = fx; }
+
+        MainForm Main() => (MainForm)typeof(ImTests).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new ImTests(fx), null);
+
+        [Fact]
+        public void QueryPageExportAndCancelThroughTheTrackingPage()
+        {
+            for (int i = 0; i < 21; i++) Save(i % 2 == 0 ? "11" : "12");
+            MainForm mf = Main();
+            Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "发货记录").PerformClick());
+            LogisticsQuery q = LogisticsQuery.CreateInstrance();
+            Assert.Same(q, Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
+            var grid = (DataGridView)C(q, "dgvResult");
+
+            // 查询: today's waybills of the user, newest first, 20 a page; partner dots' rows orange
+            List<JObject> mine = Mine();
+            Query(q, () => Call(q, "btnQuery_Click", null, null));
+            Assert.Equal(mine.Take(20).Select(w => (string)w["no"]), Column(grid, "Column1"));
+            Assert.Equal("待揽货", Column(grid, "Column4")[0]);
+            Assert.Equal(mine.Take(2).Select(w => (string)w["inputDotId"] == "12"),
+                Ui.Run(() => { grid.Refresh(); return grid.Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells["inputDotName"].Style.ForeColor == System.Drawing.Color.Orange).ToList(); }));
+            Query(q, () => Find<Button>(C(q, "zgPager1")).First(b => b.Text == "下一页").PerformClick());
+            Assert.Equal(mine.Skip(20).Take(20).Select(w => (string)w["no"]), Column(grid, "Column1"));
+
+            // 导出: every page into an .xls with the grid's headers
+            string path = Path.Combine(Path.GetTempPath(), "运单追踪-" + Guid.NewGuid().ToString("N") + ".xls");
+            Assert.Equal(new[] { "导出完成" }, Dialogs(() => Call(q, "btnExport_Click", null, null), path));
+            ISheet sheet;
+            using (var f = File.OpenRead(path)) sheet = new HSSFWorkbook(f).GetSheetAt(0);
+            Assert.Equal(new[] { "运单号", "收货方", "手机号", "代收货款", "运单状态", "时间", "揽货方" }, sheet.GetRow(0).Cells.Select(c => c.StringCellValue));
+            Assert.Equal(mine.Select(w => (string)w["no"] + "`"), Enumerable.Range(1, sheet.LastRowNum).Select(r => sheet.GetRow(r).GetCell(0).StringCellValue));
+            Assert.Equal((double)(decimal)mine[0]["goodsAmount"], sheet.GetRow(1).GetCell(3).NumericCellValue);
+
+            // 取消发货 of the newest (待揽货); one picked up meanwhile is refused by the server, a cancelled one by the page
+            JObject newest = mine[0], other = mine[1];
+            Query(q, () => Call(q, "btnQuery_Click", null, null));
+            Ui.Run(() => grid.CurrentCell = grid.Rows[0].Cells[0]);
+            Assert.Equal(new[] { "确定取消发货？", "运单已取消发货" }, Dialogs(() => Call(q, "btnCancelSend_Click", null, null)));
+            lock (fx.Server.Gate) Assert.Equal(350, (int)newest["status"]);
+            Assert.True(SpinWait.SpinUntil(() => Ui.Run(() => Column(grid, "Column4")[0]) == "已取消", 10000));
+            Ui.Run(() => grid.CurrentCell = grid.Rows[0].Cells[0]);
+            Assert.Equal(new[] { "网点已揽收的运单不支持取消发货哟" }, Dialogs(() => Call(q, "btnCancelSend_Click", null, null)));
+            lock (fx.Server.Gate) other["status"] = 5;
+            Ui.Run(() => grid.CurrentCell = grid.Rows[1].Cells[0]);
+            Assert.Equal(new[] { "确定取消发货？", "该运单不是待揽货状态，不能取消发货" }, Dialogs(() => Call(q, "btnCancelSend_Click", null, null)));
+        }
+
+        /// <summary>The list: only the sender's, inputDate in [startTime, endTime), the status codes asked; an empty page past the last.</summary>
+        [Fact]
+        public void ListFiltersBySenderDateAndStatusAndEndsWithAnEmptyPage()
+        {
+            string a = Save("11"), b = Save("12");
+            JObject wa = Waybill(a), wb = Waybill(b);
+            lock (fx.Server.Gate) { wb["status"] = 5; wb["inputDate"] = (long)wa["inputDate"] + 1; }
+            long t = (long)wa["inputDate"];
+            Func<string, string, string, List<JToken>> list = (from, to, status) => List("senderId=S1001&currentPage=1&pageSize=50&startTime=" + from + "&endTime=" + to + status);
+
+            Assert.Equal(new[] { b, a }, list(t.ToString(), (t + 2).ToString(), "").Select(r => (string)r["no"]));
+            Assert.Equal(new[] { a }, list(t.ToString(), (t + 1).ToString(), "").Select(r => (string)r["no"]));
+            Assert.Equal(new[] { b }, list(t.ToString(), (t + 2).ToString(), "&status=5").Select(r => (string)r["no"]));
+            Assert.Equal(new[] { a }, list(t.ToString(), (t + 2).ToString(), "&status=0,3").Select(r => (string)r["no"]));
+            Assert.Equal(new[] { "1", "0" }, list(t.ToString(), (t + 2).ToString(), "").Select(r => (string)r["isGoodsAmountSplit"]));
+            Assert.Empty(List("senderId=S1002&currentPage=1&pageSize=50&startTime=" + t + "&endTime=" + (t + 2)));
+            HttpResult past = HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", "senderId=S1001&currentPage=2&pageSize=1&startTime=" + t + "&endTime=" + (t + 2));
+            Assert.Equal(2, Convert.ToInt32(past.InfoToArray()["totalRecord"]));
+            Assert.Empty(List("senderId=S1001&currentPage=3&pageSize=1&startTime=" + t + "&endTime=" + (t + 2)));
+        }
+
+        /// <summary>Only the sender's own waybill, and only while 待揽货 (0, 2, 3), can be cancelled.</summary>
+        [Fact]
+        public void CancelOnlyOwnWaybillsWaitingForPickUp()
+        {
+            foreach (int status in new[] { -1, 0, 2, 3, 5, 70, 350 })
+            {
+                string no = Save("11");
+                lock (fx.Server.Gate) Waybill(no)["status"] = status;
+                Assert.False(Cancel("13800000002", no).Success);
+                HttpResult hr = Cancel("13800000001", no);
+                Assert.Equal(status >= 0 && status <= 3, hr.Success);
+                lock (fx.Server.Gate) Assert.Equal(hr.Success ? 350 : status, (int)Waybill(no)["status"]);
+            }
+        }
+
+        /// <summary>F11 on a page with no rows opens nothing (it threw before), and an unwritable path gives an error text.</summary>
+        [Fact]
+        public void DesignOnAnEmptyGridAndExportToABadPath()
+        {
+            Main();
+            Ui.Run(() => Call(new LogisticsQuery(), "PrintDesign"));
+            var dt = new System.Data.DataTable();
+            dt.Columns.Add("运单号");
+            dt.Rows.Add("1");
+            Assert.StartsWith("导出失败", ExcelHelper.ExportToExcel(dt, "/nonexistent-dir/x.xls"));
+        }
+
+        /// <summary>开单's save request (UCCanvassion) for 13800000001 at input dot 11 or 12 of store 1; the new waybill no.</summary>
+        static string Save(string dotId)
+        {
+            var p = new Pars();
+            foreach (var kv in new Dictionary<string, object>
+            {
+                ["inputStoreId"] = 1, ["inputDotId"] = dotId, ["isSupplierPickUp"] = "0", ["userName"] = "13800000001", ["payType"] = 1,
+                ["goodsName"] = "轮胎", ["goodsQuantity"] = 2, ["goodsAmount"] = "128.5", ["senderId"] = "S1001", ["senderName"] = "广州顺达汽配商行",
+                ["senderLinkman"] = "张伟", ["senderMobile"] = "13800000001", ["senderAddress"] = "天河路88号", ["senderProvinceId"] = "440000",
+                ["senderCityId"] = "440100", ["senderAreaId"] = "440106", ["senderProvinceName"] = "广东省", ["senderCityName"] = "广州市", ["senderAreaName"] = "天河区",
+                ["receiverName"] = "深圳快修汽车服务中心", ["receiverLinkman"] = "李强", ["receiverMobile"] = "13800000002", ["receiverAddress"] = "科技园路1号",
+                ["receiverProvinceId"] = "440000", ["receiverCityId"] = "440300", ["receiverAreaId"] = "440305", ["receiverProvinceName"] = "广东省",
+                ["receiverCityName"] = "深圳市", ["receiverAreaName"] = "南山区", ["waybillSource"] = 8
+            }) p.Add(kv.Key, kv.Value);
+            HttpResult hr = HttpUtils.HttpPost(AppConfig.HostTMS + "api/app/waybill/insertWaybill/v3", p.ArrayToString());
+            Assert.True(hr.Success, hr.Message);
+            return hr.Info;
+        }
+
+        JObject Waybill(string no) { lock (fx.Server.Gate) return fx.Server.Waybills.First(w => (string)w["no"] == no); }
+
+        List<JObject> Mine() { lock (fx.Server.Gate) return fx.Server.Waybills.Where(w => (string)w["senderId"] == "S1001").OrderByDescending(w => (long)w["inputDate"]).ToList(); }
+
+        static List<JToken> List(string query) =>
+            ((JArray)HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", query).InfoToArray()["list"]).ToList();
+
+        static HttpResult Cancel(string userPhone, string no) =>
+            HttpUtils.HttpGet(AppConfig.HostTMS + "api/tms/pc/noline/disallowanceforpc", "userPhone=" + userPhone + "&userName=x&wayBillNo=" + no);
+
+        /// <summary>Runs a query handler and waits until the grid shows a new table.</summary>
+        static void Query(LogisticsQuery q, Action a)
+        {
+            var grid = (DataGridView)C(q, "dgvResult");
+            object before = Ui.Run(() => grid.DataSource);
+            Ui.Run(a);
+            Assert.True(SpinWait.SpinUntil(() => Ui.Run(() => grid.DataSource != before && !Application.OpenForms.OfType<LoadingForm>().Any()), 20000));
+        }
+
+        static List<string> Column(DataGridView grid, string name) =>
+            Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToList());
+
+        static Ctl C(Ctl root, string name) => root.Controls.Find(name, true)[0];
+
+        static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+        static IEnumerable<T> Find<T>(Ctl c) where T : Ctl =>
+            c.Controls.Cast<Ctl>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
+
+        /// <summary>Runs a on the UI thread, answering its message boxes with OK and its save dialog with path; the message texts.</summary>
+        static List<string> Dialogs(Action a, string path = null)
+        {
+            var texts = new List<string>();
+            Task t = Task.Run(() => Ui.Run(a));
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!t.Wait(100) && DateTime.Now < end)
+                Ui.Run(() =>
+                {
+                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Save As");
+                    if (save != null && path != null)
+                    {
+                        Find<ComboBox>(save).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        Find<Button>(save).First(b => b.Text == "Save").PerformClick();
+                        return;
+                    }
+                    ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible && b.DialogResult == DialogResult.None);
+                    if (box == null) return;
+                    texts.Add(Find<Label>(box).First().Text);
+                    box.DialogResult = DialogResult.OK;
+                });
+            t.Wait();
+            return texts;
+        }
+    }
+}
