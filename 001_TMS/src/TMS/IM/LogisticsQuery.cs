@@ -160,6 +160,9 @@ namespace TMS.IM
             }
             zgPager1.RecordCount = totalRecord;
             dgvResult.DataSource = dt;
+            // Mono: rows made by binding lack the column's UseColumnTextForLinkValue, so "查看详情" would not show.
+            Column6.UseColumnTextForLinkValue = false;
+            Column6.UseColumnTextForLinkValue = true;
         }
 
         /// <summary>

@@ -33,7 +33,10 @@ namespace TMS.IM
             dgvDetail.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             dgvDetail.Columns[1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             dgvDetail.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+            Button btnClose = new Button { Text = "关闭", Dock = DockStyle.Bottom, Height = 36, DialogResult = DialogResult.Cancel };
             Controls.Add(dgvDetail);
+            Controls.Add(btnClose);
+            CancelButton = btnClose;
             Load += WayBillDetailForm_Load;
         }
 
