@@ -151,7 +151,7 @@ namespace TMS.IM
 
                 ////支付密码
                 this.lbPayFreePwd.Visible = this.lbPayPwdSeted.Visible = this.btnFreePwdSet.Visible = ObjectDo.ObjectToBool(payPwdInfo["payPasswordFlag"]);
-                if (this.lbPayPwdSeted.Visible) this.btnPayPwdSet.Text = "修 改";
+                if (ObjectDo.ObjectToBool(payPwdInfo["payPasswordFlag"])) this.btnPayPwdSet.Text = "修 改";
 
                 if (ObjectDo.ObjectToBool(payPwdInfo["exemptPayPassword"]))
                 {
