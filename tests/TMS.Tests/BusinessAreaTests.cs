@@ -26,8 +26,15 @@ namespace TMS.Tests
         readonly ServerFixture fx;
         public BusinessAreaTests(ServerFixture fx) { this.fx = fx; }
 
-        /// <summary>Back to the message page, as the other tests expect MainForm.</summary>
-        public void Dispose() => Ui.Run(() => Main().GetMessage());
+        /// <summary>
+        /// Back to the message page, and the UI thread left idle: Mono's unload of the test domain times
+        /// out when it finds the UI thread still painting a page just shown.
+        /// </summary>
+        public void Dispose()
+        {
+            Ui.Run(() => { MainForm mf = Main(); mf.GetMessage(); mf.Update(); Application.DoEvents(); });
+            Thread.Sleep(300);
+        }
 
         MainForm Main() => (MainForm)typeof(ImTests).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new ImTests(fx), null);
 
@@ -123,7 +130,10 @@ namespace TMS.Tests
             Assert.True(SpinWait.SpinUntil(() => Ui.Run(() => C(view, "lbReadCount").Text) == (pv + 1) + " 浏览", 10000));
         }
 
-        /// <summary>全部分类 after a brand was chosen: the next query is no longer filtered by that brand.</summary>
+        /// <summary>
+        /// 全部分类 after a brand was chosen: the next query is no longer filtered by that brand (the class
+        /// handler's cbBrand.Text = "" clears ZGComboBoxSuper's selection).
+        /// </summary>
         [Fact]
         public void AllCategoriesDropsTheChosenBrand()
         {
@@ -140,6 +150,7 @@ namespace TMS.Tests
         [Fact]
         public void ReleaseRefusesIncompletePosts()
         {
+            Main();
             var edit = Ui.Run(() => { var e = new BusinessAreaEdit(); e.IniForm(); return e; });
             Func<string> release = () => Answer(() => Call(edit, "Release")).Single();
             Assert.Equal("请选择分类", release());
@@ -160,6 +171,7 @@ namespace TMS.Tests
         [Fact]
         public void BrandButtonsAppearOnceMainBrandsExist()
         {
+            Main();
             DataTable saved = SysData.listMyBrands;
             try
             {

@@ -186,7 +186,7 @@ namespace TMS.IM
             cbBrand.OnSelectedIndexChanged -= cbBrand_SelectedValueChanged;
             if (cbBrandClass.Text == "全部分类")
             {
-                this.cbBrand.Clear();
+                this.cbBrand.DataSource = null;
                 this.cbBrand.Text = "";
             }
             else

@@ -53,6 +53,10 @@ namespace TMS.IM
             // 导航按钮：序号即 SetBtnStyle 的参数
             AddNavButton(0, "消息", (s, e) => GetMessage());
             AddNavButton(1, "商圈", (s, e) => { SetPage(BusinessAreaQuery.CreateInstrance()); BusinessAreaQuery.CreateInstrance().Ini(); SetBtnStyle(1); });
+            AddNavButton(2, "发货记录", (s, e) => { SetPage(LogisticsQuery.CreateInstrance()); SetBtnStyle(2); });
+            AddNavButton(3, "开单", (s, e) => { SetPage(Canvassion.UCCanvassion.CreateInstrance()); SetBtnStyle(3); });
+            AddNavButton(4, "统计", (s, e) => btnStatistics_Click());
+            AddNavButton(5, "我的账户", (s, e) => new MyAccountForm().ShowDialog(this));
             AddNavButton(6, "电子名片", toolStripMenuItemMyCard_Click);
             lbUser.Text = SysData.User.company;
             btnCustomerService.Visible = SysData.User.imPermission == 1;
@@ -138,6 +142,16 @@ namespace TMS.IM
             form.Location = btnCustomerService.PointToScreen(new Point(btnCustomerService.Width - form.Width, btnCustomerService.Height));
             form.Show();
             form.Activate();
+        }
+
+        /// <summary>
+        /// 统计（我的账户“查看账单”也调用）
+        /// </summary>
+        public void btnStatistics_Click()
+        {
+            SetPage(StatisticMainQuery.CreateInstrance());
+            StatisticMainQuery.CreateInstrance().IniForm();
+            SetBtnStyle(4);
         }
 
         /// <summary>
