@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -9,6 +7,7 @@ using TMS.Control;
 using TMS.IM;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 
 namespace TMS.Tests
 {
@@ -58,13 +57,13 @@ namespace TMS.Tests
         {
             var form = Open();
             Assert.Equal(string.Format("{0:C2}", 500), Text(form, "lbExtractAmount"));
-            Assert.True(Ui.Run(() => Get(form, "btnBindBank").Visible));
+            Assert.True(Ui.Run(() => C(form, "btnBindBank").Visible));
 
             Verify(form, "btnBindBank", "6225880012345678");
             var pwd = Wait<SetSavePwdForm>();
             Assert.Equal("两次输入的密码不一致", Submit(pwd, "112233", "112234"));
             Assert.Equal("绑定成功!", Submit(pwd, "112233", "112233"));
-            Until(() => Get(form, "lbBankNo").Text == "**** **** **** 5678" && Get(form, "lbBank").Text == "(招商银行)" && !Get(form, "btnBindBank").Visible);
+            Until(() => C(form, "lbBankNo").Text == "**** **** **** 5678" && C(form, "lbBank").Text == "(招商银行)" && !C(form, "btnBindBank").Visible);
         }
 
         [Fact]
@@ -85,7 +84,7 @@ namespace TMS.Tests
             Assert.Equal("设 置", Text(form, "btnPayPwdSet"));
             Verify(form, "btnPayPwdSet");
             Assert.Equal("设置成功!", Submit(Wait<SetSavePwdForm>(), "246810", "246810"));
-            Until(() => Get(form, "lbPayPwdSeted").Visible && Get(form, "btnFreePwdSet").Visible);
+            Until(() => C(form, "lbPayPwdSeted").Visible && C(form, "btnFreePwdSet").Visible);
             Ui.Run(() => form.Close());
             Assert.Equal("修 改", Text(Open(), "btnPayPwdSet"));
         }
@@ -99,7 +98,7 @@ namespace TMS.Tests
             {
                 Verify(form, "btnFreePwdSet");
                 Assert.Equal("设置成功!", Msg());
-                Until(() => Get(form, "lbPayFreePwd").Text == state);
+                Until(() => C(form, "lbPayFreePwd").Text == state);
             }
             Assert.Equal("开启免密", Text(form, "btnFreePwdSet"));
         }
@@ -118,7 +117,7 @@ namespace TMS.Tests
             Assert.Equal("支付密码错误", Withdraw(w, "120.5", "246811"));
             Withdraw(w, "120.5", "246810");
             Assert.Equal("提现成功!", Msg());
-            Until(() => Get(form, "lbExtractAmount").Text == string.Format("{0:C2}", 379.5) && Get(form, "lbSumAmount").Text == string.Format("{0:C2}", 379.5));
+            Until(() => C(form, "lbExtractAmount").Text == string.Format("{0:C2}", 379.5) && C(form, "lbSumAmount").Text == string.Format("{0:C2}", 379.5));
             lock (fx.Server.Gate)
                 Assert.Equal(-120.5m, (decimal)fx.Server.AccountMoves.Last(m => (string)m["userId"] == SysData.User.id)["amount"]);
         }
@@ -130,21 +129,21 @@ namespace TMS.Tests
             var form = Open();
             Click(form, "btnBindBank");
             var v = Wait<VerifyCodeForm>();
-            Ui.Run(() => { Get(v, "txtBankUserName").Text = "张伟"; Get(v, "txtBankOwned").Text = "招商银行"; Get(v, "txtBankNo").Text = "62258800"; });
+            Ui.Run(() => { C(v, "txtBankUserName").Text = "张伟"; C(v, "txtBankOwned").Text = "招商银行"; C(v, "txtBankNo").Text = "62258800"; });
             Assert.Equal("请输入正确的银行卡号", Next(v));
-            Ui.Run(() => Get(v, "txtBankNo").Text = "6225880012345678");
+            Ui.Run(() => C(v, "txtBankNo").Text = "6225880012345678");
             Assert.Equal("请输入验证码", Next(v));
             string code = SendCode(v);
-            Ui.Run(() => Get(v, "txtCode").Text = code == "000000" ? "000001" : "000000");
+            Ui.Run(() => C(v, "txtCode").Text = code == "000000" ? "000001" : "000000");
             Assert.Equal("验证码错误", Next(v));
             Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<SetSavePwdForm>().ToList()));
         }
 
-        /// <summary>查看账单 shows the statistics page in MainForm (logged in once through ImTests) and closes the account.</summary>
+        /// <summary>查看账单 shows the statistics page in MainForm (logged in once through Forms.Main) and closes the account.</summary>
         [Fact]
         public void ViewBillOpensStatistics()
         {
-            var mf = (MainForm)typeof(ImTests).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new ImTests(fx), null);
+            var mf = Main(fx);
             var form = Open();
             Click(form, "linkLbDetail");
             Until(() => form.IsDisposed);
@@ -160,18 +159,18 @@ namespace TMS.Tests
             Click(form, button);
             var v = Wait<VerifyCodeForm>();
             if (bankNo != null)
-                Ui.Run(() => { Get(v, "txtBankUserName").Text = "张伟"; Get(v, "txtBankOwned").Text = "招商银行"; Get(v, "txtBankNo").Text = bankNo; });
+                Ui.Run(() => { C(v, "txtBankUserName").Text = "张伟"; C(v, "txtBankOwned").Text = "招商银行"; C(v, "txtBankNo").Text = bankNo; });
             string code = SendCode(v);
-            Ui.Run(() => Get(v, "txtCode").Text = code);
+            Ui.Run(() => C(v, "txtCode").Text = code);
             Click(v, "btnNext");
         }
 
         /// <summary>Clicks 下一步 and returns the error label once it shows one.</summary>
         static string Next(VerifyCodeForm v)
         {
-            Ui.Run(() => Get(v, "lbErrorMsg").Text = "");
+            Ui.Run(() => C(v, "lbErrorMsg").Text = "");
             Click(v, "btnNext");
-            Until(() => Get(v, "lbErrorMsg").Text != "");
+            Until(() => C(v, "lbErrorMsg").Text != "");
             return Text(v, "lbErrorMsg");
         }
 
@@ -182,8 +181,8 @@ namespace TMS.Tests
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    Get(f, "tbP" + (i + 1)).Text = pwd[i].ToString();
-                    Get(f, "tb2P" + (i + 1)).Text = again[i].ToString();
+                    C(f, "tbP" + (i + 1)).Text = pwd[i].ToString();
+                    C(f, "tb2P" + (i + 1)).Text = again[i].ToString();
                 }
             });
             Click(f, "btnSubmit");
@@ -192,7 +191,7 @@ namespace TMS.Tests
 
         static string Withdraw(WithdrawForm w, string amount, string pwd)
         {
-            Ui.Run(() => { Get(w, "txtMoney").Text = amount; Get(w, "txtPayPwd").Text = pwd; Get(w, "lbErrorMsg").Text = ""; });
+            Ui.Run(() => { C(w, "txtMoney").Text = amount; C(w, "txtPayPwd").Text = pwd; C(w, "lbErrorMsg").Text = ""; });
             Click(w, "btnOK");
             string msg = null;
             Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); msg = Text(w, "lbErrorMsg"); return msg != "" || !Ui.Run(() => w.Visible) || Box() != null; }, 15000));
@@ -231,40 +230,12 @@ namespace TMS.Tests
         static HttpResult Login(string password) =>
             HttpUtils.HttpPost(AppConfig.AppAPI + "api/platform/login/pc/login", "account=" + SysData.User.account + "&password=" + password);
 
-        static System.Windows.Forms.Control Get(System.Windows.Forms.Control root, string name) => root.Controls.Find(name, true)[0];
-
-        static string Text(System.Windows.Forms.Control root, string name) => Ui.Run(() => Get(root, name).Text);
-
-        static readonly MethodInfo OnClick = typeof(System.Windows.Forms.Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+        static string Text(System.Windows.Forms.Control root, string name) => Ui.Run(() => C(root, name).Text);
 
         /// <summary>Clicks without waiting: the click may open a modal dialog.</summary>
         static void Click(System.Windows.Forms.Control root, string name) =>
-            Ui.Run(() => root.BeginInvoke(new Action(() => OnClick.Invoke(Get(root, name), new object[] { EventArgs.Empty }))));
-
-        static T Wait<T>() where T : Form
-        {
-            T form = null;
-            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return (form = Ui.Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null; }, 15000), typeof(T).Name);
-            return form;
-        }
-
-        static void Until(Func<bool> ok) => Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return Ui.Run(ok); }, 15000));
+            Ui.Run(() => root.BeginInvoke(new Action(() => OnClick.Invoke(C(root, name), new object[] { EventArgs.Empty }))));
 
         static ZGMessageBox Box() => Ui.Run(() => Application.OpenForms.OfType<ZGMessageBox>().LastOrDefault(b => b.Visible));
-
-        /// <summary>Waits for a message box, closes it; its text.</summary>
-        static string Msg()
-        {
-            var box = Wait<ZGMessageBox>();
-            return Ui.Run(() =>
-            {
-                string text = string.Concat(Labels(box).Select(l => l.Text));
-                box.Close();
-                return text;
-            });
-        }
-
-        static IEnumerable<Label> Labels(System.Windows.Forms.Control c) =>
-            c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => x is Label ? new[] { (Label)x } : Labels(x));
     }
 }

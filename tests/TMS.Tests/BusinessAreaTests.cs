@@ -2,15 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using TMS.Control;
 using TMS.IM;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 using Ctl = System.Windows.Forms.Control;
 
 namespace TMS.Tests
@@ -18,7 +16,7 @@ namespace TMS.Tests
     /// <summary>
     /// 商圈 through MainForm's 商圈 button, BusinessAreaQuery, BusinessAreaEdit, BusinessAreaView and
     /// BusinessAreaMyItems as the program joins them; the client is 13800000001 (id 1001), logged in once
-    /// through ImTests' LoginForm/MainForm so that there is a single MainForm and IM login.
+    /// through Forms.Main's LoginForm/MainForm so that there is a single MainForm and IM login.
     /// </summary>
     [Collection("server")]
     public class BusinessAreaTests : IDisposable
@@ -32,18 +30,16 @@ namespace TMS.Tests
         /// </summary>
         public void Dispose()
         {
-            Ui.Run(() => { MainForm mf = Main(); mf.GetMessage(); mf.Update(); Application.DoEvents(); });
+            Ui.Run(() => { MainForm mf = Main(fx); mf.GetMessage(); mf.Update(); Application.DoEvents(); });
             Thread.Sleep(300);
         }
-
-        MainForm Main() => (MainForm)typeof(ImTests).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new ImTests(fx), null);
 
         /// <summary>Opens 商圈 from the navigation as the user does; the shared query page.</summary>
         BusinessAreaQuery Open()
         {
             // the image caches Program.Main creates
             foreach (string dir in new[] { "Image", "HeadImage" }) System.IO.Directory.CreateDirectory(Application.StartupPath + "/Data/" + dir);
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "商圈").PerformClick());
             return BusinessAreaQuery.CreateInstrance();
         }
@@ -79,7 +75,7 @@ namespace TMS.Tests
             Assert.Equal(2, ((string)post["imagesUrl"]).Split(',').Length);
 
             // back on the list (still filtered to 求购: the sale is not there) and in 我的发布
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Assert.Same(q, Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
             Assert.DoesNotContain((string)post["id"], Ids(q));
             Ui.Run(() => Call(q, "lbBuy_MouseClick", C(q, "lbAll"), null));
@@ -93,7 +89,7 @@ namespace TMS.Tests
         {
             BusinessAreaQuery q = Open();
             BusinessAreaMyItems mine = BusinessAreaMyItems.CreateInstrance();
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Ui.Run(() => { mf.SetPage(mine); mine.Query(); });
             BuisniessAreaItem item = Ui.Run(() => Find<BuisniessAreaItem>(mine).First(i => C(i, "lbStatus").Visible == false));
             string id = item.CurId;
@@ -150,7 +146,7 @@ namespace TMS.Tests
         [Fact]
         public void ReleaseRefusesIncompletePosts()
         {
-            Main();
+            Main(fx);
             var edit = Ui.Run(() => { var e = new BusinessAreaEdit(); e.IniForm(); return e; });
             Func<string> release = () => Answer(() => Call(edit, "Release")).Single();
             Assert.Equal("请选择分类", release());
@@ -171,7 +167,7 @@ namespace TMS.Tests
         [Fact]
         public void BrandButtonsAppearOnceMainBrandsExist()
         {
-            Main();
+            Main(fx);
             DataTable saved = SysData.listMyBrands;
             try
             {
@@ -196,31 +192,5 @@ namespace TMS.Tests
         static List<string> Buttons(BusinessAreaView view) => Ui.Run(() => C(view, "flpBtns").Controls.Cast<Ctl>().Select(b => b.Text).ToList());
 
         static int Total(BusinessAreaQuery q) => Ui.Run(() => ((TMS.Control.Control.ZGPager)C(q, "zgPager1")).RecordCount);
-
-        static Ctl C(Ctl root, string name) => root.Controls.Find(name, true)[0];
-
-        static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-
-        static IEnumerable<T> Find<T>(Ctl c) where T : Ctl =>
-            c.Controls.Cast<Ctl>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
-
-        /// <summary>Runs a on the UI thread, answering every message box it shows; their texts.</summary>
-        static List<string> Answer(Action a, DialogResult answer = DialogResult.OK)
-        {
-            var texts = new List<string>();
-            Task t = Task.Run(() => Ui.Run(a));
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!t.Wait(100) && DateTime.Now < end)
-                Ui.Run(() =>
-                {
-                    ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible && b.DialogResult == DialogResult.None);
-                    if (box == null) return;
-                    texts.Add(Find<Label>(box).First().Text);
-                    box.DialogResult = answer;
-                });
-            t.Wait();
-            return texts;
-        }
     }
 }

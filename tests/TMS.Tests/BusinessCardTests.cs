@@ -12,6 +12,7 @@ using TMS.IM;
 using TMS.IM.Register;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 using Ctl = System.Windows.Forms.Control;
 
 namespace TMS.Tests
@@ -32,7 +33,7 @@ namespace TMS.Tests
         public BusinessCardTests(ServerFixture fx)
         {
             this.fx = fx;
-            Main();
+            Main(fx);
             before = SysData.User;
             lock (fx.Server.Gate)
             {
@@ -53,15 +54,13 @@ namespace TMS.Tests
             SysData.User = before;
         }
 
-        MainForm Main() => (MainForm)typeof(ImTests).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new ImTests(fx), null);
-
         [Fact]
         public void CardIsEditedSavedShownAgainAndItsBrandsReachThePublishPage()
         {
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Ui.Run(() => mf.BeginInvoke(new Action(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "电子名片").PerformClick())));
             var card = Wait<MyBusinessCardForm>();
-            Assert.Equal("广州天河汽配城A区", Ui.Run(() => Get(card, "txtrepairCenterName").Text));
+            Assert.Equal("广州天河汽配城A区", Ui.Run(() => C(card, "txtrepairCenterName").Text));
             Assert.Equal(new[] { "大众", "丰田", "解放", "博世" }, Brands(card));
 
             AddPhone(card, "王五", "13912345678");
@@ -71,7 +70,7 @@ namespace TMS.Tests
             {
                 Find<BrandCheckItemUC>(bf).First(i => i.Title == "博世").checkBox1.Checked = false;
                 Find<BrandCheckItemUC>(bf).First(i => i.Title == "3M").checkBox1.Checked = true;
-                ((Button)Get(bf, "btnOK")).PerformClick();
+                ((Button)C(bf, "btnOK")).PerformClick();
             });
             Until(() => Brands(card).SequenceEqual(new[] { "大众", "丰田", "解放", "3M" }));
             // a qualification photo, uploaded as btnupload2 does
@@ -111,7 +110,7 @@ namespace TMS.Tests
             AddPhone(card, "王五", "13912345678");
             AddPhone(card, "赵六", "13912345678");
             Assert.Equal(1, Ui.Run(() => Field<DataTable>(card, "dtMain").Rows.Count));
-            Ui.Run(() => Call(card, "dgvResult_CellClick", Get(card, "dgvResult"), new DataGridViewCellEventArgs(0, 0)));
+            Ui.Run(() => Call(card, "dgvResult_CellClick", C(card, "dgvResult"), new DataGridViewCellEventArgs(0, 0)));
             Assert.Equal(0, Ui.Run(() => Field<DataTable>(card, "dtMain").Rows.Count));
         }
 
@@ -126,9 +125,9 @@ namespace TMS.Tests
             var brands = Ui.Run(() => Field<List<Dictionary<string, object>>>(card, "listItems"));
             var kept = brands.ToList();
 
-            Ui.Run(() => Get(card, "txtrepairCenterName").Text = "");
+            Ui.Run(() => C(card, "txtrepairCenterName").Text = "");
             Assert.Equal("请输入汽配城或街道名称", Save(card));
-            Ui.Run(() => { Get(card, "txtrepairCenterName").Text = "天河汽配城"; images.Clear(); });
+            Ui.Run(() => { C(card, "txtrepairCenterName").Text = "天河汽配城"; images.Clear(); });
             Assert.Equal("请上传店铺推广照片", Save(card));
             Ui.Run(() => { images.Add(new ZGImage { Tag = "art/blank.png" }); brands.Clear(); });
             Assert.Equal("请选择主营品牌", Save(card));
@@ -151,9 +150,9 @@ namespace TMS.Tests
             var f = Wait<InsertPhoneForm>();
             Ui.Run(() =>
             {
-                Get(f, "txtDuty").Text = duty;
-                Get(f, "txtTel").Text = tel;
-                ((Button)Get(f, "btnOK")).PerformClick();
+                C(f, "txtDuty").Text = duty;
+                C(f, "txtTel").Text = tel;
+                ((Button)C(f, "btnOK")).PerformClick();
             });
             Until(() => !f.Visible);
         }
@@ -162,36 +161,7 @@ namespace TMS.Tests
 
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-
         /// <summary>Calls a handler without waiting: it may open a modal dialog.</summary>
         static void Later(Form f, string handler) => Ui.Run(() => f.BeginInvoke(new Action(() => Call(f, handler, null, null))));
-
-        static Ctl Get(Ctl root, string name) => root.Controls.Find(name, true)[0];
-
-        static IEnumerable<T> Find<T>(Ctl c) where T : Ctl =>
-            c.Controls.Cast<Ctl>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
-
-        static T Wait<T>() where T : Form
-        {
-            T form = null;
-            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return (form = Ui.Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null; }, 15000), typeof(T).Name);
-            return form;
-        }
-
-        static void Until(Func<bool> ok) => Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return Ui.Run(ok); }, 15000));
-
-        /// <summary>Waits for a message box and closes it; its text.</summary>
-        static string Msg()
-        {
-            var box = Wait<ZGMessageBox>();
-            return Ui.Run(() =>
-            {
-                string text = string.Concat(Find<Label>(box).Select(l => l.Text));
-                box.Close();
-                return text;
-            });
-        }
     }
 }

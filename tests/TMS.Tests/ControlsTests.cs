@@ -9,6 +9,7 @@ using TMS.Control;
 using TMS.Control.Control;
 using TMS.IM;
 using Xunit;
+using static TMS.Tests.Forms;
 
 namespace TMS.Tests
 {
@@ -136,16 +137,13 @@ namespace TMS.Tests
             {
                 ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible);
                 if (box == null || box.InvokeRequired) return null;
-                var buttons = Controls<Button>(box).OrderBy(b => b.Left).ToList();
-                string s = Controls<Label>(box).First().Text + "|" + string.Join(",", buttons.Select(b => b.Text));
+                var buttons = Find<Button>(box).OrderBy(b => b.Left).ToList();
+                string s = Find<Label>(box).First().Text + "|" + string.Join(",", buttons.Select(b => b.Text));
                 buttons.First(b => b.Text == press).PerformClick();
                 return s;
             })) != null, 15000));
             Assert.True(confirm.Wait(15000));
             return seen + "|" + confirm.Result;
         }
-
-        static System.Collections.Generic.IEnumerable<T> Controls<T>(System.Windows.Forms.Control c) where T : System.Windows.Forms.Control =>
-            c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => x is T ? new[] { (T)x } : Controls<T>(x));
     }
 }

@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using TMS.Control;
+using TMS.IM;
 using Utils;
 using Xunit;
+using Ctl = System.Windows.Forms.Control;
 
 namespace TMS.Tests
 {
@@ -82,5 +89,102 @@ namespace TMS.Tests
         public static T Run<T>(Func<T> f) => (T)Target.Invoke(f);
 
         public static void Run(Action a) => Target.Invoke(a);
+    }
+
+    /// <summary>What the UI tests share: the one login and MainForm, controls by type or name, private members, dialogs.</summary>
+    public static class Forms
+    {
+        static MainForm main;
+
+        /// <summary>Logs tx1001 in (on fx's server) through LoginForm once and opens the MainForm, as Program.Main does.</summary>
+        public static MainForm Main(ServerFixture fx)
+        {
+            lock (typeof(Forms))
+            {
+                if (main != null) return main;
+                LoginForm login = ShowLogin();
+                Assert.Null(Login(login, "13800000001", "123456"));
+                Assert.Equal(DialogResult.OK, Ui.Run(() => login.DialogResult));
+                Ui.Run(() => login.Close());
+                main = Ui.Run(() => { var m = new MainForm(); m.Show(); return m; });
+                return main;
+            }
+        }
+
+        public static LoginForm ShowLogin() => Ui.Run(() => { var f = new LoginForm(); f.chkAutoLogin.Checked = false; f.Show(); return f; });
+
+        /// <summary>Types into the boxes and clicks 登录; the text of the message box it shows (closed here), or null.</summary>
+        public static string Login(LoginForm form, string account, string password)
+        {
+            Ui.Run(() => { form.txtAccount.Text = account; form.txtPassword.Text = password; });
+            Task click = Task.Run(() => Ui.Run(() => form.btnLogin.PerformClick()));
+            string text = null;
+            SpinWait.SpinUntil(() => click.IsCompleted || (text = Ui.Run(() =>
+            {
+                ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible);
+                if (box == null) return null;
+                string msg = Find<Label>(box).First().Text;
+                box.Close();
+                return msg;
+            })) != null, 30000);
+            click.Wait();
+            return text;
+        }
+
+        public static IEnumerable<T> Find<T>(Ctl c) where T : Ctl =>
+            c.Controls.Cast<Ctl>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
+
+        public static Ctl C(Ctl root, string name) => root.Controls.Find(name, true)[0];
+
+        public static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+        public static readonly MethodInfo OnClick = typeof(Ctl).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        public static T Wait<T>() where T : Form
+        {
+            T form = null;
+            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return (form = Ui.Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null; }, 15000), typeof(T).Name);
+            return form;
+        }
+
+        public static void Until(Func<bool> ok) => Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return Ui.Run(ok); }, 15000));
+
+        /// <summary>Waits for a message box, closes it; its text.</summary>
+        public static string Msg()
+        {
+            var box = Wait<ZGMessageBox>();
+            return Ui.Run(() =>
+            {
+                string text = string.Concat(Find<Label>(box).Select(l => l.Text));
+                box.Close();
+                return text;
+            });
+        }
+
+        /// <summary>Runs a on the UI thread, answering every message box it shows (and its save dialog with path); their texts.</summary>
+        public static List<string> Answer(Action a, DialogResult answer = DialogResult.OK, string path = null)
+        {
+            var texts = new List<string>();
+            Task t = Task.Run(() => Ui.Run(a));
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!t.Wait(100) && DateTime.Now < end)
+                Ui.Run(() =>
+                {
+                    Form save = path == null ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Save As");
+                    if (save != null)
+                    {
+                        Find<ComboBox>(save).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        Find<Button>(save).First(b => b.Text == "Save").PerformClick();
+                        return;
+                    }
+                    ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible && b.DialogResult == DialogResult.None);
+                    if (box == null) return;
+                    texts.Add(Find<Label>(box).First().Text);
+                    box.DialogResult = answer;
+                });
+            t.Wait();
+            return texts;
+        }
     }
 }

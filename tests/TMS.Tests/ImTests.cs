@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using TMS.Control;
 using TMS.IM;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 
 namespace TMS.Tests
 {
@@ -26,27 +23,10 @@ namespace TMS.Tests
         readonly ServerFixture fx;
         public ImTests(ServerFixture fx) { this.fx = fx; }
 
-        static MainForm main;
-
-        /// <summary>Logs tx1001 in through LoginForm once and opens the MainForm, as Program.Main does.</summary>
-        MainForm Main()
-        {
-            lock (typeof(ImTests))
-            {
-                if (main != null) return main;
-                LoginForm login = Ui.Run(() => { var f = new LoginForm(); f.chkAutoLogin.Checked = false; f.Show(); return f; });
-                Assert.Null(Login(login, "13800000001", "123456"));
-                Assert.Equal(DialogResult.OK, Ui.Run(() => login.DialogResult));
-                Ui.Run(() => login.Close());
-                main = Ui.Run(() => { var m = new MainForm(); m.Show(); return m; });
-                return main;
-            }
-        }
-
         [Fact]
         public void LoginChecksTheServerAndLoadsTheCaches()
         {
-            LoginForm login = Ui.Run(() => { var f = new LoginForm(); f.chkAutoLogin.Checked = false; f.Show(); return f; });
+            LoginForm login = ShowLogin();
             Assert.Equal("请输入账号！", Login(login, "", "123456"));
             Assert.Equal("请输入密码！", Login(login, "13800000001", ""));
             Assert.Equal("密码错误", Login(login, "13800000001", "bad"));
@@ -54,21 +34,21 @@ namespace TMS.Tests
             Assert.NotEqual(DialogResult.OK, Ui.Run(() => login.DialogResult));
             Ui.Run(() => login.Close());
 
-            Main();
+            MainForm mf = Main(fx);
             Assert.Equal("tx1001", SysData.IMUserID);
             Assert.True(SysData.IsLogin);
             Assert.NotNull(SysData.FaceForm);
             // the conversation list, the system conversation first
-            Assert.Equal("administrator", Ui.Run(() => Find<IMUserItem>(main).First().CurrConvInfoModel.conv_id));
+            Assert.Equal("administrator", Ui.Run(() => Find<IMUserItem>(mf).First().CurrConvInfoModel.conv_id));
         }
 
         /// <summary>删除会话 on a group row deletes the group conversation (its own type), on the server too.</summary>
         [Fact]
         public void DeletingAGroupConversation()
         {
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             IMUserItem group = Ui.Run(() => Find<IMUserItem>(mf).First(u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001"));
-            Ui.Run(() => typeof(IMUserItem).GetMethod("toolStripMenuItem1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(group, new object[] { null, null }));
+            Ui.Run(() => Call(group, "toolStripMenuItem1_Click", null, null));
             Assert.DoesNotContain(Ui.Run(() => Find<IMUserItem>(mf).ToList()), u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001");
             string json = null;
             TIMCommCallback.CallbackDelegate done = (code, desc, p, ud) => json = (string)Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(p);
@@ -79,7 +59,7 @@ namespace TMS.Tests
         [Fact]
         public void MessagesGoBothWaysAndARevokeReachesThePeer()
         {
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             string peer = ImLogin("13800000002", "654321");
             IMTalk talk = Ui.Run(() => { mf.ConvCreateAndOpen("tx1002"); return mf.talk; });
             Assert.Equal("tx1002", Ui.Run(() => (string)talk.Tag));
@@ -88,7 +68,7 @@ namespace TMS.Tests
             Ui.Run(() =>
             {
                 talk.txtmsg.Text = "你好[龇牙]";
-                typeof(IMTalk).GetMethod("btnSend_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(talk, new object[] { null, null });
+                Call(talk, "btnSend_Click", null, null);
             });
             IMMessageItemNew mine = WaitItem(talk, "你好[龇牙]");
             JArray got = Poll(peer, 'm');
@@ -101,7 +81,7 @@ namespace TMS.Tests
             WaitItem(talk, "收到");
 
             // revoke: the own item turns into the notice, the peer gets the conversation event
-            Ui.Run(() => typeof(IMMessageItemNew).GetMethod("toolStripMenuItemRevoke_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mine, new object[] { null, null }));
+            Ui.Run(() => Call(mine, "toolStripMenuItemRevoke_Click", null, null));
             Assert.Equal(EnumHelper.TIMMsgStatus.kTIMMsg_Revoked, Ui.Run(() => mine.model.message_status));
             JArray convs = Poll(peer, 'c');
             Assert.Equal(6, (int)convs[0]["conv_last_msg"]["message_status"]);
@@ -110,18 +90,17 @@ namespace TMS.Tests
         [Fact]
         public void HistoryPagesBackwardInOrder()
         {
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             string peer = ImLogin("kefu01", "kf123456");
             for (int i = 1; i <= 23; i++)
                 Im("send?sid=" + peer + "&conv_type=1&conv_id=tx1001", "{\"message_elem_array\":[{\"elem_type\":0,\"text_elem_content\":\"第" + i + "条\"}]}");
             // the pushes arrive as new messages: a row with the unread count before the conversation is opened
-            Assert.True(SpinUntil(() => Ui.Run(() => Find<IMUserItem>(mf).Any(u => u.CurrConvInfoModel.conv_id == "tx1003" && u.labelUnReadCount.Text == "23"))));
+            Until(() => Find<IMUserItem>(mf).Any(u => u.CurrConvInfoModel.conv_id == "tx1003" && u.labelUnReadCount.Text == "23"));
             IMTalk talk = Ui.Run(() => { mf.ConvCreateAndOpen("tx1003"); return mf.talk; });
             Assert.Equal(Range(14, 23), Texts(talk));
-            MethodInfo more = typeof(IMTalk).GetMethod("linkLabelMore_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
-            Ui.Run(() => more.Invoke(talk, new object[] { null, null }));
+            Ui.Run(() => Call(talk, "linkLabelMore_LinkClicked", null, null));
             Assert.Equal(Range(4, 23), Texts(talk));
-            Ui.Run(() => more.Invoke(talk, new object[] { null, null }));
+            Ui.Run(() => Call(talk, "linkLabelMore_LinkClicked", null, null));
             Assert.Equal(Range(1, 23), Texts(talk));
         }
 
@@ -144,32 +123,9 @@ namespace TMS.Tests
         static IMMessageItemNew WaitItem(IMTalk talk, string text)
         {
             IMMessageItemNew item = null;
-            Assert.True(SpinUntil(() => (item = Ui.Run(() => Find<IMMessageItemNew>(talk).FirstOrDefault(
-                m => m.model.message_elem_array != null && m.model.message_elem_array[0].text_elem_content == text))) != null));
+            Until(() => (item = Find<IMMessageItemNew>(talk).FirstOrDefault(
+                m => m.model.message_elem_array != null && m.model.message_elem_array[0].text_elem_content == text)) != null);
             return item;
-        }
-
-        static bool SpinUntil(Func<bool> f) => SpinWait.SpinUntil(() => { Thread.Sleep(50); return f(); }, 15000);
-
-        static IEnumerable<T> Find<T>(System.Windows.Forms.Control c) where T : System.Windows.Forms.Control =>
-            c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
-
-        /// <summary>Types into the boxes and clicks 登录; the text of the message box it shows (closed here), or null.</summary>
-        static string Login(LoginForm form, string account, string password)
-        {
-            Ui.Run(() => { form.txtAccount.Text = account; form.txtPassword.Text = password; });
-            Task click = Task.Run(() => Ui.Run(() => form.btnLogin.PerformClick()));
-            string text = null;
-            SpinWait.SpinUntil(() => click.IsCompleted || (text = Ui.Run(() =>
-            {
-                ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible);
-                if (box == null) return null;
-                string msg = Find<Label>(box).First().Text;
-                box.Close();
-                return msg;
-            })) != null, 30000);
-            click.Wait();
-            return text;
         }
 
         /// <summary>The other user: logs in over HTTP and opens an IM session on the server (its sid).</summary>

@@ -2,24 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using TMS.Control;
 using TMS.IM;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 using Ctl = System.Windows.Forms.Control;
 
 namespace TMS.Tests
 {
     /// <summary>
     /// 发货记录 (LogisticsQuery) through MainForm's button as the program joins it, for 13800000001 (number S1001),
-    /// logged in once through ImTests' LoginForm/MainForm; the waybills are saved with 开单's request.
+    /// logged in once through Forms.Main's LoginForm/MainForm; the waybills are saved with 开单's request.
     /// </summary>
     [Collection("server")]
     public class LogisticsTests
@@ -27,13 +25,11 @@ namespace TMS.Tests
         readonly ServerFixture fx;
         public LogisticsTests(ServerFixture fx) { this.fx = fx; }
 
-        MainForm Main() => (MainForm)typeof(ImTests).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new ImTests(fx), null);
-
         [Fact]
         public void QueryPageExportAndCancelThroughTheTrackingPage()
         {
             for (int i = 0; i < 21; i++) Save(i % 2 == 0 ? "11" : "12");
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "发货记录").PerformClick());
             LogisticsQuery q = LogisticsQuery.CreateInstrance();
             Assert.Same(q, Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
@@ -51,7 +47,7 @@ namespace TMS.Tests
 
             // 导出: every page into an .xls with the grid's headers
             string path = Path.Combine(Path.GetTempPath(), "运单追踪-" + Guid.NewGuid().ToString("N") + ".xls");
-            Assert.Equal(new[] { "导出完成" }, Dialogs(() => Call(q, "btnExport_Click", null, null), path));
+            Assert.Equal(new[] { "导出完成" }, Answer(() => Call(q, "btnExport_Click", null, null), path: path));
             ISheet sheet;
             using (var f = File.OpenRead(path)) sheet = new HSSFWorkbook(f).GetSheetAt(0);
             Assert.Equal(new[] { "运单号", "收货方", "手机号", "代收货款", "运单状态", "时间", "揽货方" }, sheet.GetRow(0).Cells.Select(c => c.StringCellValue));
@@ -62,14 +58,14 @@ namespace TMS.Tests
             JObject newest = mine[0], other = mine[1];
             Query(q, () => Call(q, "btnQuery_Click", null, null));
             Ui.Run(() => grid.CurrentCell = grid.Rows[0].Cells[0]);
-            Assert.Equal(new[] { "确定取消发货？", "运单已取消发货" }, Dialogs(() => Call(q, "btnCancelSend_Click", null, null)));
+            Assert.Equal(new[] { "确定取消发货？", "运单已取消发货" }, Answer(() => Call(q, "btnCancelSend_Click", null, null)));
             lock (fx.Server.Gate) Assert.Equal(350, (int)newest["status"]);
             Assert.True(SpinWait.SpinUntil(() => Ui.Run(() => Column(grid, "Column4")[0]) == "已取消", 10000));
             Ui.Run(() => grid.CurrentCell = grid.Rows[0].Cells[0]);
-            Assert.Equal(new[] { "网点已揽收的运单不支持取消发货哟" }, Dialogs(() => Call(q, "btnCancelSend_Click", null, null)));
+            Assert.Equal(new[] { "网点已揽收的运单不支持取消发货哟" }, Answer(() => Call(q, "btnCancelSend_Click", null, null)));
             lock (fx.Server.Gate) other["status"] = 5;
             Ui.Run(() => grid.CurrentCell = grid.Rows[1].Cells[0]);
-            Assert.Equal(new[] { "确定取消发货？", "该运单不是待揽货状态，不能取消发货" }, Dialogs(() => Call(q, "btnCancelSend_Click", null, null)));
+            Assert.Equal(new[] { "确定取消发货？", "该运单不是待揽货状态，不能取消发货" }, Answer(() => Call(q, "btnCancelSend_Click", null, null)));
         }
 
         /// <summary>The list: only the sender's, inputDate in [startTime, endTime), the status codes asked; an empty page past the last.</summary>
@@ -112,7 +108,7 @@ namespace TMS.Tests
         [Fact]
         public void DesignOnAnEmptyGridAndExportToABadPath()
         {
-            Main();
+            Main(fx);
             Ui.Run(() => Call(new LogisticsQuery(), "PrintDesign"));
             var dt = new System.Data.DataTable();
             dt.Columns.Add("运单号");
@@ -160,38 +156,5 @@ namespace TMS.Tests
 
         static List<string> Column(DataGridView grid, string name) =>
             Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToList());
-
-        static Ctl C(Ctl root, string name) => root.Controls.Find(name, true)[0];
-
-        static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-
-        static IEnumerable<T> Find<T>(Ctl c) where T : Ctl =>
-            c.Controls.Cast<Ctl>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
-
-        /// <summary>Runs a on the UI thread, answering its message boxes with OK and its save dialog with path; the message texts.</summary>
-        static List<string> Dialogs(Action a, string path = null)
-        {
-            var texts = new List<string>();
-            Task t = Task.Run(() => Ui.Run(a));
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!t.Wait(100) && DateTime.Now < end)
-                Ui.Run(() =>
-                {
-                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Save As");
-                    if (save != null && path != null)
-                    {
-                        Find<ComboBox>(save).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                        Find<Button>(save).First(b => b.Text == "Save").PerformClick();
-                        return;
-                    }
-                    ZGMessageBox box = Application.OpenForms.OfType<ZGMessageBox>().FirstOrDefault(b => b.Visible && b.DialogResult == DialogResult.None);
-                    if (box == null) return;
-                    texts.Add(Find<Label>(box).First().Text);
-                    box.DialogResult = DialogResult.OK;
-                });
-            t.Wait();
-            return texts;
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -9,6 +8,7 @@ using TMS.IM;
 using TMS.IM.Register;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 using Ctl = System.Windows.Forms.Control;
 
 namespace TMS.Tests
@@ -28,7 +28,7 @@ namespace TMS.Tests
         {
             const string phone = "13900000011";
             SysData.dtProvince = null; // before login: RegisterForm loads the provinces itself
-            LoginForm login = Ui.Run(() => { var f = new LoginForm(); f.chkAutoLogin.Checked = false; f.Show(); return f; });
+            LoginForm login = ShowLogin();
             Task dialog = Task.Run(() => Ui.Run(() => Call(login, "lnkRegister_LinkClicked", null, null)));
             RegisterForm reg = null;
             Assert.True(SpinWait.SpinUntil(() => (reg = Ui.Run(() => Application.OpenForms.OfType<RegisterForm>().FirstOrDefault())) != null, 10000));
@@ -120,14 +120,5 @@ namespace TMS.Tests
             Call(reg, "btnNext_Click", null, null);
             return C(reg, "lbmsg").Text;
         });
-
-        static Ctl C(Ctl root, string name) => root.Controls.Find(name, true)[0];
-
-        static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-
-        /// <summary>BusinessAreaTests' helper: runs a on the UI thread answering its message boxes; their texts.</summary>
-        static List<string> Answer(Action a) =>
-            (List<string>)typeof(BusinessAreaTests).GetMethod("Answer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { a, DialogResult.OK });
     }
 }

@@ -10,13 +10,14 @@ using TMS.Control.Control;
 using TMS.IM;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 using Ctl = System.Windows.Forms.Control;
 
 namespace TMS.Tests
 {
     /// <summary>
     /// 统计 (StatisticMainQuery's pages) and 代收货款结算 (SettlementMainQuery) through MainForm as the program joins them, for
-    /// 13800000001 (number S1001) logged in once through ImTests; waybills are saved with 开单's request, amounts changed
+    /// 13800000001 (number S1001) logged in once through Forms.Main; waybills are saved with 开单's request, amounts changed
     /// with its editWaybillGoodsAmount and money withdrawn with 我的账户's requests.
     /// </summary>
     [Collection("server")]
@@ -140,7 +141,7 @@ namespace TMS.Tests
         public void SettlementFromTheTrackingLinkSplitsSettledAmounts()
         {
             string a = Save("&goodsAmount=40"), c = Save("&goodsAmount=60");
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Ui.Run(() => Call(LogisticsQuery.CreateInstrance(), "lkLbShowGoodAmount_LinkClicked", null, null));
             var page = Ui.Run(() => (SettlementMainQuery)mf.splitContainer1.Panel2.Controls[0]);
             var before = Query(page)[0];
@@ -156,7 +157,7 @@ namespace TMS.Tests
         [Fact]
         public void MyAccountOpensStatisticsAndSettlement()
         {
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Ui.Run(() => Call(new MyAccountForm(), "btnThird_Click", null, null));
             Assert.IsType<SettlementMainQuery>(Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
             Ui.Run(() => Call(new MyAccountForm(), "linkLbDetail_Click", null, null));
@@ -182,12 +183,10 @@ namespace TMS.Tests
             Assert.Equal(4, nos.Count(listed.Contains));
         }
 
-        MainForm Main() => (MainForm)typeof(ImTests).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new ImTests(fx), null);
-
         /// <summary>Clicks MainForm's 统计 button; the page it shows.</summary>
         StatisticMainQuery Open()
         {
-            MainForm mf = Main();
+            MainForm mf = Main(fx);
             Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "统计").PerformClick());
             return Ui.Run(() => (StatisticMainQuery)mf.splitContainer1.Panel2.Controls[0]);
         }
@@ -233,8 +232,6 @@ namespace TMS.Tests
 
         static decimal Num(string s) => decimal.Parse(s, NumberStyles.Number, CultureInfo.CurrentCulture);
 
-        static Ctl C(Ctl root, string name) => root.Controls.Find(name, true)[0];
-
         static object F(object o, string field)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
@@ -244,11 +241,5 @@ namespace TMS.Tests
             }
             return null;
         }
-
-        static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-
-        static IEnumerable<T> Find<T>(Ctl c) where T : Ctl =>
-            c.Controls.Cast<Ctl>().SelectMany(x => x is T ? new[] { (T)x } : Find<T>(x));
     }
 }

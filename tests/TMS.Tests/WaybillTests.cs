@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using TMS.Control;
@@ -13,6 +12,7 @@ using TMS.IM.CodeHelper;
 using TMS.IM.Model;
 using Utils;
 using Xunit;
+using static TMS.Tests.Forms;
 
 namespace TMS.Tests
 {
@@ -260,9 +260,7 @@ namespace TMS.Tests
             return text;
         }
 
-        static readonly MethodInfo OnClick = typeof(System.Windows.Forms.Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
-
-        static System.Windows.Forms.Control Get(System.Windows.Forms.Control root, string name) => Ui.Run(() => root.Controls.Find(name, true)[0]);
+        static System.Windows.Forms.Control Get(System.Windows.Forms.Control root, string name) => Ui.Run(() => C(root, name));
 
         /// <summary>Clicks without waiting (the click may open a modal dialog); tells when the click is handled.</summary>
         static Func<bool> Click(System.Windows.Forms.Control c)
@@ -280,15 +278,6 @@ namespace TMS.Tests
             var m = Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
             c.PreProcessMessage(ref m);
         })));
-
-        static T Wait<T>() where T : Form
-        {
-            T form = null;
-            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return (form = Ui.Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null; }, 15000), typeof(T).Name);
-            return form;
-        }
-
-        static void Until(Func<bool> ok) => Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return Ui.Run(ok); }, 15000));
 
         /// <summary>Waits for a message box and answers it (确定 when ok); its text.</summary>
         static string Msg(bool ok)
