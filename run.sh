@@ -9,4 +9,4 @@ trap 'kill $server 2>/dev/null' EXIT
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/8090) 2>/dev/null && break; sleep 0.2; done
 cd "$bin" || exit 1
 if [ -n "$DISPLAY" ]; then x=(); else x=(xvfb-run -a -s "-screen 0 1280x1024x24"); fi
-MONO_IOMAP=all TMS_SERVER=127.0.0.1:8090 "${x[@]}" mono TMS.exe
+LANG=zh_CN.UTF-8 MONO_IOMAP=all TMS_SERVER=127.0.0.1:8090 "${x[@]}" mono TMS.exe
