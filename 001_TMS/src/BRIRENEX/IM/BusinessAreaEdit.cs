@@ -64,7 +64,7 @@ namespace TMS.IM
             DataTable dtMy = SysData.listMyBrands;
             // With no main brands nothing is built or marked done, so a visit after the brands are set
             // builds the buttons; Release asks the user to set them meanwhile.
-            if (dtMy == null || dtMy.Rows.Count == 0) return;
+            if (!Public.HasMoreRow(dtMy)) return;
             for (int i = 0; i < dtMy.Rows.Count; i++)
             {
                 createBrandButton(dtMy.Rows[i]["brandName"].ToString(), dtMy.Rows[i]["brandId"].ToString(), dtMy.Rows[i]["groupId"].ToString());

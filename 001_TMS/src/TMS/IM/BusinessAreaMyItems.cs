@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using TMS.Control.Control;
 using Utils;
@@ -47,31 +46,7 @@ namespace TMS.IM
             pars.Add("pageSize", zgPager1.PageSize);
             pars.Add("type", 0);
             pars.Add("userId", SysData.User.id);
-            while (flpData.Controls.Count > 0)
-            {
-                System.Windows.Forms.Control c = flpData.Controls[0];
-                flpData.Controls.Remove(c);
-                c.Dispose();
-            }
-            HttpResult hr = null;
-            LoadingFormHelper.AsyncAction(this, new Action(() =>
-            {
-                hr = HttpUtils.HttpGet(AppConfig.AppAPI + "api/platform/v1/business/list", pars.ArrayToString(), "");
-            }));
-            if (hr == null || !hr.Success)
-            {
-                zgPager1.RecordCount = 0;
-                ClientHelper.ShowError((hr == null ? "查询失败，请重试或请点击右上角“联系客服”按钮进行反馈！" : hr.Message));
-                return;
-            }
-            Dictionary<string, object> dic = hr.InfoToArray();
-            zgPager1.RecordCount = ObjectDo.ObjectToInt(dic["total"]);
-            List<Dictionary<string, object>> items = JsonHelper.ToObject<List<Dictionary<string, object>>>(dic["list"]);
-            if (items == null) return;
-            foreach (Dictionary<string, object> dr in items)
-            {
-                flpData.Controls.Add(new BuisniessAreaItem(dr, true));
-            }
+            BusinessAreaQuery.BindItems(this, flpData, zgPager1, pars, true);
         }
 
         private void btnBack_Click(object sender, EventArgs e)

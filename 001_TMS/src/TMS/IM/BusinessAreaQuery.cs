@@ -98,6 +98,14 @@ namespace TMS.IM
                 pars.Add("groupId", cbBrandClass.SelectedValue);
             if (cbBrand.SelectValue != null && cbBrand.SelectValue.ToString() != "-1")
                 pars.Add("brandId", cbBrand.SelectValue);
+            BindItems(this, flpData, zgPager1, pars, false);
+        }
+
+        /// <summary>
+        /// 按 pars 查询一页商圈信息填入 flpData；isMine 为我的发布（BusinessAreaMyItems）
+        /// </summary>
+        internal static void BindItems(System.Windows.Forms.Control owner, FlowLayoutPanel flpData, ZGPager zgPager1, Pars pars, bool isMine)
+        {
             List<Dictionary<string, object>> items = new List<Dictionary<string, object>>();
             int total = 0;
             Dictionary<string, object> dic;
@@ -109,7 +117,7 @@ namespace TMS.IM
                 c.Dispose();
             }
             HttpResult hr = null;
-            LoadingFormHelper.AsyncAction(this, new Action(() =>
+            LoadingFormHelper.AsyncAction(owner, new Action(() =>
             {
                 hr = HttpUtils.HttpGet(AppConfig.AppAPI + "api/platform/v1/business/list", pars.ArrayToString(), "");
             }));
@@ -131,7 +139,7 @@ namespace TMS.IM
             }
             foreach (Dictionary<string, object> dr in items)
             {
-                BuisniessAreaItem bai = new BuisniessAreaItem(dr, false);
+                BuisniessAreaItem bai = new BuisniessAreaItem(dr, isMine);
                 flpData.Controls.Add(bai);
             }
         }

@@ -18,18 +18,18 @@ namespace TMS.IM
     {
         public ZGDatePicker txtDate1 = new ZGDatePicker();
         public ZGDatePicker txtDate2 = new ZGDatePicker();
-        protected SkinButton btnQuery = new SkinButton();
         protected SkinDataGridView dgvResult = new SkinDataGridView();
         protected ZGPager zgPager1 = new ZGPager();
         /// <summary>合计</summary>
         protected Label lbTotal = new Label();
-        protected ZGPanel zgPanel1 = new ZGPanel();
         private string url;
 
         public StatisticPage(string url)
         {
             this.url = url;
             Font font = new Font("微软雅黑", 10.5F);
+            SkinButton btnQuery = new SkinButton();
+            ZGPanel zgPanel1 = new ZGPanel();
             Label label1 = new Label { Text = "日期", AutoSize = true, Font = font, Location = new Point(15, 18) };
             Label label2 = new Label { Text = "至", AutoSize = true, Font = font, Location = new Point(188, 18) };
             txtDate1.Font = txtDate2.Font = font;

@@ -1,6 +1,6 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
+using TMS.IM.CodeHelper;
 using Utils;
 
 namespace TMS.IM.Register
@@ -25,13 +25,7 @@ namespace TMS.IM.Register
             lbmsg.Text = "";
             // 省数据登录后才由 LoadCacheForm 加载，注册在登录前，Tab2UC 绑定前先取
             if (!Public.HasMoreRow(SysData.dtProvince))
-            {
-                HttpResult r = HttpUtils.HttpGetAsync(AppConfig.HostQuery + "api/platform/apphome/findprovince", "");
-                if (r == null || !r.Success)
-                    TxtLog.Log(LogType.Msg, "查询失败，地区省数据加载异常");
-                else
-                    SysData.dtProvince = JsonHelper.ToObject<DataTable>(r.Info);
-            }
+                SysFunc.GetProvinceList();
         }
 
         /// <summary>
