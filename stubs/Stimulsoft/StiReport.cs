@@ -14,20 +14,9 @@ namespace Stimulsoft.Base
 {
     public static class StiLicense
     {
-        /// <summary>The licence text read last; nothing checks it.</summary>
-        internal static string Key { get; private set; }
-
-        /// <summary>Reads a licence file if there is one; a missing or unreadable file is ignored.</summary>
+        /// <summary>This stand-in has no licensed features, so there is no licence to read.</summary>
         public static void LoadFromFile(string path)
         {
-            try
-            {
-                if (File.Exists(path))
-                    Key = File.ReadAllText(path);
-            }
-            catch (Exception)
-            {
-            }
         }
     }
 }
@@ -82,12 +71,7 @@ namespace Stimulsoft.Report
         private string templatePath;
         private string loadError;
 
-        public StiReport()
-        {
-            PrinterSettings = new StiPrinterSettings { ShowDialog = true };
-        }
-
-        public StiPrinterSettings PrinterSettings { get; private set; }
+        public StiPrinterSettings PrinterSettings { get; } = new StiPrinterSettings();
 
         /// <summary>Keeps the tables of ds for the report; a table of the same name registered before is replaced.</summary>
         public void RegData(DataSet ds)

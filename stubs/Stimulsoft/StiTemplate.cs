@@ -17,7 +17,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
-using QRCoder;
+using ThoughtWorks.QRCode.Codec;
 
 namespace Stimulsoft.Report
 {
@@ -125,7 +125,7 @@ namespace Stimulsoft.Report
                             string content = Resolve(e.InnerText, data, row);
                             page.Texts.Add("二维码:" + content);
                             if (content.Length > 0)
-                                using (Bitmap qr = QrImage(content))
+                                using (Bitmap qr = new QRCodeEncoder().Encode(content, System.Text.Encoding.UTF8))
                                 {
                                     float size = Num(e, "size", 20) * k;
                                     g.InterpolationMode = InterpolationMode.NearestNeighbor;
@@ -143,15 +143,6 @@ namespace Stimulsoft.Report
                 }
             }
             return page;
-        }
-
-        private static Bitmap QrImage(string content)
-        {
-            using (QRCodeGenerator generator = new QRCodeGenerator())
-            using (QRCodeData qr = generator.CreateQrCode(content, QRCodeGenerator.ECCLevel.M, true))
-            using (MemoryStream ms = new MemoryStream(new PngByteQRCode(qr).GetGraphic(4)))
-            using (Bitmap bmp = new Bitmap(ms))
-                return new Bitmap(bmp);
         }
 
         private string Resolve(string text, DataSet data, DataRow row)
@@ -216,8 +207,6 @@ namespace Stimulsoft.Report
             else
                 pageLabel.Text = error ?? StiOptions.Localization.Get("NoPages", "没有可预览的页面");
         }
-
-        public int PageCount { get { return pages.Count; } }
 
         private void ShowPage(int i)
         {

@@ -1,6 +1,6 @@
 // Stand-in for the outside library Vlc.DotNet (a libvlc wrapper): the VlcControl members IMTalk and its voice-message
 // items use. It plays no sound: Play reports Playing, then after the media's length (read from a WAV header, else at
-// once) reports Ended and raises EndReached on the UI thread; Stop reports Stopped and raises Stopped.
+// once) reports Ended and raises EndReached on the UI thread; a Play while playing reports Stopped and raises Stopped.
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -34,7 +34,6 @@ namespace Vlc.DotNet.Forms
     public class VlcControl : Control, ISupportInitialize
     {
         private readonly Timer endTimer = new Timer();
-        private string media;
 
         public VlcControl()
         {
@@ -68,39 +67,12 @@ namespace Vlc.DotNet.Forms
             }
         }
 
-        public void SetMedia(FileInfo file, params string[] options)
-        {
-            SetMedia(file.FullName, options);
-        }
-
-        public void SetMedia(string mrl, params string[] options)
+        /// <summary>Stops the media playing, then plays the file (called on the UI thread).</summary>
+        public void Play(FileInfo file)
         {
             Stop();
-            media = mrl;
-            Length = WavLength(mrl);
-            State = MediaStates.NothingSpecial;
-        }
-
-        public void Play(FileInfo file, params string[] options)
-        {
-            SetMedia(file, options);
-            Play();
-        }
-
-        public void Play(string mrl, params string[] options)
-        {
-            SetMedia(mrl, options);
-            Play();
-        }
-
-        public void Play()
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new MethodInvoker(Play));
-                return;
-            }
-            if (media == null || (!File.Exists(media) && !media.Contains("://")))
+            Length = WavLength(file.FullName);
+            if (!file.Exists)
             {
                 State = MediaStates.Error;
                 return;
@@ -110,13 +82,8 @@ namespace Vlc.DotNet.Forms
             endTimer.Start();
         }
 
-        public void Stop()
+        private void Stop()
         {
-            if (InvokeRequired)
-            {
-                Invoke(new MethodInvoker(Stop));
-                return;
-            }
             endTimer.Stop();
             if (State != MediaStates.Playing)
                 return;

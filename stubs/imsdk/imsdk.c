@@ -17,7 +17,6 @@
  *   TIMLogin(id,sig)    cb json ""; refused unless sig is the one the server issued at login
  *                       (api/platform/login/pc/login, Info.userSig). A second login of the same
  *                       id kicks the first session (its kicked-offline callback fires).
- *   TIMLogout           cb json ""
  *   TIMConvGetConvList  [conv...] newest first
  *   TIMConvCreate       conv (C2C: a user id; group: a group the caller is in)
  *   TIMConvDelete       ""   (TIMMsgReportReaded: "", sets the unread count to 0)
@@ -51,10 +50,10 @@
  * group_tips_elem_group_id, _group_name, _op_user, _user_array, _changed_user_info_array:[profile],
  * _time} when the server's im/group_member changes a group (the same elem also comes as a message);
  * kicked offline; network status 0 connected / 1 disconnected (with code 9508) on each change.
- * The read-receipt callback is kept but never called.
+ * The read-receipt callback is never called.
  *
  * HTTP: POST /im/<route>?sid=<session>[&conv_type=N&conv_id=...] with the JSON parameter as body;
- * answer "code\ndesc\njson". Routes: login?user=&sig= (json = the sid), logout, convs, conv_create,
+ * answer "code\ndesc\njson". Routes: login?user=&sig= (json = the sid), convs, conv_create,
  * conv_delete, send[&file=<uploaded>], upload?name= (raw bytes; json = "im/<stored name>", served
  * at files/im/...), msgs, revoke, read, profiles, groups, group_info, members; poll (waits up to 20 s,
  * answers lines "m 0 [msg...]", "c <event> [conv...]", "t 0 {tip}", "k 0 -" kicked, "x 0 -" no session). */
@@ -77,12 +76,11 @@ typedef void (*TIMNetworkStatusListenerCallback)(int status, int code, const cha
 
 static pthread_mutex_t mu = PTHREAD_MUTEX_INITIALIZER;
 static char sid[64];   /* server session of the logged-in user, "" when none */
-static unsigned gen;   /* bumped by login/logout/uninit/kick: a poll thread of an older gen stops */
+static unsigned gen;   /* bumped by login/uninit/kick: a poll thread of an older gen stops */
 static TIMRecvNewMsgCallback recv_cb; static const void* recv_ud;
 static TIMConvEventCallback conv_cb; static const void* conv_ud;
 static TIMGroupTipsEventCallback tips_cb; static const void* tips_ud;
 static TIMKickedOfflineCallback kick_cb; static const void* kick_ud;
-static TIMMsgReadedReceiptCallback receipt_cb; static const void* receipt_ud;
 static TIMNetworkStatusListenerCallback net_cb; static const void* net_ud;
 
 static int sendall(int fd, const char* p, size_t n)
@@ -291,13 +289,7 @@ int TIMLogin(const char* user_id, const char* user_sig, TIMCommCallback cb, cons
     return 0;
 }
 
-int TIMLogout(TIMCommCallback cb, const void* ud)
-{
-    relay("logout", NULL, 0, NULL, NULL, cb, ud);
-    return TIMUninit();
-}
-
-void TIMSetMsgReadedReceiptCallback(TIMMsgReadedReceiptCallback cb, const void* ud) { receipt_cb = cb; receipt_ud = ud; }
+void TIMSetMsgReadedReceiptCallback(TIMMsgReadedReceiptCallback cb, const void* ud) { (void)cb; (void)ud; }   /* never called back */
 void TIMSetKickedOfflineCallback(TIMKickedOfflineCallback cb, const void* ud) { kick_cb = cb; kick_ud = ud; }
 void TIMSetNetworkStatusListenerCallback(TIMNetworkStatusListenerCallback cb, const void* ud) { net_cb = cb; net_ud = ud; }
 void TIMAddRecvNewMsgCallback(TIMRecvNewMsgCallback cb, const void* ud) { recv_cb = cb; recv_ud = ud; }

@@ -36,24 +36,6 @@ namespace TMS.Control
         }
 
         /// <summary>
-        /// 勾选列表中的项
-        /// </summary>
-        [Browsable(false)]
-        public CheckBoxComboBoxItemList CheckBoxItems
-        {
-            get { return _ListControl.Items; }
-        }
-
-        /// <summary>
-        /// 勾选列表是否展开
-        /// </summary>
-        [Browsable(false)]
-        public bool IsCheckListShown
-        {
-            get { return _Popup.Visible; }
-        }
-
-        /// <summary>
         /// 展开勾选列表（下拉列表本身不再弹出）
         /// </summary>
         public void ShowCheckList()

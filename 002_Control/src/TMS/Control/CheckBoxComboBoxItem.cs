@@ -29,14 +29,11 @@ namespace TMS.Control
             get { return _ComboBoxItem; }
         }
 
+        /// <summary>
+        /// CheckBoxProperties 没有可设的外观，勾选框保持默认外观
+        /// </summary>
         public void ApplyProperties(CheckBoxProperties properties)
         {
-            this.Appearance = properties.Appearance;
-            this.AutoEllipsis = properties.AutoEllipsis;
-            this.CheckAlign = properties.CheckAlign;
-            this.FlatStyle = properties.FlatStyle;
-            this.TextAlign = properties.TextAlign;
-            this.ThreeState = properties.ThreeState;
         }
     }
 }

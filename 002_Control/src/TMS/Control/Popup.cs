@@ -32,11 +32,6 @@ namespace TMS.Control
             GC.SuppressFinalize(_Host);
         }
 
-        public System.Windows.Forms.Control Content
-        {
-            get { return _Content; }
-        }
-
         /// <summary>
         /// 在 owner 下方弹出，宽 width、高 height
         /// </summary>

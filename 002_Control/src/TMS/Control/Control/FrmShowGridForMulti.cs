@@ -7,17 +7,5 @@ namespace TMS.Control.Control
     /// </summary>
     public class FrmShowGridForMulti : Form
     {
-        public FrmShowGridForMulti()
-        {
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.Manual;
-            this.TopMost = true;
-        }
-
-        protected override bool ShowWithoutActivation
-        {
-            get { return true; }
-        }
     }
 }

@@ -93,8 +93,7 @@ namespace TMS.Control.Control
         /// <summary>
         /// 总页数（没有记录时为1）
         /// </summary>
-        [Browsable(false)]
-        public int PageCount
+        private int PageCount
         {
             get { return _RecordCount > 0 ? (_RecordCount + _PageSize - 1) / _PageSize : 1; }
         }

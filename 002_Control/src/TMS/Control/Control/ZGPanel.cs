@@ -48,19 +48,12 @@ namespace TMS.Control.Control
         }
 
         /// <summary>
-        /// 边线颜色
+        /// 边线颜色（界面只用 Gray 和 Medium）
         /// </summary>
-        internal static Color ToColor(BaseHelper.BorderColor color)
+        private static Color ToColor(BaseHelper.BorderColor color)
         {
             switch (color)
             {
-                case BaseHelper.BorderColor.ZGGrey: return Color.FromArgb(219, 219, 219);
-                case BaseHelper.BorderColor.ZGGreen: return Color.FromArgb(76, 175, 80);
-                case BaseHelper.BorderColor.ZGRed: return Color.FromArgb(229, 57, 53);
-                case BaseHelper.BorderColor.ZGBlue: return Color.FromArgb(0, 122, 204);
-                case BaseHelper.BorderColor.ZGBlack: return Color.Black;
-                case BaseHelper.BorderColor.IMColor: return Color.FromArgb(229, 229, 229);
-                case BaseHelper.BorderColor.IMColorBlue: return Color.FromArgb(18, 150, 219);
                 case BaseHelper.BorderColor.Gray: return Color.FromArgb(204, 204, 204);
                 case BaseHelper.BorderColor.Medium: return Color.FromArgb(230, 230, 230);
                 default: return Color.Empty;
