@@ -55,14 +55,14 @@ namespace StubServer
             return w;
         }
 
-        /// <summary>sumAmount = all movements; guardAmount = money received in the last GuardDays days; extractAmount = the rest.</summary>
-        decimal[] Balances(JObject u)
+        /// <summary>{guardAmount: money received in the last GuardDays days, sumAmount: all movements, extractAmount: the rest}.</summary>
+        JObject Balances(JObject u)
         {
             var mine = AccountMoves.Where(m => (string)m["userId"] == (string)u["id"]).ToList();
             decimal sum = mine.Sum(m => (decimal)m["amount"]);
             long since = NowMs() - GuardDays * 86400000L;
             decimal guard = Math.Min(sum, mine.Where(m => (decimal)m["amount"] > 0 && (long)m["time"] >= since).Sum(m => (decimal)m["amount"]));
-            return new[] { guard, sum, sum - guard };
+            return new JObject { ["guardAmount"] = guard, ["sumAmount"] = sum, ["extractAmount"] = sum - guard };
         }
 
         void AddMove(JObject u, int type, string typeName, decimal amount, string remark, JObject move = null)
@@ -76,7 +76,7 @@ namespace StubServer
             move["amount"] = amount;
             move["remark"] = remark;
             AccountMoves.Add(move);
-            move["balance"] = Balances(u)[1];
+            move["balance"] = Balances(u)["sumAmount"];
         }
 
         /// <summary>The account's user when the token matches (under Gate), else null.</summary>
@@ -124,12 +124,9 @@ namespace StubServer
                 var u = AccountUser(r);
                 if (u == null) return Reply.Fail("登录已失效，请重新登录");
                 var w = Wallet(u);
-                var b = Balances(u);
-                return Reply.Ok(new JObject
-                {
-                    ["bankUserName"] = w["bankUserName"], ["bankOwned"] = w["bankOwned"], ["bankNo"] = w["bankNo"],
-                    ["guardAmount"] = b[0], ["sumAmount"] = b[1], ["extractAmount"] = b[2]
-                });
+                var info = new JObject { ["bankUserName"] = w["bankUserName"], ["bankOwned"] = w["bankOwned"], ["bankNo"] = w["bankNo"] };
+                info.Merge(Balances(u));
+                return Reply.Ok(info);
             }
         }
 
@@ -228,10 +225,9 @@ namespace StubServer
                 if ((string)w["payPassword"] != r["payPassword"]) return Reply.Fail("支付密码错误");
                 decimal amount = r.Dec("amount");
                 if (amount <= 0 || decimal.Round(amount, 2) != amount) return Reply.Fail("请输入正确的提现金额");
-                if (amount > Balances(u)[2]) return Reply.Fail("提现金额不能大于可提现金额");
+                if (amount > (decimal)Balances(u)["extractAmount"]) return Reply.Fail("提现金额不能大于可提现金额");
                 AddMove(u, 2, "提现", -amount, string.Format("提现至{0}({1})", w["bankOwned"], bankNo.Substring(bankNo.Length - 4)));
-                var b = Balances(u);
-                return Reply.Ok(new JObject { ["guardAmount"] = b[0], ["sumAmount"] = b[1], ["extractAmount"] = b[2] });
+                return Reply.Ok(Balances(u));
             }
         }
     }

@@ -8,12 +8,11 @@ namespace StubServer
 {
     public partial class StubServer
     {
-        /// <summary>A user as others see it (card/profile): the account without password and token.</summary>
-        public static JObject Profile(JObject user)
+        /// <summary>A copy of a record without the given fields (e.g. an account as others see it: without password and token).</summary>
+        static JObject Without(JObject o, params string[] fields)
         {
-            var p = (JObject)user.DeepClone();
-            p.Remove("password");
-            p.Remove("token");
+            var p = (JObject)o.DeepClone();
+            foreach (var f in fields) p.Remove(f);
             return p;
         }
 
@@ -27,8 +26,7 @@ namespace StubServer
                 var u = UserBy("account", r["account"]);
                 if (u == null) return Reply.Fail("账号不存在");
                 if ((string)u["password"] != r["password"]) return Reply.Fail("密码错误");
-                var info = (JObject)u.DeepClone();
-                info.Remove("password");
+                var info = Without(u, "password");
                 info["userSig"] = IssuedSigs[(string)u["txToken"]] = Guid.NewGuid().ToString("N");
                 return Reply.Ok(info);
             }
@@ -40,7 +38,7 @@ namespace StubServer
             lock (Gate)
             {
                 var u = UserBy("txToken", r["supplierId"] ?? r["garageId"]);
-                return u == null ? Reply.Fail("用户不存在") : Reply.Ok(Profile(u));
+                return u == null ? Reply.Fail("用户不存在") : Reply.Ok(Without(u, "password", "token"));
             }
         }
 
@@ -49,7 +47,7 @@ namespace StubServer
         {
             var ids = JArray.Parse(string.IsNullOrEmpty(r["garageIdList"]) ? "[]" : r["garageIdList"]);
             lock (Gate)
-                return Reply.Ok(ids.Select(i => UserBy("txToken", (string)i)).Where(u => u != null).Select(Profile).ToList());
+                return Reply.Ok(ids.Select(i => UserBy("txToken", (string)i)).Where(u => u != null).Select(u => Without(u, "password", "token")).ToList());
         }
 
         /// <summary>CustomerServiceForm items: name (the contact), txToken (IM id to chat with), headUrl.</summary>

@@ -23,19 +23,12 @@ namespace StubServer
         {
             string type = r["type"] ?? "0", city = r["cityNumber"], group = r["groupId"], brand = r["brandId"], user = r["userId"];
             lock (Gate)
-            {
-                var rows = Posts.Where(p => string.IsNullOrEmpty(user) ? (int)p["state"] == 0 : (string)p["userId"] == user && (int)p["state"] != 4)
+                return PageOf(r, Posts.Where(p => string.IsNullOrEmpty(user) ? (int)p["state"] == 0 : (string)p["userId"] == user && (int)p["state"] != 4)
                     .Where(p => type == "0" || type == "" || (string)p["categoryId"] == type)
                     .Where(p => string.IsNullOrEmpty(city) || (string)p["cityNumber"] == city)
                     .Where(p => string.IsNullOrEmpty(group) || Pairs(p).Any(x => x[1] == group))
                     .Where(p => string.IsNullOrEmpty(brand) || Pairs(p).Any(x => x[0] == brand))
-                    .OrderByDescending(p => (long)p["createTime"]).ToList();
-                return Reply.Ok(new JObject
-                {
-                    ["total"] = rows.Count,
-                    ["list"] = new JArray(Page(rows, r.Int("currentPage", 1), r.Int("pageSize", 20)).Select(PostView))
-                });
-            }
+                    .OrderByDescending(p => (long)p["createTime"]), count: "total");
         }
 
         /// <summary>Opening a post counts one browse; Info is an array with the post.</summary>
@@ -47,7 +40,7 @@ namespace StubServer
                 var p = PostBy(r["businessId"]);
                 if (p == null) return Reply.Fail("信息不存在");
                 p["pvNum"] = (int)p["pvNum"] + 1;
-                return Reply.Ok(new JArray(PostView(p)));
+                return Reply.Ok(new JArray(p));
             }
         }
 
@@ -113,7 +106,7 @@ namespace StubServer
 
         /// <summary>
         /// The post with the poster's company, city name, IM id and avatar filled from the account
-        /// when it has none; a removed account gives txToken "0".
+        /// when it has none; a removed account gives txToken "0". Done once, as the post is stored.
         /// </summary>
         JObject PostView(JObject p)
         {

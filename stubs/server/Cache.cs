@@ -17,10 +17,17 @@ namespace StubServer
         /// </summary>
         public readonly List<JObject> Posts = new List<JObject>();
 
-        void SeedPosts() => Posts.AddRange(Rows("posts").OfType<JObject>());
+        void SeedPosts() => Posts.AddRange(Rows("posts").OfType<JObject>().Select(PostView));
 
         /// <summary>A seed list (JArray) by key; empty when no data file has it.</summary>
         public JArray Rows(string key) => Seed[key] as JArray ?? new JArray();
+
+        /// <summary>The brand rows of the account's main brands (brandIds, which Card.cs saves).</summary>
+        IEnumerable<JToken> BrandsOf(JObject u)
+        {
+            var mine = (u["brandIds"] as JArray ?? new JArray()).Select(i => (string)i).ToList();
+            return Rows("brands").Where(b => mine.Contains((string)b["brandId"]));
+        }
 
         static IEnumerable<JToken> Filter(JArray rows, string field, string value) =>
             string.IsNullOrEmpty(value) ? rows : rows.Where(x => (string)x[field] == value);
@@ -35,7 +42,7 @@ namespace StubServer
                 var counts = brands.Select(b => new JObject
                 {
                     ["brandId"] = b["brandId"], ["brandName"] = b["brandName"], ["url"] = b["url"],
-                    ["count"] = Posts.Where(p => (int?)p["state"] == 0 && ((string)p["brandId"] ?? "").Split(',').Any(x => x.Split(':')[0] == (string)b["brandId"]))
+                    ["count"] = Posts.Where(p => (int?)p["state"] == 0 && Pairs(p).Any(x => x[0] == (string)b["brandId"]))
                         .Select(p => (string)p["userId"]).Distinct().Count()
                 }).OrderByDescending(b => (int)b["count"]);
                 var groups = brands.GroupBy(b => (int)b["groupId"]).OrderBy(g => g.Key).Select(g => new JObject
@@ -55,9 +62,7 @@ namespace StubServer
             {
                 var u = UserBy("id", r["userId"]);
                 if (u == null) return Reply.Fail("用户不存在");
-                var mine = (u["brandIds"] as JArray ?? new JArray()).Select(i => (string)i).ToList();
-                return Reply.Ok(Rows("brands").Where(b => mine.Contains((string)b["brandId"]))
-                    .Select(b => new JObject { ["brandId"] = b["brandId"], ["brandName"] = b["brandName"], ["groupId"] = b["groupId"] }).ToList());
+                return Reply.Ok(BrandsOf(u).Select(b => new JObject { ["brandId"] = b["brandId"], ["brandName"] = b["brandName"], ["groupId"] = b["groupId"] }).ToList());
             }
         }
 
@@ -113,11 +118,8 @@ namespace StubServer
         {
             var types = (r["typeList"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             lock (Gate)
-            {
-                var rows = Rows("pushLogs").Where(p => (string)p["toToken"] == r["toToken"] && (types.Length == 0 || types.Contains((string)p["type"])))
-                    .OrderByDescending(p => (string)p["Date"]).ToList();
-                return Reply.Ok(new JObject { ["total"] = rows.Count, ["list"] = new JArray(Page(rows, r.Int("currentPage", 1), r.Int("pageSize", 20))) });
-            }
+                return PageOf(r, Rows("pushLogs").Where(p => (string)p["toToken"] == r["toToken"] && (types.Length == 0 || types.Contains((string)p["type"])))
+                    .OrderByDescending(p => (string)p["Date"]), count: "total");
         }
     }
 }

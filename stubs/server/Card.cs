@@ -38,8 +38,7 @@ namespace StubServer
             {
                 var u = UserBy("id", r["supplierId"]);
                 if (u == null) return Reply.Fail("用户不存在");
-                var mine = (u["brandIds"] as JArray ?? new JArray()).Select(i => (string)i).ToList();
-                return Reply.Ok(Rows("brands").Where(b => mine.Contains((string)b["brandId"])).Select(b => new JObject
+                return Reply.Ok(BrandsOf(u).Select(b => new JObject
                 {
                     ["groupId"] = b["groupId"], ["url"] = BaseUrl + "files/" + b["url"], ["childName"] = b["brandName"], ["brandId"] = b["brandId"]
                 }).ToList());

@@ -23,20 +23,6 @@ namespace StubServer
             }
         }
 
-        /// <summary>Sets fields of the version record, e.g. admin/version?Version=200&amp;IsForceUpdate=true (upgrade prompt).</summary>
-        [Route("admin/version")]
-        Reply SetVersion(Req r)
-        {
-            lock (Gate)
-            {
-                var v = (JObject)Seed["version"];
-                foreach (var k in new[] { "Version", "ForceVersion" }) if (r[k] != null) v[k] = r.Int(k);
-                if (r["IsForceUpdate"] != null) v["IsForceUpdate"] = r["IsForceUpdate"] == "1" || r["IsForceUpdate"].ToLower() == "true";
-                foreach (var k in new[] { "PackageUrl", "UpdateContent" }) if (r[k] != null) v[k] = r[k];
-                return Reply.Ok(v);
-            }
-        }
-
         /// <summary>HttpWxUpLoad: raw bytes, ?ext=&amp;folder=; Info {filePath:"folder/name.ext"}.</summary>
         [Route("upload")]
         Reply Upload(Req r)

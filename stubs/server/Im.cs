@@ -17,7 +17,7 @@ namespace StubServer
 {
     public partial class StubServer
     {
-        class ImMsg { public string Key, Sender, To; public int Type; public JObject Obj; }
+        class ImMsg { public string Sender, To; public int Type; public JObject Obj; }
         class ImConv { public string Key, Id; public int Type, Unread; public long Created; }
         class ImSession { public string Sid, User; public bool Kicked; public readonly List<string> Events = new List<string>(); }
 
@@ -67,6 +67,8 @@ namespace StubServer
         JObject ImGroup(string id) => imGroups.OfType<JObject>().FirstOrDefault(g => (string)g["id"] == id);
         static string ImKey(string user, string id, int type) =>
             type == 2 ? "g:" + id : "c:" + (string.CompareOrdinal(user, id) < 0 ? user + "|" + id : id + "|" + user);
+        /// <summary>The conversation of the message as the viewer keeps it: the peer (C2C) or the group.</summary>
+        static string ImPeer(ImMsg m, string viewer) => m.Type == 2 || m.Sender == viewer ? m.To : m.Sender;
         IEnumerable<string> ImMembers(ImMsg m) =>
             m.Type == 2 ? ((JArray)ImGroup(m.To)["members"]).Values<string>() : new[] { m.Sender, m.To }.Distinct();
         /// <summary>The strings of a JSON parameter: ["a","b"], or {"..._array":["a","b"], ...}, or {"..._group_id":"g"}.</summary>
@@ -78,7 +80,7 @@ namespace StubServer
         static JObject ImRender(ImMsg m, string viewer)
         {
             var o = (JObject)m.Obj.DeepClone();
-            o.AddFirst(new JProperty("message_conv_id", m.Type == 2 || m.Sender == viewer ? m.To : m.Sender));
+            o.AddFirst(new JProperty("message_conv_id", ImPeer(m, viewer)));
             if (m.Sender != viewer)
                 foreach (var e in o["message_elem_array"].OfType<JObject>()) { e.Remove("image_elem_orig_path"); e.Remove("file_elem_file_path"); }
             return o;
@@ -125,11 +127,11 @@ namespace StubServer
             o["message_unique_id"] = ++imNextId;
             o["message_seq"] = list.Count + 1;
             o["message_status"] = 2;
-            var m = new ImMsg { Key = key, Sender = from, To = to, Type = type, Obj = o };
+            var m = new ImMsg { Sender = from, To = to, Type = type, Obj = o };
             list.Add(m);
             foreach (var u in ImMembers(m))
             {
-                var c = ImConvOf(u, u == from || type == 2 ? to : from, type);
+                var c = ImConvOf(u, ImPeer(m, u), type);
                 if (u == from) continue;
                 c.Unread++;
                 ImPush(u, "m 0 " + new JArray(ImRender(m, u)).ToString(Formatting.None));
@@ -165,15 +167,6 @@ namespace StubServer
                 return Im(0, "", s.Sid);
             }
         }
-
-        [Route("im/logout")]
-        Reply ImLogout(Req r) => ImDo(r, u =>
-        {
-            imSessions.Remove(r["sid"]);
-            imOnline.Remove(u);
-            Monitor.PulseAll(Gate);
-            return Im(0, "");
-        });
 
         /// <summary>Long poll: waits up to 20 s for pushes; one line each, "m 0 [msgs]", "c 2 [convs]", "t 0 {tip}",
         /// "k 0 -" (kicked offline), or "x 0 -" (no such session: stop polling).</summary>
@@ -269,7 +262,7 @@ namespace StubServer
             if (NowSec() - (long)m.Obj["message_server_time"] > 120) return Im(20016, "消息已超过可撤回时间");
             m.Obj["message_status"] = 6;
             foreach (var x in ImMembers(m))
-                ImPush(x, "c 2 " + new JArray(ImConvJson(x, ImConvOf(x, m.Type == 2 || x == m.Sender ? m.To : m.Sender, m.Type), m)).ToString(Formatting.None));
+                ImPush(x, "c 2 " + new JArray(ImConvJson(x, ImConvOf(x, ImPeer(m, x), m.Type), m)).ToString(Formatting.None));
             return Im(0, "", ImRender(m, u));
         });
 

@@ -21,15 +21,9 @@ namespace StubServer
         [Route("api/tms/pc/waybill/logistics/list")]
         Reply LogisticsList(Req r)
         {
-            long start = long.TryParse(r["startTime"], out var s) ? s : long.MinValue;
-            long end = long.TryParse(r["endTime"], out var e) ? e : long.MaxValue;
             var status = string.IsNullOrWhiteSpace(r["status"]) ? null : r["status"].Split(',').Select(x => x.Trim()).ToList();
             lock (Gate)
-            {
-                var rows = Waybills.Where(w => (string)w["senderId"] == r["senderId"] && (long)w["inputDate"] >= start && (long)w["inputDate"] < end
-                        && (status == null || status.Contains(((int)w["status"]).ToString())))
-                    .OrderByDescending(w => (long)w["inputDate"]).ToList();
-                var list = Page(rows, r.Int("currentPage", 1), r.Int("pageSize", 20)).Select(w =>
+                return PageOf(r, Sent(r).Where(w => status == null || status.Contains(((int)w["status"]).ToString())).Select(w =>
                 {
                     var dot = Rows("dots").FirstOrDefault(d => (string)d["id"] == (string)w["inputDotId"]);
                     return new JObject
@@ -38,9 +32,7 @@ namespace StubServer
                         ["goodsAmount"] = w["goodsAmount"], ["status"] = ((int)w["status"]).ToString(), ["updateTime"] = w["updateTime"],
                         ["inputDotName"] = w["inputDotName"], ["isGoodsAmountSplit"] = dot != null && (string)dot["clientType"] != "0" ? "1" : "0"
                     };
-                }).ToList();
-                return Reply.Ok(new JObject { ["totalRecord"] = rows.Count, ["list"] = new JArray(list) });
-            }
+                }));
         }
 
         /// <summary>The sender (userPhone = the account's userName) cancels a waybill of theirs that waits for pickup.</summary>

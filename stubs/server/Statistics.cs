@@ -23,15 +23,6 @@ namespace StubServer
 
         static string Month(JObject w) => DateTimeOffset.FromUnixTimeMilliseconds((long)w["inputDate"]).LocalDateTime.ToString("yyyy-MM");
 
-        static Reply PageOf(Req r, IEnumerable<JObject> rows, JObject totals = null)
-        {
-            var all = rows.ToList();
-            var info = totals ?? new JObject();
-            info["totalRecord"] = all.Count;
-            info["list"] = new JArray(Page(all, r.Int("currentPage", 1), r.Int("pageSize", 20)));
-            return Reply.Ok(info);
-        }
-
         static JObject WaybillRow(JObject w) => new JObject
         {
             ["no"] = w["no"], ["receiverName"] = w["receiverName"], ["receiverMobile"] = w["receiverMobile"], ["goodsAmount"] = w["goodsAmount"],
@@ -94,9 +85,8 @@ namespace StubServer
             {
                 var u = AccountUser(r);
                 if (u == null) return Reply.Fail("登录已失效，请重新登录");
-                var b = Balances(u);
                 return PageOf(r, Enumerable.Reverse(AccountMoves).Where(m => (string)m["userId"] == (string)u["id"] && InRange(r, (long)m["time"]))
-                    .Select(m => (JObject)m.DeepClone()), new JObject { ["guardAmount"] = b[0], ["sumAmount"] = b[1], ["extractAmount"] = b[2] });
+                    .Select(m => (JObject)m.DeepClone()), Balances(u));
             }
         }
 
@@ -109,19 +99,14 @@ namespace StubServer
         {
             lock (Gate)
             {
-                Func<JObject, decimal> fee = w =>
-                {
-                    var c = Rows("storeClaims").FirstOrDefault(x => (string)x["storeId"] == (string)w["inputStoreId"]);
-                    return c == null ? 0 : (decimal)c["settleAmount"] * ((int)c["settleType"] == 1 ? (int)w["goodsQuantity"] : 1);
-                };
                 Func<JObject, bool> paid = w => payOrders.Any(o => (string)o["waybillNo"] == (string)w["no"] && (string)o["billStatus"] == "PAID");
                 var picked = Sent(r).Where(w => Live(w) && (string)w["isSupplierPickUp"] == "1").ToList();
                 var rows = picked.GroupBy(Month).Select(g => new JObject
                 {
-                    ["month"] = g.Key, ["waybillCount"] = g.Count(), ["amount"] = g.Sum(fee),
-                    ["payAmount"] = g.Where(paid).Sum(fee), ["unPayAmount"] = g.Where(w => !paid(w)).Sum(fee)
+                    ["month"] = g.Key, ["waybillCount"] = g.Count(), ["amount"] = g.Sum(PickUpFee),
+                    ["payAmount"] = g.Where(paid).Sum(PickUpFee), ["unPayAmount"] = g.Where(w => !paid(w)).Sum(PickUpFee)
                 });
-                return PageOf(r, rows, new JObject { ["amount"] = picked.Sum(fee), ["unPayAmount"] = picked.Where(w => !paid(w)).Sum(fee) });
+                return PageOf(r, rows, new JObject { ["amount"] = picked.Sum(PickUpFee), ["unPayAmount"] = picked.Where(w => !paid(w)).Sum(PickUpFee) });
             }
         }
 

@@ -31,7 +31,6 @@ namespace StubServer
         public string Path;
         public Dictionary<string, string> Args = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public byte[] Body = new byte[0];
-        public HttpListenerRequest Raw;
 
         public string this[string key] => Args.TryGetValue(key, out var v) ? v : null;
         public int Int(string key, int def = 0) => int.TryParse(this[key], out var v) ? v : def;
@@ -47,7 +46,7 @@ namespace StubServer
         public byte[] Bytes;
 
         public static Reply Ok(object info = null, string message = "") => Envelope(true, message, info);
-        public static Reply Fail(string message, object info = null) => Envelope(false, message, info);
+        public static Reply Fail(string message) => Envelope(false, message, null);
         public static Reply Envelope(bool success, string message, object info)
         {
             var env = new JObject { ["Success"] = success, ["Message"] = message ?? "", ["Info"] = info == null ? JValue.CreateNull() : JToken.FromObject(info) };
@@ -156,7 +155,7 @@ namespace StubServer
 
         static Req Read(HttpListenerRequest r)
         {
-            var req = new Req { Method = r.HttpMethod, Path = Uri.UnescapeDataString(r.Url.AbsolutePath).Trim('/'), Raw = r };
+            var req = new Req { Method = r.HttpMethod, Path = Uri.UnescapeDataString(r.Url.AbsolutePath).Trim('/') };
             AddPairs(req, r.Url.Query.TrimStart('?'));
             using (var ms = new MemoryStream()) { r.InputStream.CopyTo(ms); req.Body = ms.ToArray(); }
             var type = r.ContentType ?? "";
@@ -186,12 +185,19 @@ namespace StubServer
         /// <summary>Milliseconds since 1970 (UTC), the unit of Utils.Public.DateTimeToTimeStamp.</summary>
         public static long NowMs() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 
-        /// <summary>One page of rows, 1-based page index.</summary>
-        public static List<T> Page<T>(IEnumerable<T> rows, int currentPage, int pageSize)
+        /// <summary>
+        /// A paged list: Info {...totals, count (how many rows in all), list (the page currentPage, from 1, of pageSize rows,
+        /// 20 when absent; empty past the last)}.
+        /// </summary>
+        static Reply PageOf(Req r, IEnumerable<JToken> rows, JObject totals = null, string count = "totalRecord")
         {
-            if (currentPage < 1) currentPage = 1;
-            if (pageSize < 1) pageSize = 20;
-            return rows.Skip((currentPage - 1) * pageSize).Take(pageSize).ToList();
+            var all = rows.ToList();
+            int page = Math.Max(r.Int("currentPage"), 1), size = r.Int("pageSize");
+            if (size < 1) size = 20;
+            var info = totals ?? new JObject();
+            info[count] = all.Count;
+            info["list"] = new JArray(all.Skip((page - 1) * size).Take(size));
+            return Reply.Ok(info);
         }
 
         public static int Main(string[] args)

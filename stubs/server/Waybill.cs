@@ -47,6 +47,19 @@ namespace StubServer
 
         bool KnownArea(string areaId) => Rows("areas").Any(a => (string)a["areaNumber"] == areaId);
 
+        /// <summary>A waybill's pickup fee: its store's pickup setting (per waybill, or per piece); 0 when the store has none.</summary>
+        decimal PickUpFee(JObject w)
+        {
+            var c = Rows("storeClaims").FirstOrDefault(x => (string)x["storeId"] == (string)w["inputStoreId"]);
+            return c == null ? 0 : (decimal)c["settleAmount"] * ((int)c["settleType"] == 1 ? (int)w["goodsQuantity"] : 1);
+        }
+
+        void CancelUnpaid(string waybillNo)
+        {
+            foreach (var o in payOrders.Where(o => (string)o["waybillNo"] == waybillNo && (string)o["billStatus"] == "UNPAID"))
+                o["billStatus"] = "CANCEL";
+        }
+
         /// <summary>The amount sent; blank is 0, anything unreadable -1.</summary>
         static decimal Amount(Req r) => string.IsNullOrWhiteSpace(r["goodsAmount"]) ? 0 : r.Dec("goodsAmount", -1);
 
@@ -191,12 +204,7 @@ namespace StubServer
         Reply GuestSearch(Req r)
         {
             lock (Gate)
-                return Reply.Ok(guests.Where(g => !string.IsNullOrEmpty(r["tel"]) && (string)g["registerMobile"] == r["tel"]).Select(g =>
-                {
-                    var row = (JObject)g.DeepClone();
-                    row.Remove("bankNo");
-                    return row;
-                }).ToList());
+                return Reply.Ok(guests.Where(g => !string.IsNullOrEmpty(r["tel"]) && (string)g["registerMobile"] == r["tel"]).Select(g => Without(g, "bankNo")).ToList());
         }
 
         [Route("api/tms/pc/guest/account/get")]
@@ -259,11 +267,9 @@ namespace StubServer
                 var w = WaybillByNo(r["waybillNo"]);
                 if (w == null) return Reply.Fail("运单不存在");
                 if ((int)w["status"] != -1) return Reply.Fail("该运单无需支付取货费");
-                var c = Rows("storeClaims").FirstOrDefault(x => (string)x["storeId"] == (string)w["inputStoreId"]);
-                decimal total = c == null ? 0 : (decimal)c["settleAmount"] * ((int)c["settleType"] == 1 ? (int)w["goodsQuantity"] : 1);
+                decimal total = PickUpFee(w);
                 if (total <= 0) return Reply.Fail("该服务站不支持上门取货");
-                foreach (var o in payOrders.Where(o => (string)o["waybillNo"] == (string)w["no"] && (string)o["billStatus"] == "UNPAID"))
-                    o["billStatus"] = "CANCEL";
+                CancelUnpaid((string)w["no"]);
                 string id = Guid.NewGuid().ToString("N"), qr = BaseUrl + "pay/qr?id=" + id;
                 var order = new JObject
                 {
@@ -288,12 +294,8 @@ namespace StubServer
         [Route("api/tms/pc/waybill/cancel/qr/pay")]
         Reply CancelQrPay(Req r)
         {
-            lock (Gate)
-            {
-                foreach (var o in payOrders.Where(o => (string)o["waybillNo"] == r["waybillNo"] && (string)o["billStatus"] == "UNPAID"))
-                    o["billStatus"] = "CANCEL";
-                return Reply.Ok();
-            }
+            lock (Gate) CancelUnpaid(r["waybillNo"]);
+            return Reply.Ok();
         }
 
         /// <summary>Success only when the order of the QR code is paid.</summary>
