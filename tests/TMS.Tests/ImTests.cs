@@ -104,6 +104,20 @@ namespace TMS.Tests
             Assert.Equal(Range(1, 23), Texts(talk));
         }
 
+        /// <summary>A member leaving and joining the group (group tips) shows as a notice: from history and live.</summary>
+        [Fact]
+        public void GroupTipsShowInTheGroupTalk()
+        {
+            MainForm mf = Main(fx);
+            Assert.StartsWith("0", Im("group_member?group_id=@TGS%232TMS0001&user=tx1002&op=quit", ""));
+            IMUserItem group = null;
+            Until(() => (group = Find<IMUserItem>(mf).FirstOrDefault(u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001")) != null);
+            Ui.Run(() => Call(mf, "UserItem_Click", group));
+            Assert.StartsWith("0", Im("group_member?group_id=@TGS%232TMS0001&user=tx1002&op=join", ""));
+            Until(() => Find<IMSystemItem>(mf.talk).Any(s => s.Notice == "深圳快修汽车服务中心已加入群聊"));
+            Assert.Contains("深圳快修汽车服务中心已退出群聊", Ui.Run(() => Find<IMSystemItem>(mf.talk).Select(s => s.Notice).ToList()));
+        }
+
         /// <summary>IMMessageItemNew draws "[xx]" as a face only when it is one of SysData.FacePic.</summary>
         [Fact]
         public void FacesAreSplitOutOfText()
