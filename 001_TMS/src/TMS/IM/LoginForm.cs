@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using Utils;
 
@@ -11,14 +10,6 @@ namespace TMS.IM
     /// </summary>
     public partial class LoginForm : Form
     {
-        /// <summary>
-        /// TIMLogin 的回调委托存在静态字段中，SDK 回调前不会被回收
-        /// </summary>
-        private static TIMCommCallback.CallbackDelegate loginCallback;
-        private static readonly ManualResetEvent loginDone = new ManualResetEvent(false);
-        private static int loginCode;
-        private static string loginDesc;
-
         private IniHelper ini = new IniHelper(Public.AppPath() + "/" + Public.AppName() + ".ini");
 
         public LoginForm()
@@ -67,10 +58,11 @@ namespace TMS.IM
                     return;
                 }
                 UserModel user = JsonHelper.ToObject<UserModel>(result.Info);
-                int code = IMLogin(user.txToken, Convert.ToString(result.InfoToArray()["userSig"]));
-                if (code != 0)
+                string userSig = Convert.ToString(result.InfoToArray()["userSig"]);
+                if (MainForm.ImCall(cb => TIMCommon.TIMLogin(Utf8StringMarshaler.GetInstance().MarshalManagedToNative(user.txToken),
+                    Utf8StringMarshaler.GetInstance().MarshalManagedToNative(userSig), cb, IntPtr.Zero)) == null)
                 {
-                    ClientHelper.ShowError(string.Format("{0}({1})", ErrorDesc.GetErrorDesc(code.ToString()), loginDesc));
+                    ClientHelper.ShowError(string.Format("{0}({1})", ErrorDesc.GetErrorDesc(MainForm.imCode.ToString()), MainForm.imDesc));
                     return;
                 }
                 SysData.User = user;
@@ -105,30 +97,6 @@ namespace TMS.IM
                     txtPassword.Text = "";
                 }
             }
-        }
-
-        /// <summary>
-        /// IM 登录，等回调的结果码（0 成功）
-        /// </summary>
-        private static int IMLogin(string userId, string userSig)
-        {
-            if (loginCallback == null)
-                loginCallback = new TIMCommCallback.CallbackDelegate(CallbackLogin);
-            loginDone.Reset();
-            loginCode = -1;
-            loginDesc = "";
-            int ret = TIMCommon.TIMLogin(Utf8StringMarshaler.GetInstance().MarshalManagedToNative(userId),
-                Utf8StringMarshaler.GetInstance().MarshalManagedToNative(userSig), loginCallback, IntPtr.Zero);
-            if (ret != 0) return ret;
-            loginDone.WaitOne(10000);
-            return loginCode;
-        }
-
-        private static void CallbackLogin(int code, IntPtr desc, IntPtr json_params, IntPtr user_data)
-        {
-            loginCode = code;
-            loginDesc = Convert.ToString(Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(desc));
-            loginDone.Set();
         }
     }
 }

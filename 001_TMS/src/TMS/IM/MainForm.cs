@@ -34,14 +34,14 @@ namespace TMS.IM
         private TIMCommCallback.TIMGroupTipsEventCallbackDelegate groupTipsEventCallback;
         private TIMCommCallback.CallbackDelegate getGroupInfoListCallback;
         private TIMCommCallback.CallbackDelegate reportReadedCallback = new TIMCommCallback.CallbackDelegate(TIMCommCallback.CallbackMsgReportReaded);
-        private TIMCommCallback.CallbackDelegate imCallback;
+        private static readonly TIMCommCallback.CallbackDelegate imCallback = new TIMCommCallback.CallbackDelegate(ImCallback);
         private IntPtr userData;
 
-        // IM 请求的结果（ImCall 等回调）
-        private readonly ManualResetEvent imDone = new ManualResetEvent(false);
-        private int imCode;
-        private string imDesc;
-        private string imJson;
+        // IM 请求的结果（ImCall 等回调；登录窗体的 TIMLogin 也用）
+        private static readonly ManualResetEvent imDone = new ManualResetEvent(false);
+        internal static int imCode;
+        internal static string imDesc;
+        private static string imJson;
 
         private static readonly Color NavColor = Color.FromArgb(44, 62, 80);
         private static readonly Color NavSelectColor = Color.FromArgb(26, 129, 255);
@@ -49,7 +49,6 @@ namespace TMS.IM
         public MainForm()
         {
             InitializeComponent();
-            imCallback = new TIMCommCallback.CallbackDelegate(ImCallback);
             // 导航按钮：序号即 SetBtnStyle 的参数
             AddNavButton(0, "消息", (s, e) => GetMessage());
             AddNavButton(1, "商圈", (s, e) => { SetPage(BusinessAreaQuery.CreateInstrance()); BusinessAreaQuery.CreateInstrance().Ini(); SetBtnStyle(1); });
@@ -81,9 +80,9 @@ namespace TMS.IM
         #region 导航与页面
 
         /// <summary>
-        /// 加一个左侧导航按钮，按序号排列
+        /// 加一个左侧导航按钮（按序号依次加入）
         /// </summary>
-        private SkinButton AddNavButton(int index, string text, EventHandler click)
+        private void AddNavButton(int index, string text, EventHandler click)
         {
             SkinButton btn = new SkinButton();
             btn.BaseColor = NavColor;
@@ -99,8 +98,6 @@ namespace TMS.IM
             btn.Text = text;
             btn.Click += click;
             pnlNav.Controls.Add(btn);
-            pnlNav.Controls.SetChildIndex(btn, pnlNav.Controls.Cast<System.Windows.Forms.Control>().Count(c => (int)c.Tag < index));
-            return btn;
         }
 
         /// <summary>
@@ -276,6 +273,19 @@ namespace TMS.IM
             return members;
         }
 
+        /// <summary>
+        /// 新会话：填资料，加入 SysData 的会话列表，在列表上方加一行
+        /// </summary>
+        private IMUserItem AddConv(ConvInfoModel conv)
+        {
+            FillConvInfo(new List<ConvInfoModel> { conv });
+            lock (SysData.CurConvInfoModels())
+            {
+                SysData.CurConvInfoModels().Add(conv);
+            }
+            return AddUserItem(conv, true);
+        }
+
         private IMUserItem AddUserItem(ConvInfoModel conv, bool top)
         {
             IMUserItem item = new IMUserItem(UserItem_Click, conv);
@@ -363,13 +373,7 @@ namespace TMS.IM
                     ErrorCode(imCode, imDesc);
                     return;
                 }
-                ConvInfoModel conv = JsonHelper.ToObject<ConvInfoModel>(json);
-                FillConvInfo(new List<ConvInfoModel> { conv });
-                lock (SysData.CurConvInfoModels())
-                {
-                    SysData.CurConvInfoModels().Add(conv);
-                }
-                item = AddUserItem(conv, true);
+                item = AddConv(JsonHelper.ToObject<ConvInfoModel>(json));
             }
             OpenConv(item);
         }
@@ -407,12 +411,7 @@ namespace TMS.IM
                     newConv.conv_type = msg.message_conv_type;
                     newConv.conv_is_has_lastmsg = true;
                     newConv.conv_last_msg = msg;
-                    FillConvInfo(new List<ConvInfoModel> { newConv });
-                    lock (SysData.CurConvInfoModels())
-                    {
-                        SysData.CurConvInfoModels().Add(newConv);
-                    }
-                    item = AddUserItem(newConv, true);
+                    item = AddConv(newConv);
                 }
                 else
                 {
@@ -546,23 +545,29 @@ namespace TMS.IM
         #region IM 请求
 
         /// <summary>
-        /// 调用一个 IM 请求并等它的回调，成功返回结果 json，失败返回 null
+        /// 调用一个 IM 请求并等它的回调，成功返回结果 json，失败返回 null（imCode、imDesc 为错误码和说明）
         /// </summary>
-        private string ImCall(Func<TIMCommCallback.CallbackDelegate, int> call)
+        internal static string ImCall(Func<TIMCommCallback.CallbackDelegate, int> call)
         {
             imDone.Reset();
             imCode = -1;
             imDesc = "";
-            if (call(imCallback) != 0 || !imDone.WaitOne(10000) || imCode != 0)
+            int ret = call(imCallback);
+            if (ret != 0)
+            {
+                imCode = ret;
+                return null;
+            }
+            if (!imDone.WaitOne(10000) || imCode != 0)
                 return null;
             return imJson;
         }
 
-        private void ImCallback(int code, IntPtr desc, IntPtr json_params, IntPtr user_data)
+        private static void ImCallback(int code, IntPtr desc, IntPtr json_params, IntPtr user_data)
         {
             imCode = code;
-            imDesc = Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(desc).ToString();
-            imJson = Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(json_params).ToString();
+            imDesc = Convert.ToString(Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(desc));
+            imJson = Convert.ToString(Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(json_params));
             imDone.Set();
         }
 

@@ -5,11 +5,7 @@ namespace TMS.IM
     /// <summary>
     /// 群成员资料窗体（SysData.MemberInfoForm 的类型，程序中无人创建）
     /// </summary>
-    public partial class MemberInfoForm : Form
+    public class MemberInfoForm : Form
     {
-        public MemberInfoForm()
-        {
-            InitializeComponent();
-        }
     }
 }

@@ -10,7 +10,6 @@ namespace TMS.IM
         public string conv_id { get; set; }
         public EnumHelper.TIMConvType conv_type { get; set; }
         public int conv_unread_num { get; set; }
-        public long conv_active_time { get; set; }
         public bool conv_is_has_lastmsg { get; set; }
         public MessageModel conv_last_msg { get; set; }
         public IMUserModel iMUserModel { get; set; }
