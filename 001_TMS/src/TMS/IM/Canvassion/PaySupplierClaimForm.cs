@@ -39,7 +39,8 @@ namespace TMS.IM.Canvassion
             // Shows the pre-amount passed in, not the totalAmount the server returns.
             lbMsg.Text = CustomValue3;
             // The HTTP post runs on a pool thread so the form stays responsive, which is why
-            // GetCode marshals UI work through Invoke.
+            // GetCode marshals UI work through BeginInvoke (under Mono, Load runs before the form
+            // records its thread, so Invoke could run the work, and start the timer, on the pool thread).
             await System.Threading.Tasks.Task.Factory.StartNew(GetCode);
         }
 
@@ -80,7 +81,7 @@ namespace TMS.IM.Canvassion
                 // amount is above zero.
                 if (!string.IsNullOrEmpty(codeContent) && !string.IsNullOrEmpty(encodeCode) && codeAmount > 0)
                 {
-                    Invoke(new Action(() =>
+                    BeginInvoke(new Action(() =>
                     {
                         zgImage1.Image = QRCodeHelper.GetCode(codeContent);
                         timer1.Start();
