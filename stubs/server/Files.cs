@@ -28,11 +28,16 @@ namespace StubServer
         Reply Upload(Req r)
         {
             if (r.Body.Length == 0) return Reply.Fail("上传文件为空");
-            var folder = (r["folder"] ?? "").Trim('/');
-            var filePath = (folder == "" ? "" : folder + "/") + Guid.NewGuid().ToString("N") + "." + (r["ext"] ?? "").TrimStart('.');
+            return Reply.Ok(new JObject { ["filePath"] = Store((r["folder"] ?? "").Trim('/'), "." + (r["ext"] ?? "").TrimStart('.'), r.Body) });
+        }
+
+        /// <summary>Keeps bytes under FilesDir as folder/&lt;new name&gt;suffix (also IM uploads); the path under files/.</summary>
+        string Store(string folder, string suffix, byte[] bytes)
+        {
+            var filePath = (folder == "" ? "" : folder + "/") + Guid.NewGuid().ToString("N") + suffix;
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(FilesDir, filePath)));
-            File.WriteAllBytes(Path.Combine(FilesDir, filePath), r.Body);
-            return Reply.Ok(new JObject { ["filePath"] = filePath });
+            File.WriteAllBytes(Path.Combine(FilesDir, filePath), bytes);
+            return filePath;
         }
 
         [Route("files/*")]

@@ -209,13 +209,7 @@ namespace StubServer
 
         /// <summary>A picture or file the library read from the sender's disk; send then names it with file=.</summary>
         [Route("im/upload")]
-        Reply ImUpload(Req r) => ImDo(r, u =>
-        {
-            var rel = "im/" + Guid.NewGuid().ToString("N") + Path.GetExtension(r["name"] ?? "");
-            Directory.CreateDirectory(Path.Combine(FilesDir, "im"));
-            System.IO.File.WriteAllBytes(Path.Combine(FilesDir, rel), r.Body);
-            return Im(0, "", rel);
-        });
+        Reply ImUpload(Req r) => ImDo(r, u => Im(0, "", Store("im", Path.GetExtension(r["name"] ?? ""), r.Body)));
 
         [Route("im/send")]
         Reply ImSend(Req r) => ImDo(r, u =>
