@@ -35,7 +35,6 @@ namespace TMS.IM
         private TIMCommCallback.CallbackDelegate getGroupInfoListCallback;
         private TIMCommCallback.CallbackDelegate reportReadedCallback = new TIMCommCallback.CallbackDelegate(TIMCommCallback.CallbackMsgReportReaded);
         private static readonly TIMCommCallback.CallbackDelegate imCallback = new TIMCommCallback.CallbackDelegate(ImCallback);
-        private IntPtr userData;
 
         // IM 请求的结果（ImCall 等回调；登录窗体的 TIMLogin 也用）
         private static readonly ManualResetEvent imDone = new ManualResetEvent(false);
@@ -65,7 +64,7 @@ namespace TMS.IM
         {
             // 主窗体占满屏幕工作区
             this.Bounds = Screen.GetWorkingArea(this);
-            userData = GCHandle.ToIntPtr(GCHandle.Alloc(this));
+            IntPtr userData = GCHandle.ToIntPtr(GCHandle.Alloc(this));
             recvNewMsgCallback = new TIMCommCallback.TIMRecvNewMsgCallbackDelegate(TIMCommCallback.CallbackRecvNewMsg);
             TIMCommon.TIMAddRecvNewMsgCallback(recvNewMsgCallback, userData);
             convEventCallback = new TIMCommCallback.TIMConvEventCallbackDelegate(ConvEvent);
