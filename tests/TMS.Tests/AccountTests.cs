@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using TMS.Control;
 using TMS.IM;
 using Utils;
@@ -26,20 +25,8 @@ namespace TMS.Tests
         public AccountTests(ServerFixture fx)
         {
             this.fx = fx;
-            var s = fx.Server;
-            lock (s.Gate)
-            {
-                int n = Interlocked.Increment(ref next);
-                var u = (JObject)s.UserBy("id", "1001").DeepClone();
-                u["id"] = "91" + n;
-                u["account"] = u["userName"] = "1390000" + n.ToString("0000");
-                u["token"] = "tk91" + n;
-                u["txToken"] = "tx91" + n;
-                s.Users.Add(u);
-                s.AccountMoves.Add(new JObject { ["id"] = "T" + n, ["userId"] = u["id"], ["account"] = u["account"], ["type"] = 1, ["typeName"] = "代收货款",
-                    ["amount"] = 500m, ["balance"] = 500m, ["time"] = StubServer.StubServer.NowMs() - 30L * 86400000, ["remark"] = "" });
-                SysData.User = mine = u.ToObject<UserModel>();
-            }
+            int n = Interlocked.Increment(ref next);
+            SysData.User = mine = fx.CopyOfUser1001("91" + n, "1390000" + n.ToString("0000")).ToObject<UserModel>();
         }
 
         public void Dispose()
@@ -139,15 +126,20 @@ namespace TMS.Tests
             Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<SetSavePwdForm>().ToList()));
         }
 
-        /// <summary>查看账单 shows the statistics page in MainForm (logged in once through Forms.Main) and closes the account.</summary>
+        /// <summary>
+        /// 查看账单 shows the statistics page in MainForm (logged in once through Forms.Main) and closes the account;
+        /// the third-party link shows 结算.
+        /// </summary>
         [Fact]
-        public void ViewBillOpensStatistics()
+        public void ViewBillOpensStatisticsAndThirdPartyOpensSettlement()
         {
             var mf = Main(fx);
             var form = Open();
             Click(form, "linkLbDetail");
             Until(() => form.IsDisposed);
             Assert.Same(StatisticMainQuery.CreateInstrance(), Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
+            Ui.Run(() => Forms.Call(new MyAccountForm(), "btnThird_Click", null, null));
+            Assert.IsType<SettlementMainQuery>(Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
             Ui.Run(() => mf.GetMessage());
         }
 
@@ -217,11 +209,10 @@ namespace TMS.Tests
         /// <summary>A server call with the user's account, token and a fresh SMS code (state a test starts from).</summary>
         void Call(string path, params string[] kv)
         {
-            Assert.True(HttpUtils.HttpPost(AppConfig.AppAPI + "api/app/account/smscode/send", "phone=" + SysData.User.userName).Success);
             var p = new Pars();
             p.Add("account", SysData.User.account);
             p.Add("token", SysData.User.token);
-            p.Add("smsCode", Code());
+            p.Add("smsCode", fx.SmsCode(SysData.User.userName));
             for (int i = 0; i < kv.Length; i += 2) p.Add(kv[i], kv[i + 1]);
             HttpResult r = HttpUtils.HttpPost(AppConfig.AppAPI + "api/app/account/" + path, p.ArrayToString());
             Assert.True(r.Success, r.Message);

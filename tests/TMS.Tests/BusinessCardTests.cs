@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -158,8 +157,6 @@ namespace TMS.Tests
         }
 
         static List<string> Brands(MyBusinessCardForm card) => Ui.Run(() => Find<BrandCheckItemUC>(card).Select(i => i.Title).ToList());
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         /// <summary>Calls a handler without waiting: it may open a modal dialog.</summary>
         static void Later(Form f, string handler) => Ui.Run(() => f.BeginInvoke(new Action(() => Call(f, handler, null, null))));

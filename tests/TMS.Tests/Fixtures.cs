@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using TMS.Control;
 using TMS.IM;
 using Utils;
@@ -44,6 +45,41 @@ namespace TMS.Tests
         }
 
         public void Dispose() => Server.Stop();
+
+        /// <summary>Asks for an SMS code to phone; the code the gateway stand-in sent (read in-process, never from a reply).</summary>
+        public string SmsCode(string phone)
+        {
+            Assert.True(HttpUtils.HttpPost(AppConfig.AppAPI + "api/app/account/smscode/send", "phone=" + phone).Success);
+            lock (Server.Gate) return Server.SmsCodes[phone];
+        }
+
+        /// <summary>A copy of seed user 1001 as an account of its own (id, phone, token tk+id, IM id tx+id), 500 received 30 days ago.</summary>
+        public JObject CopyOfUser1001(string id, string phone)
+        {
+            lock (Server.Gate)
+            {
+                var u = (JObject)Server.UserBy("id", "1001").DeepClone();
+                u["id"] = id;
+                u["account"] = u["userName"] = phone;
+                u["token"] = "tk" + id;
+                u["txToken"] = "tx" + id;
+                Server.Users.Add(u);
+                Server.AccountMoves.Add(new JObject { ["id"] = "T" + id, ["userId"] = id, ["account"] = phone, ["type"] = 1, ["typeName"] = "代收货款",
+                    ["amount"] = 500m, ["balance"] = 500m, ["time"] = StubServer.StubServer.NowMs() - 30L * 86400000, ["remark"] = "" });
+                return u;
+            }
+        }
+
+        /// <summary>开单's save request for 13800000001 (number S1001) at dot 11 of store 1 to 深圳 (2 pieces, 128.5 collected), with extra pairs overriding; the new waybill no.</summary>
+        public string SaveWaybill(string extra = "")
+        {
+            HttpResult hr = HttpUtils.HttpPost(AppConfig.HostTMS + "api/app/waybill/insertWaybill/v3", "inputStoreId=1&inputDotId=11&isSupplierPickUp=0&payType=1&goodsName=轮胎&goodsQuantity=2" +
+                "&goodsAmount=128.5&senderId=S1001&senderName=广州顺达汽配商行&senderMobile=13800000001&senderAddress=天河路88号&senderProvinceId=440000" +
+                "&senderCityId=440100&senderAreaId=440106&receiverName=深圳快修汽车服务中心&receiverMobile=13800000002&receiverAddress=科技园路1号" +
+                "&receiverProvinceId=440000&receiverCityId=440300&receiverAreaId=440305&receiverProvinceName=广东省&receiverCityName=深圳市" + extra);
+            Assert.True(hr.Success, hr.Message);
+            return hr.Info;
+        }
     }
 
     [CollectionDefinition("server")]
@@ -138,6 +174,17 @@ namespace TMS.Tests
 
         public static void Call(object o, string method, params object[] args) =>
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+        /// <summary>A private field of o, declared on its type or a base.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            return default(T);
+        }
 
         public static readonly MethodInfo OnClick = typeof(Ctl).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 

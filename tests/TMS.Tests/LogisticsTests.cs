@@ -116,24 +116,8 @@ namespace TMS.Tests
             Assert.StartsWith("导出失败", ExcelHelper.ExportToExcel(dt, "/nonexistent-dir/x.xls"));
         }
 
-        /// <summary>开单's save request (UCCanvassion) for 13800000001 at input dot 11 or 12 of store 1; the new waybill no.</summary>
-        static string Save(string dotId)
-        {
-            var p = new Pars();
-            foreach (var kv in new Dictionary<string, object>
-            {
-                ["inputStoreId"] = 1, ["inputDotId"] = dotId, ["isSupplierPickUp"] = "0", ["userName"] = "13800000001", ["payType"] = 1,
-                ["goodsName"] = "轮胎", ["goodsQuantity"] = 2, ["goodsAmount"] = "128.5", ["senderId"] = "S1001", ["senderName"] = "广州顺达汽配商行",
-                ["senderLinkman"] = "张伟", ["senderMobile"] = "13800000001", ["senderAddress"] = "天河路88号", ["senderProvinceId"] = "440000",
-                ["senderCityId"] = "440100", ["senderAreaId"] = "440106", ["senderProvinceName"] = "广东省", ["senderCityName"] = "广州市", ["senderAreaName"] = "天河区",
-                ["receiverName"] = "深圳快修汽车服务中心", ["receiverLinkman"] = "李强", ["receiverMobile"] = "13800000002", ["receiverAddress"] = "科技园路1号",
-                ["receiverProvinceId"] = "440000", ["receiverCityId"] = "440300", ["receiverAreaId"] = "440305", ["receiverProvinceName"] = "广东省",
-                ["receiverCityName"] = "深圳市", ["receiverAreaName"] = "南山区", ["waybillSource"] = 8
-            }) p.Add(kv.Key, kv.Value);
-            HttpResult hr = HttpUtils.HttpPost(AppConfig.HostTMS + "api/app/waybill/insertWaybill/v3", p.ArrayToString());
-            Assert.True(hr.Success, hr.Message);
-            return hr.Info;
-        }
+        /// <summary>开单's save request at input dot 11 or 12 (a partner carrier's); the new waybill no.</summary>
+        string Save(string dotId) => fx.SaveWaybill("&inputDotId=" + dotId);
 
         JObject Waybill(string no) { lock (fx.Server.Gate) return fx.Server.Waybills.First(w => (string)w["no"] == no); }
 

@@ -89,8 +89,8 @@ namespace TMS.Tests
                     p.Add(kv.Key, kv.Value);
                 return HttpUtils.HttpPost(AppConfig.AppAPI + "api/platform/login/pc/register", p.ArrayToStringUnEncryption()).Message;
             };
-            Assert.Equal("该手机号已注册", register("13800000001", Send("13800000001"), "顺达二店"));
-            string code = Send("13900000013");
+            Assert.Equal("该手机号已注册", register("13800000001", fx.SmsCode("13800000001"), "顺达二店"));
+            string code = fx.SmsCode("13900000013");
             Assert.Equal("验证码错误", register("13900000013", code == "123456" ? "654321" : "123456", "孙记汽配"));
             Assert.Equal("请完善商户信息", register("13900000013", code, ""));
             lock (fx.Server.Gate) Assert.Null(fx.Server.UserBy("account", "13900000013"));
@@ -101,12 +101,6 @@ namespace TMS.Tests
         {
             Ui.Run(() => { C(reg, "txtusername").Text = phone; Call(reg, "btnSendCode_Click", null, null); });
             Assert.Equal("验证码已发送", Ui.Run(() => C(reg, "lbmsg").Text));
-            lock (fx.Server.Gate) return fx.Server.SmsCodes[phone];
-        }
-
-        string Send(string phone)
-        {
-            Assert.True(HttpUtils.HttpPost(AppConfig.AppAPI + "api/app/account/smscode/send", "phone=" + phone).Success);
             lock (fx.Server.Gate) return fx.Server.SmsCodes[phone];
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -29,15 +28,15 @@ namespace TMS.Tests
         [Fact]
         public void GoodsAmountPagesShowTheWaybillsAndTheirChanges()
         {
-            string a = Save(), b = Save();
+            string a = fx.SaveWaybill(), b = fx.SaveWaybill();
             Assert.True(Post("api/app/waybill/editWaybillGoodsAmount/v2", "waybillNo=" + b + "&goodsAmount=99&userId=1001&userName=广州顺达汽配商行").Success);
             StatisticMainQuery s = Open();
             Menu(s, "btnGoodsAmount");
             var page = (StatisticPage)C(s, "goodsAmountQuery1");
-            Ui.Run(() => ((ZGPager)F(page, "zgPager1")).PageSize = 1);
+            Ui.Run(() => Field<ZGPager>(page, "zgPager1").PageSize = 1);
             var row = Query(page)[0];
             Assert.Equal(new[] { b, "99.00", "待揽货", "未结算" }, new[] { row["no"], row["goodsAmount"], row["status1"], row["goodsAmountStatus1"] });
-            Ui.Run(() => Find<Button>((Ctl)F(page, "zgPager1")).First(x => x.Text == "下一页").PerformClick());
+            Ui.Run(() => Find<Button>(Field<Ctl>(page, "zgPager1")).First(x => x.Text == "下一页").PerformClick());
             Assert.Equal(a, Rows(page)[0]["no"]);
 
             // selecting 需改代收 queries it; 代收修改 shows the change
@@ -51,8 +50,8 @@ namespace TMS.Tests
         [Fact]
         public void ReleaseRegionCountsTheSentWaybillsByReceiverCity()
         {
-            Save();
-            Assert.True(Cancel(Save()).Success);
+            fx.SaveWaybill();
+            Assert.True(Cancel(fx.SaveWaybill()).Success);
             StatisticMainQuery s = Open();
             Menu(s, "btnReleaseRegionQuery");
             var page = (StatisticPage)C(s, "releaseRegionQuery1");
@@ -60,7 +59,7 @@ namespace TMS.Tests
             List<JObject> sent;
             lock (fx.Server.Gate) sent = fx.Server.Waybills.Where(w => (string)w["senderId"] == "S1001" && (int)w["status"] < 300).ToList();
             Assert.Equal(sent.Count(w => (string)w["receiverCityId"] == "440300").ToString(), rows.First(r => r["receiverCityName"] == "深圳市")["waybillCount"]);
-            Assert.Equal("合计：" + sent.Count + "单", Ui.Run(() => ((Label)F(page, "lbTotal")).Text));
+            Assert.Equal("合计：" + sent.Count + "单", Ui.Run(() => Field<Label>(page, "lbTotal").Text));
         }
 
         /// <summary>资金账户 of a fresh copy of user 1001 (500 received 30 days ago) after a withdrawal of 120.</summary>
@@ -69,20 +68,10 @@ namespace TMS.Tests
         {
             UserModel before = SysData.User;
             Open();
-            JObject u;
-            lock (fx.Server.Gate)
-            {
-                u = (JObject)fx.Server.UserBy("id", "1001").DeepClone();
-                u["id"] = "9201";
-                u["account"] = u["userName"] = "13900009201";
-                u["token"] = "tk9201";
-                fx.Server.Users.Add(u);
-                fx.Server.AccountMoves.Add(new JObject { ["id"] = "T9201", ["userId"] = "9201", ["type"] = 1, ["typeName"] = "代收货款", ["amount"] = 500m,
-                    ["balance"] = 500m, ["time"] = StubServer.StubServer.NowMs() - 30L * 86400000, ["remark"] = "" });
-            }
+            JObject u = fx.CopyOfUser1001("9201", "13900009201");
             string me = "account=13900009201&token=tk9201&smsCode=";
-            Assert.True(Post("api/app/account/passwordandbank/add", me + Sms() + "&bankUserName=张伟&bankOwned=招商银行&bankNo=6225880012349201&password=123456").Success);
-            Assert.True(Post("api/app/account/paypassword/edit", me + Sms() + "&payPassword=112233").Success);
+            Assert.True(Post("api/app/account/passwordandbank/add", me + fx.SmsCode("13900009201") + "&bankUserName=张伟&bankOwned=招商银行&bankNo=6225880012349201&password=123456").Success);
+            Assert.True(Post("api/app/account/paypassword/edit", me + fx.SmsCode("13900009201") + "&payPassword=112233").Success);
             Assert.True(Post("api/app/account/extract/add", me + "&amount=120&payPassword=112233").Success);
             Assert.False(HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/statistics/account/detail/list", "account=13900009201&token=bad").Success);
             try
@@ -94,7 +83,7 @@ namespace TMS.Tests
                 var rows = Rows(page);
                 Assert.Equal(new[] { "提现", "-120.00", "380.00" }, new[] { rows[0]["typeName"], rows[0]["amount"], rows[0]["balance"] });
                 Assert.Equal("代收货款", rows[1]["typeName"]);
-                Assert.StartsWith("账户余额：380.00元　可提现：380.00元", Ui.Run(() => ((Label)F(page, "lbTotal")).Text));
+                Assert.StartsWith("账户余额：380.00元　可提现：380.00元", Ui.Run(() => Field<Label>(page, "lbTotal").Text));
             }
             finally { SysData.User = before; }
         }
@@ -111,8 +100,8 @@ namespace TMS.Tests
                 {
                     SysData.User.permission = p;
                     var s = Ui.Run(() => { var x = new StatisticMainQuery(); x.IniForm(); return x; });
-                    Assert.Equal(p == 1 || p == 3 || p == 5, Ui.Run(() => ((ToolStripItem)F(s, "btnCapitalAccount")).Available));
-                    Assert.False(Ui.Run(() => ((ToolStripItem)F(s, "btnTakeGoodsAmountQuery")).Available));
+                    Assert.Equal(p == 1 || p == 3 || p == 5, Ui.Run(() => Field<ToolStripItem>(s, "btnCapitalAccount").Available));
+                    Assert.False(Ui.Run(() => Field<ToolStripItem>(s, "btnTakeGoodsAmountQuery").Available));
                 }
             }
             finally { SysData.User.permission = before; }
@@ -122,7 +111,7 @@ namespace TMS.Tests
         [Fact]
         public void PickupFeesByMonthTurnPaidWhenTheOrderIsPaid()
         {
-            string no = Save("&isSupplierPickUp=1&inputDotId=12&goodsQuantity=3");
+            string no = fx.SaveWaybill("&isSupplierPickUp=1&inputDotId=12&goodsQuantity=3");
             StatisticMainQuery s = Open();
             Menu(s, "btnTakeGoodsAmountQuery");
             var page = (StatisticPage)C(s, "takeGoodsAmountQuery1");
@@ -140,7 +129,7 @@ namespace TMS.Tests
         [Fact]
         public void SettlementFromTheTrackingLinkSplitsSettledAmounts()
         {
-            string a = Save("&goodsAmount=40"), c = Save("&goodsAmount=60");
+            string a = fx.SaveWaybill("&goodsAmount=40"), c = fx.SaveWaybill("&goodsAmount=60");
             MainForm mf = Main(fx);
             Ui.Run(() => Call(LogisticsQuery.CreateInstrance(), "lkLbShowGoodAmount_LinkClicked", null, null));
             var page = Ui.Run(() => (SettlementMainQuery)mf.splitContainer1.Panel2.Controls[0]);
@@ -153,17 +142,6 @@ namespace TMS.Tests
             Assert.Equal(-100m, Num(after["unSettledAmount"]) - Num(before["unSettledAmount"]));
         }
 
-        /// <summary>我的账户: 查看账单 opens 统计, the third-party link opens 结算.</summary>
-        [Fact]
-        public void MyAccountOpensStatisticsAndSettlement()
-        {
-            MainForm mf = Main(fx);
-            Ui.Run(() => Call(new MyAccountForm(), "btnThird_Click", null, null));
-            Assert.IsType<SettlementMainQuery>(Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
-            Ui.Run(() => Call(new MyAccountForm(), "linkLbDetail_Click", null, null));
-            Assert.Same(StatisticMainQuery.CreateInstrance(), Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
-        }
-
         /// <summary>需改代收 lists exactly the waybills whose amount editWaybillGoodsAmount still accepts: not signed (below 200) and not settled.</summary>
         [Fact]
         public void NeedModifyListsTheWaybillsWhoseAmountMayChange()
@@ -172,7 +150,7 @@ namespace TMS.Tests
             foreach (int status in new[] { -1, 0, 5, 70, 200, 250, 300 })
                 foreach (int settled in new[] { 0, 1 })
                 {
-                    string no = Save();
+                    string no = fx.SaveWaybill();
                     lock (fx.Server.Gate) { var w = fx.Server.Waybills.First(x => (string)x["no"] == no); w["status"] = status; w["goodsAmountStatus"] = settled; }
                     nos.Add(no);
                 }
@@ -192,28 +170,11 @@ namespace TMS.Tests
         }
 
         static void Menu(StatisticMainQuery s, string item) =>
-            Ui.Run(() => Call(s, "skinToolStrip1_ItemClicked", null, new ToolStripItemClickedEventArgs((ToolStripItem)F(s, item))));
-
-        /// <summary>开单's save request for 13800000001 to 深圳 (128.5 collected), with extra pairs overriding; the new waybill no.</summary>
-        static string Save(string extra = "")
-        {
-            HttpResult hr = Post("api/app/waybill/insertWaybill/v3", "inputStoreId=1&inputDotId=11&isSupplierPickUp=0&payType=1&goodsName=轮胎&goodsQuantity=2" +
-                "&goodsAmount=128.5&senderId=S1001&senderName=广州顺达汽配商行&senderMobile=13800000001&senderAddress=天河路88号&senderProvinceId=440000" +
-                "&senderCityId=440100&senderAreaId=440106&receiverName=深圳快修汽车服务中心&receiverMobile=13800000002&receiverAddress=科技园路1号" +
-                "&receiverProvinceId=440000&receiverCityId=440300&receiverAreaId=440305&receiverProvinceName=广东省&receiverCityName=深圳市" + extra);
-            Assert.True(hr.Success, hr.Message);
-            return hr.Info;
-        }
+            Ui.Run(() => Call(s, "skinToolStrip1_ItemClicked", null, new ToolStripItemClickedEventArgs(Field<ToolStripItem>(s, item))));
 
         static HttpResult Post(string path, string data) => HttpUtils.HttpPost(AppConfig.HostTMS + path, data);
 
         static HttpResult Cancel(string no) => HttpUtils.HttpGet(AppConfig.HostTMS + "api/tms/pc/noline/disallowanceforpc", "userPhone=13800000001&wayBillNo=" + no);
-
-        string Sms()
-        {
-            Assert.True(Post("api/app/account/smscode/send", "phone=13900009201").Success);
-            lock (fx.Server.Gate) return fx.Server.SmsCodes["13900009201"];
-        }
 
         /// <summary>Clicks 查询 (it must end without a message box); the rows shown.</summary>
         static List<Dictionary<string, string>> Query(StatisticPage page)
@@ -225,21 +186,11 @@ namespace TMS.Tests
         /// <summary>Each row's shown (formatted) texts by column name.</summary>
         static List<Dictionary<string, string>> Rows(StatisticPage page) => Ui.Run(() =>
         {
-            var grid = (DataGridView)F(page, "dgvResult");
+            var grid = Field<DataGridView>(page, "dgvResult");
             return grid.Rows.Cast<DataGridViewRow>().Select(r => grid.Columns.Cast<DataGridViewColumn>()
                 .ToDictionary(c => c.Name, c => Convert.ToString(r.Cells[c.Name].FormattedValue))).ToList();
         });
 
         static decimal Num(string s) => decimal.Parse(s, NumberStyles.Number, CultureInfo.CurrentCulture);
-
-        static object F(object o, string field)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(o);
-            }
-            return null;
-        }
     }
 }

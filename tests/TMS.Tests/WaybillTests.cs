@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using TMS.Control;
@@ -196,7 +195,7 @@ namespace TMS.Tests
             var qr = Wait<PaySupplierClaimForm>();
             Until(() => ((PictureBox)Get(qr, "zgImage1")).Image != null && Get(qr, "lbMsg").Text == "15");
             var link = (LinkLabel)Get(qr, "linkRefreshPayState");
-            Later(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
+            Later(() => Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])));
             Assert.Equal("取货费尚未支付，请扫码支付", Msg(true));
             Assert.True(Ui.Run(() => qr.Visible));
 
@@ -212,15 +211,7 @@ namespace TMS.Tests
         }
 
         /// <summary>A waybill of user 1001 to Shenzhen (3 pieces, 100 collected) straight through the server; its number.</summary>
-        string Insert(string more = "")
-        {
-            string data = "inputStoreId=1&inputDotId=11&payType=1&goodsName=轮胎&goodsQuantity=3&goodsAmount=100&senderId=S1001&senderName=广州顺达汽配商行" +
-                "&senderMobile=13800000001&senderAddress=天河路88号&senderProvinceId=440000&senderCityId=440100&senderAreaId=440106&receiverName=深圳快修汽车服务中心&receiverMobile=13800000002" +
-                "&receiverAddress=科技园路1号&receiverProvinceId=440000&receiverCityId=440300&receiverAreaId=440305&receiverCityName=深圳市&" + more;
-            HttpResult r = HttpUtils.HttpPost(fx.BaseUrl + "api/app/waybill/insertWaybill/v3", data);
-            Assert.True(r.Success, r.Message);
-            return r.Info.ToString();
-        }
+        string Insert(string more = "") => fx.SaveWaybill("&goodsQuantity=3&goodsAmount=100&" + more);
 
         T Field<T>(string no, Func<JObject, T> f)
         {
@@ -285,7 +276,7 @@ namespace TMS.Tests
             var box = Wait<ZGMessageBox>();
             return Ui.Run(() =>
             {
-                string text = (string)typeof(ZGMessageBox).GetField("_Msg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                string text = Forms.Field<string>(box, "_Msg");
                 box.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
                 return text;
             });
