@@ -17,8 +17,8 @@ namespace StubServer
         static bool InRange(Req r, long time) =>
             time >= (long.TryParse(r["startTime"], out var s) ? s : long.MinValue) && time < (long.TryParse(r["endTime"], out var e) ? e : long.MaxValue);
 
-        /// <summary>The sender's waybills made in the range, newest first (under Gate).</summary>
-        List<JObject> Sent(Req r) => Waybills.Where(w => (string)w["senderId"] == r["senderId"] && InRange(r, (long)w["inputDate"]))
+        /// <summary>The sender's waybills made in the range, newest first, also within one millisecond (under Gate).</summary>
+        List<JObject> Sent(Req r) => Enumerable.Reverse(Waybills).Where(w => (string)w["senderId"] == r["senderId"] && InRange(r, (long)w["inputDate"]))
             .OrderByDescending(w => (long)w["inputDate"]).ToList();
 
         static string Month(JObject w) => DateTimeOffset.FromUnixTimeMilliseconds((long)w["inputDate"]).LocalDateTime.ToString("yyyy-MM");

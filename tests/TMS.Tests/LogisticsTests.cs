@@ -121,7 +121,7 @@ namespace TMS.Tests
 
         JObject Waybill(string no) { lock (fx.Server.Gate) return fx.Server.Waybills.First(w => (string)w["no"] == no); }
 
-        List<JObject> Mine() { lock (fx.Server.Gate) return fx.Server.Waybills.Where(w => (string)w["senderId"] == "S1001").OrderByDescending(w => (long)w["inputDate"]).ToList(); }
+        List<JObject> Mine() { lock (fx.Server.Gate) return Enumerable.Reverse(fx.Server.Waybills).Where(w => (string)w["senderId"] == "S1001").OrderByDescending(w => (long)w["inputDate"]).ToList(); }
 
         static List<JToken> List(string query) =>
             ((JArray)HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", query).InfoToArray()["list"]).ToList();
