@@ -59,6 +59,8 @@ namespace TMS.Tests
             var form = Open();
             Verify(form, "btnChangePwd");
             Assert.Equal("设置成功!", Submit(Wait<SetSavePwdForm>(), "778899", "778899"));
+            // the account reloads (BindData keeps it disabled) before Dispose gives SysData.User back
+            Until(() => !Application.OpenForms.OfType<VerifyCodeForm>().Any(f => f.Visible) && form.Enabled);
             Assert.True(Login("778899").Success);
             Assert.Equal("密码错误", Login("123456").Message);
         }

@@ -188,10 +188,11 @@ namespace TMS.Tests
 
         public static readonly MethodInfo OnClick = typeof(Ctl).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
+        /// <summary>The newest shown form of type T, once its window exists (clicks reach it through BeginInvoke).</summary>
         public static T Wait<T>() where T : Form
         {
             T form = null;
-            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return (form = Ui.Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible))) != null; }, 15000), typeof(T).Name);
+            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return (form = Ui.Run(() => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.IsHandleCreated))) != null; }, 15000), typeof(T).Name);
             return form;
         }
 
