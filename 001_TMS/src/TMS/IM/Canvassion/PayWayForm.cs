@@ -27,14 +27,15 @@ namespace TMS.IM.Canvassion
             Label lbInfo = new Label { Bounds = new Rectangle(20, 20, 320, 80) };
             Button btnPay = new Button { Text = "扫码支付", Bounds = new Rectangle(150, 120, 95, 32) };
             btnPay.Click += (s, e) => {
-                PaySupplierClaimForm frm = new PaySupplierClaimForm();
-                frm.CustomValue1 = waybill.no;
-                frm.CustomValue2 = claimGoodsModel.settleType + "";
-                frm.CustomValue3 = PickUpAmount();
-                frm.CustomValue4 = this.payType + "";
-                frm.CustomValue5 = claimGoodsModel.dotId + "";
-                if (frm.ShowDialog() == DialogResult.OK) {
-                    DialogResult = DialogResult.OK;
+                using (PaySupplierClaimForm frm = new PaySupplierClaimForm()) {
+                    frm.CustomValue1 = waybill.no;
+                    frm.CustomValue2 = claimGoodsModel.settleType + "";
+                    frm.CustomValue3 = PickUpAmount();
+                    frm.CustomValue4 = this.payType + "";
+                    frm.CustomValue5 = claimGoodsModel.dotId + "";
+                    if (frm.ShowDialog() == DialogResult.OK) {
+                        DialogResult = DialogResult.OK;
+                    }
                 }
             };
             Button btnLater = new Button { Text = "稍后支付", Bounds = new Rectangle(255, 120, 85, 32), DialogResult = DialogResult.Cancel };
