@@ -146,8 +146,9 @@ namespace TMS.Tests
         [Fact]
         public void ReleaseRefusesIncompletePosts()
         {
-            Main(fx);
-            var edit = Ui.Run(() => { var e = new BusinessAreaEdit(); e.IniForm(); return e; });
+            BusinessAreaQuery q = Open();
+            Ui.Run(() => Call(q, "btnRelease_Click", null, null));
+            BusinessAreaEdit edit = BusinessAreaEdit.CreateInstrance();
             Func<string> release = () => Answer(() => Call(edit, "Release")).Single();
             Assert.Equal("请选择分类", release());
             Ui.Run(() => ((RadioButton)C(edit, "rbtnOther")).Checked = true);
@@ -158,24 +159,28 @@ namespace TMS.Tests
             Assert.Equal("请输入正文至少6个字以上,200字以内", release());
             Ui.Run(() => C(edit, "txtContent").Text = new string('字', 201));
             Assert.Equal("请输入正文至少6个字以上,200字以内", release());
+            Ui.Run(() => Call(edit, "btnBack_Click", null, null));
         }
 
         /// <summary>
-        /// A user without main brands gets no brand buttons and is asked to set them; once the brands are
-        /// loaded the same (shared) page builds them.
+        /// A user without main brands gets no brand buttons on 发布 and is asked to set them; once the brands
+        /// are loaded the next 发布 builds them on the same (shared) page. The page is created anew, as at the
+        /// program's start.
         /// </summary>
         [Fact]
         public void BrandButtonsAppearOnceMainBrandsExist()
         {
-            Main(fx);
+            BusinessAreaQuery q = Open();
             DataTable saved = SysData.listMyBrands;
             try
             {
                 SysData.listMyBrands = new DataTable();
-                var edit = Ui.Run(() => { var e = new BusinessAreaEdit(); e.IniForm(); return e; });
+                typeof(BusinessAreaEdit).GetField("frm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+                Ui.Run(() => Call(q, "btnRelease_Click", null, null));
+                BusinessAreaEdit edit = BusinessAreaEdit.CreateInstrance();
                 Assert.Empty(Ui.Run(() => Find<CheckBox>(edit).ToList()));
                 SysData.listMyBrands = saved;
-                Ui.Run(() => edit.IniForm());
+                Ui.Run(() => Call(q, "btnRelease_Click", null, null));
                 Assert.Equal(saved.Rows.Count, Ui.Run(() => Find<CheckBox>(edit).Count()));
             }
             finally { SysData.listMyBrands = saved; }

@@ -110,6 +110,29 @@ namespace TMS.Tests
             Assert.True(r.emptied);
         }
 
+        /// <summary>CheckBoxComboBox on a caller's form: its text lists the items ticked in its check list, in order.</summary>
+        [Fact]
+        public void CheckBoxComboBoxTextListsTheTickedItems()
+        {
+            string texts = Ui.Run(() =>
+            {
+                using (var form = new Form())
+                {
+                    var cb = new CheckBoxComboBox();
+                    cb.Items.AddRange(new object[] { "a", "b", "c" });
+                    form.Controls.Add(cb);
+                    form.Show();
+                    cb.ShowCheckList();
+                    var items = Field<CheckBoxComboBoxListControl>(cb, "_ListControl").Items;
+                    items[2].Checked = items[0].Checked = true;
+                    string both = cb.Text;
+                    items[0].Checked = false;
+                    return both + "|" + cb.Text;
+                }
+            });
+            Assert.Equal("a,c|c", texts);
+        }
+
         /// <summary>
         /// ShowConfirm returns what the user pressed, called on the UI thread (a button handler) or from an
         /// IM callback thread; the box always shows on the UI thread with 确定 and 取消.

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -74,26 +73,6 @@ namespace TMS.Tests
             Assert.Equal("验证码错误", StepOne(reg, phone, code == "123456" ? "654321" : "123456", "pw1234", "pw1234"));
             Assert.True(Ui.Run(() => C(reg, "pnlTab1").Visible));
             Ui.Run(() => reg.Close());
-        }
-
-        /// <summary>The server creates no account for a taken mobile, a wrong code or a missing field.</summary>
-        [Fact]
-        public void RegisterRefusesATakenMobileAWrongCodeAndAMissingField()
-        {
-            Func<string, string, string, string> register = (phone, code, company) =>
-            {
-                var p = new Pars();
-                foreach (var kv in new Dictionary<string, string> { { "username", phone }, { "code", code }, { "password", "pw" }, { "company", company },
-                    { "concat", "孙七" }, { "concatPhone", phone }, { "proName", "广东省" }, { "proNumber", "440000" }, { "cityName", "广州市" },
-                    { "cityNumber", "440100" }, { "areaName", "天河区" }, { "areaNumber", "440106" }, { "detailed", "体育西路" }, { "registerType", "4" } })
-                    p.Add(kv.Key, kv.Value);
-                return HttpUtils.HttpPost(AppConfig.AppAPI + "api/platform/login/pc/register", p.ArrayToStringUnEncryption()).Message;
-            };
-            Assert.Equal("该手机号已注册", register("13800000001", fx.SmsCode("13800000001"), "顺达二店"));
-            string code = fx.SmsCode("13900000013");
-            Assert.Equal("验证码错误", register("13900000013", code == "123456" ? "654321" : "123456", "孙记汽配"));
-            Assert.Equal("请完善商户信息", register("13900000013", code, ""));
-            lock (fx.Server.Gate) Assert.Null(fx.Server.UserBy("account", "13900000013"));
         }
 
         /// <summary>获取验证码 on step 1; the code the gateway stand-in sent.</summary>

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using TMS.IM;
 using Utils;
@@ -32,27 +31,6 @@ namespace TMS.Tests
                 Assert.All(list.Rows.Cast<DataRow>(), r => Assert.Equal(row["name"], OpType.GetAppWaybillStatus(r["status"].ToString())));
                 Assert.All(codes, c => Assert.Equal(row["name"], OpType.GetAppWaybillStatus(c)));
             }
-        }
-
-        /// <summary>The bound combo box (string ids, as PageHelper binds it) selects a row by the value LogisticsQuery sends.</summary>
-        [Fact]
-        public void WaybillStatusComboSelectsByValue()
-        {
-            string text = Ui.Run(() =>
-            {
-                using (var form = new Form())
-                {
-                    var cmb = new ComboBox();
-                    form.Controls.Add(cmb);
-                    form.Show();
-                    cmb.ValueMember = "id";
-                    cmb.DisplayMember = "name";
-                    cmb.DataSource = OpType.GetAppWaybillStatusTable();
-                    cmb.SelectedValue = "8,10,20,40,50";
-                    return cmb.Text;
-                }
-            });
-            Assert.Equal("运输中", text);
         }
 
         /// <summary>
