@@ -1,7 +1,7 @@
 // Stand-in for the backend's money account (我的账户) side and for the SMS gateway, which can't be had:
-// balances, bank card, pay password, password-free payment, withdrawals, login-password change, and
+// balances, bank card and its withdrawal password (提现密码), pay password, password-free payment, withdrawals, and
 // SMS codes, which are "sent" by writing them to the server log (Log), never into a reply.
-// Seed: data/account.json, key "account": wallets (card, pay password, password-free flag per user id)
+// Seed: data/account.json, key "account": wallets (card, 提现密码, pay password, password-free flag per user id)
 // and moves (money movements; daysAgo gives their time). Balances are computed from the movements.
 using System;
 using System.Collections.Generic;
@@ -27,7 +27,7 @@ namespace StubServer
         /// <summary>Money received within this many days is still in its protection period (guardAmount).</summary>
         const int GuardDays = 7;
 
-        /// <summary>Per user id: bankUserName, bankOwned, bankNo, payPassword, exemptPayPassword.</summary>
+        /// <summary>Per user id: bankUserName, bankOwned, bankNo, password (提现密码), payPassword, exemptPayPassword.</summary>
         readonly Dictionary<string, JObject> wallets = new Dictionary<string, JObject>();
         readonly Random smsRandom = new Random();
 
@@ -51,7 +51,7 @@ namespace StubServer
             string id = (string)u["id"];
             JObject w;
             if (!wallets.TryGetValue(id, out w))
-                wallets[id] = w = new JObject { ["userId"] = id, ["bankUserName"] = "", ["bankOwned"] = "", ["bankNo"] = "", ["payPassword"] = "", ["exemptPayPassword"] = false };
+                wallets[id] = w = new JObject { ["userId"] = id, ["bankUserName"] = "", ["bankOwned"] = "", ["bankNo"] = "", ["password"] = "", ["payPassword"] = "", ["exemptPayPassword"] = false };
             return w;
         }
 
@@ -157,7 +157,7 @@ namespace StubServer
             }
         }
 
-        /// <summary>Changes the login password (api/platform/login/pc/login checks it).</summary>
+        /// <summary>Changes the 提现密码 (extract/add checks it); the login password stays.</summary>
         [Route("api/app/account/password/edit")]
         Reply PasswordEdit(Req r)
         {
@@ -166,12 +166,12 @@ namespace StubServer
                 var u = AccountUser(r);
                 if (u == null) return Reply.Fail("登录已失效，请重新登录");
                 if (string.IsNullOrEmpty(r["password"])) return Reply.Fail("请输入密码");
-                u["password"] = r["password"];
+                Wallet(u)["password"] = r["password"];
                 return Reply.Ok();
             }
         }
 
-        /// <summary>Binds (or replaces) the bank card; the password sent is the one password/edit changes.</summary>
+        /// <summary>Binds (or replaces) the bank card; the password sent is its 提现密码, the one password/edit changes.</summary>
         [Route("api/app/account/passwordandbank/add")]
         Reply PasswordAndBankAdd(Req r)
         {
@@ -188,7 +188,7 @@ namespace StubServer
                 w["bankUserName"] = r["bankUserName"];
                 w["bankOwned"] = r["bankOwned"];
                 w["bankNo"] = r["bankNo"];
-                u["password"] = r["password"];
+                w["password"] = r["password"];
                 return Reply.Ok();
             }
         }
@@ -210,7 +210,7 @@ namespace StubServer
             }
         }
 
-        /// <summary>Withdraws amount to the bound card: checked against the pay password and extractAmount.</summary>
+        /// <summary>Withdraws amount to the bound card: checked against the 提现密码 and extractAmount.</summary>
         [Route("api/app/account/extract/add")]
         Reply ExtractAdd(Req r)
         {
@@ -221,8 +221,7 @@ namespace StubServer
                 var w = Wallet(u);
                 string bankNo = (string)w["bankNo"];
                 if (bankNo == "") return Reply.Fail("请先绑定银行卡");
-                if ((string)w["payPassword"] == "") return Reply.Fail("请先设置支付密码");
-                if ((string)w["payPassword"] != r["payPassword"]) return Reply.Fail("支付密码错误");
+                if ((string)w["password"] != r["password"]) return Reply.Fail("提现密码错误");
                 decimal amount = r.Dec("amount");
                 if (amount <= 0 || decimal.Round(amount, 2) != amount) return Reply.Fail("请输入正确的提现金额");
                 if (amount > (decimal)Balances(u)["extractAmount"]) return Reply.Fail("提现金额不能大于可提现金额");

@@ -53,16 +53,22 @@ namespace TMS.Tests
             Until(() => C(form, "lbBankNo").Text == "**** **** **** 5678" && C(form, "lbBank").Text == "(招商银行)" && !C(form, "btnBindBank").Visible);
         }
 
+        /// <summary>The 提现密码 bound with the card and changed with 修 改 leaves the login password; a withdrawal checks it, not the pay password.</summary>
         [Fact]
-        public void ChangedLoginPasswordLogsIn()
+        public void WithdrawalPasswordLeavesTheLoginPassword()
         {
+            Call("passwordandbank/add", "bankUserName", "张伟", "bankOwned", "招商银行", "bankNo", "6225880012345678", "password", "112233");
+            Call("paypassword/edit", "payPassword", "246810");
             var form = Open();
             Verify(form, "btnChangePwd");
             Assert.Equal("设置成功!", Submit(Wait<SetSavePwdForm>(), "778899", "778899"));
             // the account reloads (BindData keeps it disabled) before Dispose gives SysData.User back
             Until(() => !Application.OpenForms.OfType<VerifyCodeForm>().Any(f => f.Visible) && form.Enabled);
-            Assert.True(Login("778899").Success);
-            Assert.Equal("密码错误", Login("123456").Message);
+            Assert.True(Login("123456").Success);
+            Click(form, "btnWithdraw");
+            var w = Wait<WithdrawForm>();
+            Assert.Equal("提现密码错误", Withdraw(w, "1", "246810"));
+            Assert.Equal("提现密码错误", Withdraw(w, "1", "112233"));
         }
 
         /// <summary>Once a pay password is set, the account shows 已设置 and the password-free switch, and opens with 修 改.</summary>
@@ -92,18 +98,17 @@ namespace TMS.Tests
             Assert.Equal("开启免密", Text(form, "btnFreePwdSet"));
         }
 
-        /// <summary>Above the withdrawable amount or with a wrong pay password nothing moves; within it the balances drop.</summary>
+        /// <summary>Above the withdrawable amount or with a wrong 提现密码 nothing moves; within it the balances drop.</summary>
         [Fact]
-        public void WithdrawWithinBalanceWithPayPassword()
+        public void WithdrawWithinBalanceWithWithdrawalPassword()
         {
-            Call("passwordandbank/add", "bankUserName", "张伟", "bankOwned", "招商银行", "bankNo", "6225880012345678", "password", "123456");
-            Call("paypassword/edit", "payPassword", "246810");
+            Call("passwordandbank/add", "bankUserName", "张伟", "bankOwned", "招商银行", "bankNo", "6225880012345678", "password", "246810");
             var form = Open();
             Click(form, "btnWithdraw");
             var w = Wait<WithdrawForm>();
             Assert.Equal("招商银行(5678)", Text(w, "lbBank"));
             Assert.Equal("提现金额不能大于可提现金额", Withdraw(w, "500.01", "246810"));
-            Assert.Equal("支付密码错误", Withdraw(w, "120.5", "246811"));
+            Assert.Equal("提现密码错误", Withdraw(w, "120.5", "246811"));
             Withdraw(w, "120.5", "246810");
             Assert.Equal("提现成功!", Msg());
             Until(() => C(form, "lbExtractAmount").Text == string.Format("{0:C2}", 379.5) && C(form, "lbSumAmount").Text == string.Format("{0:C2}", 379.5));

@@ -71,8 +71,7 @@ namespace TMS.Tests
             JObject u = fx.CopyOfUser1001("9201", "13900009201");
             string me = "account=13900009201&token=tk9201&smsCode=";
             Assert.True(Post("api/app/account/passwordandbank/add", me + fx.SmsCode("13900009201") + "&bankUserName=张伟&bankOwned=招商银行&bankNo=6225880012349201&password=123456").Success);
-            Assert.True(Post("api/app/account/paypassword/edit", me + fx.SmsCode("13900009201") + "&payPassword=112233").Success);
-            Assert.True(Post("api/app/account/extract/add", me + "&amount=120&payPassword=112233").Success);
+            Assert.True(Post("api/app/account/extract/add", me + "&amount=120&password=123456").Success);
             Assert.False(HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/statistics/account/detail/list", "account=13900009201&token=bad").Success);
             try
             {

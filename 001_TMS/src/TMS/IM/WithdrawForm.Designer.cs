@@ -101,7 +101,7 @@ namespace TMS.IM
             this.lbPayPwd.Location = new System.Drawing.Point(30, 132);
             this.lbPayPwd.Name = "lbPayPwd";
             this.lbPayPwd.Size = new System.Drawing.Size(85, 25);
-            this.lbPayPwd.Text = "支付密码";
+            this.lbPayPwd.Text = "提现密码";
             this.lbPayPwd.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtPayPwd

@@ -5,7 +5,7 @@ using Utils;
 namespace TMS.IM
 {
     /// <summary>
-    /// 提现：提现金额（不超过可提现金额）和支付密码，提现到已绑定的银行卡。提现成功返回 OK。
+    /// 提现：提现金额（不超过可提现金额）和提现密码，提现到已绑定的银行卡。提现成功返回 OK。
     /// </summary>
     public partial class WithdrawForm : BaseForm
     {
@@ -40,17 +40,17 @@ namespace TMS.IM
             }
             if (this.txtPayPwd.Text == "")
             {
-                this.lbErrorMsg.Text = "请输入支付密码";
+                this.lbErrorMsg.Text = "请输入提现密码";
                 return;
             }
-            string payPassword = this.txtPayPwd.Text;
+            string password = this.txtPayPwd.Text;
             HttpResult hr = new HttpResult();
             LoadingFormHelper.AsyncAction(this, () =>
             {
                 Pars p = new Pars();
                 p.Add("account", SysData.User.account);
                 p.Add("amount", money);
-                p.Add("payPassword", payPassword);
+                p.Add("password", password);
                 p.Add("token", SysData.User.token);
                 hr = HttpUtils.HttpPost(AppConfig.AppAPI + "api/app/account/extract/add", p.ArrayToString());
             }, "提交中...");
