@@ -18,8 +18,8 @@ namespace TMS.Tests
 {
     /// <summary>
     /// 电子名片 through MainForm's 电子名片 button, MyBusinessCardForm, InsertPhoneForm and BusinessBrandForm as the
-    /// program joins them. Each test works on its own copy of 13800000001 (its seeded card and brands), so the
-    /// account other tests use keeps its own.
+    /// program joins them. Each test works on its own copy of 13800000001 (its seeded card and brands) without coordinates,
+    /// as a newly registered account, so the account other tests use keeps its own.
     /// </summary>
     [Collection("server")]
     public class BusinessCardTests : IDisposable
@@ -38,6 +38,8 @@ namespace TMS.Tests
             {
                 user = (JObject)fx.Server.UserBy("id", "1001").DeepClone();
                 user["id"] = "92" + Interlocked.Increment(ref next);
+                user.Remove("lng");
+                user.Remove("lat");
                 fx.Server.Users.Add(user);
                 SysData.User = user.ToObject<UserModel>();
             }
@@ -83,6 +85,8 @@ namespace TMS.Tests
             {
                 Assert.Equal(new[] { 1, 2, 5, 11 }, user["brandIds"].Select(i => (int)i));
                 Assert.Equal(path, (string)user["aptitudeUrl"]);
+                // the geocoder stand-in placed 广东省广州市天河区…
+                Assert.Equal(new[] { 113.361, 23.125 }, new[] { (double)user["lng"], (double)user["lat"] });
                 // the stored number keeps its id, the new one gets another
                 var ids = user["salesList"].Select(s => (int)s["id"]).ToList();
                 Assert.Equal(1, ids[0]);

@@ -35,7 +35,7 @@ namespace TMS.Tests
             ThreadPool.SetMinThreads(32, 32);
             Server = new StubServer.StubServer(port) { Log = s => { } };
             Server.Start();
-            AppConfig.AppAPI = AppConfig.HostTMS = AppConfig.HostQuery = AppConfig.PCList = AppConfig.TMSMain = BaseUrl;
+            AppConfig.AppAPI = AppConfig.HostTMS = AppConfig.HostQuery = AppConfig.PCList = AppConfig.TMSMain = AppConfig.MapAPI = BaseUrl;
             AppConfig.HostUpLoad = BaseUrl + "upload";
             AppConfig.DownLoadUrl = BaseUrl + "files/";
             AppConfig.VersionUrl = BaseUrl + "version";

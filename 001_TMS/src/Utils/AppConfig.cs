@@ -16,6 +16,8 @@ namespace Utils
         public static string HostUpLoad = ConfigurationManager.AppSettings["HostUpLoad"];
         public static string DownLoadUrl = ConfigurationManager.AppSettings["DownLoadUrl"];
         public static string VersionUrl = ConfigurationManager.AppSettings["VersionUrl"];
+        /// <summary>地图服务（地址解析 geocoder）</summary>
+        public static string MapAPI = ConfigurationManager.AppSettings["MapAPI"];
         /// <summary>线路："b"、"p" 或其它（决定 IM 应用标识）</summary>
         public static string Line = ConfigurationManager.AppSettings["Line"];
         /// <summary>系统消息会话的 IM 账号</summary>

@@ -415,7 +415,7 @@ namespace TMS.IM
                 string mapKey = "YOUR_MAP_API_KEY";
                 // Province, city, area and detail are joined with no separator into one address
                 // string.
-                string url = string.Format("http://api.map.baidu.com/geocoder?address={0}&output=json&key={1}", SysData.User.proName + SysData.User.cityName + SysData.User.areaName + SysData.User.detailed, mapKey);
+                string url = string.Format(Utils.AppConfig.MapAPI + "geocoder?address={0}&output=json&key={1}", SysData.User.proName + SysData.User.cityName + SysData.User.areaName + SysData.User.detailed, mapKey);
                 var result = Utils.HttpUtils.HttpGetJson(url);
                 if (result != null)
                 {
