@@ -1,7 +1,7 @@
 // Stand-in for the backend's waybill side (开单, UCCanvassion): the dots and stores that serve an area, creating a
 // waybill, reading it back, changing its goods or its collected amount (代收货款), the receivers (客户) found by phone and
 // their bank account, the address books and the goods names; and the pickup-fee payment, a billing service whose
-// orders stay unpaid until its payment notice (admin/pay), which only tests or an operator send, never the client.
+// orders stay unpaid until its payment notice (PaymentNotice), which only tests call, never the client.
 // Seed keys (data/waybill.json): guests, addressBook, storeClaims (which stores take waybills from which sender
 // cities, and their pickup setting), goodsNames; stores, dots, sendLines and regions come from data/base.json.
 using System;
@@ -311,20 +311,19 @@ namespace StubServer
         }
 
         /// <summary>
-        /// The billing service's payment notice, sent only by tests or an operator (the client never calls it): the newest
-        /// order of orderNo, or of waybillNo, is paid and its waybill goes from -1 to 0 (待揽货). Info is the order no.
+        /// The billing service's payment notice, called only by tests (no route: the client never sends it): the newest
+        /// order of waybillNo is paid and its waybill goes from -1 to 0 (待揽货). False when the waybill has no order.
         /// </summary>
-        [Route("admin/pay")]
-        Reply AdminPay(Req r)
+        public bool PaymentNotice(string waybillNo)
         {
             lock (Gate)
             {
-                var o = payOrders.LastOrDefault(x => (string)x["orderNo"] == r["orderNo"] || (string)x["waybillNo"] == r["waybillNo"]);
-                if (o == null) return Reply.Fail("订单不存在");
+                var o = payOrders.LastOrDefault(x => (string)x["waybillNo"] == waybillNo);
+                if (o == null) return false;
                 o["billStatus"] = "PAID";
                 var w = WaybillByNo((string)o["waybillNo"]);
                 if (w != null && (int)w["status"] == -1) { w["status"] = 0; w["updateTime"] = NowMs(); }
-                return Reply.Ok((string)o["orderNo"]);
+                return true;
             }
         }
     }

@@ -117,7 +117,7 @@ namespace TMS.Tests
             var before = Query(page)[0];
             Assert.Equal(DateTime.Now.ToString("yyyy-MM"), before["month"]);
             Assert.True(Post("api/tms/pc/waybill/getPaySupplierClaimGoodsAmount/v1", "waybillNo=" + no).Success);
-            Assert.True(Post("admin/pay", "waybillNo=" + no).Success);
+            Assert.True(fx.Server.PaymentNotice(no));
             var after = Query(page)[0];
             Assert.Equal(before["amount"], after["amount"]);
             Assert.Equal(15m, Num(after["payAmount"]) - Num(before["payAmount"]));

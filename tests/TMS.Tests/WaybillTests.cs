@@ -199,7 +199,7 @@ namespace TMS.Tests
             Assert.Equal("取货费尚未支付，请扫码支付", Msg(true));
             Assert.True(Ui.Run(() => qr.Visible));
 
-            Assert.True(HttpUtils.HttpGet(fx.BaseUrl + "admin/pay", "waybillNo=" + no).Success);
+            Assert.True(fx.Server.PaymentNotice(no));
             Until(() => result != DialogResult.None);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(0, Field(no, w => (int)w["status"]));
