@@ -3,7 +3,9 @@
 // their bank account, the address books and the goods names; and the pickup-fee payment, a billing service whose
 // orders stay unpaid until its payment notice (PaymentNotice), which only tests call, never the client.
 // Seed keys (data/waybill.json): guests, addressBook, storeClaims (which stores take waybills from which sender
-// cities, and their pickup setting), goodsNames; stores, dots, sendLines and regions come from data/base.json.
+// cities, and their pickup setting), goodsNames, waybills (earlier ones, which the carrier has moved past 待揽货: kept as
+// InsertWaybill keeps them, with daysAgo and updatedDaysAgo for inputDate and updateTime; numbered at start); stores,
+// dots, sendLines and regions come from data/base.json.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +43,20 @@ namespace StubServer
         readonly List<JObject> payOrders = new List<JObject>();
         int waybillSeq, orderSeq;
 
-        void SeedWaybill() => guests.AddRange(Rows("guests").OfType<JObject>().Select(g => (JObject)g.DeepClone()));
+        void SeedWaybill()
+        {
+            guests.AddRange(Rows("guests").OfType<JObject>().Select(g => (JObject)g.DeepClone()));
+            foreach (JObject s in Rows("waybills").OfType<JObject>())
+            {
+                var w = (JObject)s.DeepClone();
+                w["inputDate"] = NowMs() - (long)((double)w["daysAgo"] * 86400000);
+                w["updateTime"] = NowMs() - (long)((double)w["updatedDaysAgo"] * 86400000);
+                w["no"] = "8" + DateTimeOffset.FromUnixTimeMilliseconds((long)w["inputDate"]).LocalDateTime.ToString("yyMMdd") + (++waybillSeq).ToString("D5");
+                w.Remove("daysAgo");
+                w.Remove("updatedDaysAgo");
+                Waybills.Add(w);
+            }
+        }
 
         JObject WaybillByNo(string no) => Waybills.FirstOrDefault(w => (string)w["no"] == no);
 
