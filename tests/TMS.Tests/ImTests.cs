@@ -40,6 +40,10 @@ namespace TMS.Tests
             Assert.NotNull(SysData.FaceForm);
             // the conversation list, the system conversation first
             Assert.Equal("administrator", Ui.Run(() => Find<IMUserItem>(mf).First().CurrConvInfoModel.conv_id));
+            // opening it reports it read: the server's unread count is gone too
+            Assert.NotEqual(0, (int)Conv("administrator")["conv_unread_num"]);
+            Ui.Run(() => Call(mf, "UserItem_Click", Find<IMUserItem>(mf).First()));
+            Assert.Equal(0, (int)Conv("administrator")["conv_unread_num"]);
         }
 
         /// <summary>删除会话 on a group row deletes the group conversation (its own type), on the server too.</summary>
@@ -50,10 +54,7 @@ namespace TMS.Tests
             IMUserItem group = Ui.Run(() => Find<IMUserItem>(mf).First(u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001"));
             Ui.Run(() => Call(group, "toolStripMenuItem1_Click", null, null));
             Assert.DoesNotContain(Ui.Run(() => Find<IMUserItem>(mf).ToList()), u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001");
-            string json = null;
-            TIMCommCallback.CallbackDelegate done = (code, desc, p, ud) => json = (string)Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(p);
-            Ui.Run(() => TIMCommon.TIMConvGetConvList(done, IntPtr.Zero));
-            Assert.DoesNotContain("@TGS#2TMS0001", json);
+            Assert.Null(Conv("@TGS#2TMS0001"));
         }
 
         [Fact]
@@ -160,6 +161,15 @@ namespace TMS.Tests
                     if (line.Length > 0 && line[0] == kind)
                         return JArray.Parse(line.Substring(line.IndexOf('[')));
             throw new TimeoutException("no push " + kind);
+        }
+
+        /// <summary>The client's conversation conv_id as the server lists it (TIMConvGetConvList), or null.</summary>
+        static JToken Conv(string conv_id)
+        {
+            string json = null;
+            TIMCommCallback.CallbackDelegate done = (code, desc, p, ud) => json = (string)Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(p);
+            Ui.Run(() => TIMCommon.TIMConvGetConvList(done, IntPtr.Zero));
+            return JArray.Parse(json).FirstOrDefault(c => (string)c["conv_id"] == conv_id);
         }
 
         string Im(string route, string body)

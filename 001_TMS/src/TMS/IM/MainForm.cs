@@ -312,7 +312,7 @@ namespace TMS.IM
         }
 
         /// <summary>
-        /// 打开会话：系统消息显示 IMSystemView，其它会话显示 IMTalk 并拉第一页历史、上报已读
+        /// 打开会话并上报已读：系统消息显示 IMSystemView，其它会话显示 IMTalk 并拉第一页历史
         /// </summary>
         private void OpenConv(IMUserItem item)
         {
@@ -331,6 +331,7 @@ namespace TMS.IM
                 IMSystemView view = new IMSystemView();
                 view.Dock = DockStyle.Fill;
                 pnlTalk.Controls.Add(view);
+                ReportReaded(conv);
                 return;
             }
             talk = new IMTalk();
