@@ -86,6 +86,11 @@ namespace TMS.Tests
             Assert.Equal(EnumHelper.TIMMsgStatus.kTIMMsg_Revoked, Ui.Run(() => mine.model.message_status));
             JArray convs = Poll(peer, 'c');
             Assert.Equal(6, (int)convs[0]["conv_last_msg"]["message_status"]);
+
+            // 删除会话 on the open conversation: the peer's next message brings the row back as unread
+            Ui.Run(() => Call(Find<IMUserItem>(mf).First(u => u.CurrConvInfoModel.conv_id == "tx1002"), "toolStripMenuItem1_Click", null, null));
+            Im("send?sid=" + peer + "&conv_type=1&conv_id=tx1001", "{\"message_elem_array\":[{\"elem_type\":0,\"text_elem_content\":\"在吗\"}]}");
+            Until(() => Find<IMUserItem>(mf).Any(u => u.CurrConvInfoModel.conv_id == "tx1002" && u.labelUnReadCount.Text == "1"));
         }
 
         [Fact]

@@ -420,7 +420,7 @@ namespace TMS.IM
                         pnlUserList.Controls.SetChildIndex(item, Math.Min(1, pnlUserList.Controls.Count - 1));
                 }
                 ConvInfoModel conv = item.CurrConvInfoModel;
-                if (talk != null && talk.convInfoModel.conv_id == msg.message_conv_id)
+                if (talk != null && talk.Parent == pnlTalk && talk.convInfoModel.conv_id == msg.message_conv_id)
                 {
                     talk.LoadMsg(msg);
                     conv.conv_last_msg = msg;
