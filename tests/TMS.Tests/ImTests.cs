@@ -65,13 +65,14 @@ namespace TMS.Tests
             IMTalk talk = Ui.Run(() => { mf.ConvCreateAndOpen("tx1002"); return mf.talk; });
             Assert.Equal("tx1002", Ui.Run(() => (string)talk.Tag));
 
-            // sent from IMTalk: shown in the own talk (send callback → SetMsgValue) and pushed to the peer
+            // sent from IMTalk with Enter: shown in the own talk (send callback → SetMsgValue) and pushed to the peer; the box is left empty
             Ui.Run(() =>
             {
                 talk.txtmsg.Text = "你好[龇牙]";
-                Call(talk, "btnSend_Click", null, null);
+                Call(talk.txtmsg, "WndProc", Message.Create(talk.txtmsg.Handle, 0x0102, (IntPtr)'\r', IntPtr.Zero));
             });
             IMMessageItemNew mine = WaitItem(talk, "你好[龇牙]");
+            Assert.Equal("", Ui.Run(() => talk.txtmsg.Text));
             JArray got = Poll(peer, 'm');
             Assert.Equal("你好[龇牙]", (string)got[0]["message_elem_array"][0]["text_elem_content"]);
             Assert.Equal("tx1001", (string)got[0]["message_conv_id"]);

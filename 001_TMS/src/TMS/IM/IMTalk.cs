@@ -679,6 +679,7 @@ namespace TMS.IM
             // as label2 tells the user.
             if (e.KeyChar == '\r')
             {
+                e.Handled = true;
                 btnSend_Click(null, null);
             }
         }
