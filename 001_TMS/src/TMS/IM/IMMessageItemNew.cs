@@ -35,7 +35,7 @@ namespace TMS.IM
         /// </summary>
         private List<object> tokens;
         /// <summary>
-        /// 排版后的文字段和表情及其位置
+        /// 排版后的每个字和表情及其位置（逐字量、逐字画）
         /// </summary>
         private List<KeyValuePair<object, Rectangle>> runs = new List<KeyValuePair<object, Rectangle>>();
 
@@ -178,41 +178,22 @@ namespace TMS.IM
             if (tokens == null) return new Size(0, 0);
             Font font = SysData.DefaultFont;
             int lineHeight = Math.Max(FaceSize, (int)Math.Ceiling(font.GetHeight()));
-            int x = 0, y = 0, width = 0, runX = 0;
-            string run = "";
+            int x = 0, y = 0, width = 0;
             foreach (object token in tokens)
             {
                 string ch = token as string;
                 int w = ch == null ? FaceSize : (int)Math.Ceiling(measureGraphics.MeasureString(ch, font, 1000, textFormat).Width);
                 if (ch == "\n" || (x + w > maxWidth && x > 0))
                 {
-                    AddRun(ref run, runX, x, y, lineHeight);
                     x = 0;
                     y += lineHeight;
                     if (ch == "\n") continue;
                 }
-                if (ch == null)
-                {
-                    AddRun(ref run, runX, x, y, lineHeight);
-                    runs.Add(new KeyValuePair<object, Rectangle>(token, new Rectangle(x, y, FaceSize, FaceSize)));
-                }
-                else
-                {
-                    if (run.Length == 0) runX = x;
-                    run += ch;
-                }
+                runs.Add(new KeyValuePair<object, Rectangle>(token, new Rectangle(x, y, w, ch == null ? FaceSize : lineHeight)));
                 x += w;
                 width = Math.Max(width, x);
             }
-            AddRun(ref run, runX, x, y, lineHeight);
             return new Size(width, y + lineHeight);
-        }
-
-        private void AddRun(ref string run, int runX, int x, int y, int lineHeight)
-        {
-            if (run.Length == 0) return;
-            runs.Add(new KeyValuePair<object, Rectangle>(run, new Rectangle(runX, y, x - runX, lineHeight)));
-            run = "";
         }
 
         private void pnlContent_Paint(object sender, PaintEventArgs e)
