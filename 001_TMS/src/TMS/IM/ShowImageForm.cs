@@ -12,8 +12,9 @@ namespace TMS.IM
         public ShowImageForm(Image image)
         {
             InitializeComponent();
-            picImage.Image = image;
             if (image == null) return;
+            // 显示一份 Bitmap 副本：Mono 下 JPEG 为 0 dpi，原图在 AutoSize 的 PictureBox 里画不出
+            picImage.Image = new Bitmap(image);
             // 窗体按图片大小，最大为屏幕工作区
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             this.ClientSize = new Size(Math.Min(image.Width, area.Width - 40), Math.Min(image.Height, area.Height - 40));
