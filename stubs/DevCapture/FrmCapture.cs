@@ -81,7 +81,8 @@ namespace DevCapture
                 return;
             using (Bitmap part = screen.Clone(selection, screen.PixelFormat))
             {
-                Clipboard.SetImage(part);
+                // A copy goes to the clipboard: it must outlive part while the program owns the X clipboard.
+                Clipboard.SetImage(new Bitmap(part));
                 if (target != null && !target.IsDisposed)
                 {
                     target.Focus();
