@@ -15,9 +15,10 @@ namespace TMS.IM
             // values.
             zgGridViewSystemMessage.AutoGenerateColumns = false;
             // This style replaces the designer's default cell style as a whole, so only the
-            // selection colour set here applies.
+            // selection colour, text colour and font set here apply.
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(200, 224, 240);
+            dataGridViewCellStyle2.ForeColor = this.zgGridViewSystemMessage.ForeColor;
             dataGridViewCellStyle2.Font = this.zgGridViewSystemMessage.Font;
             this.zgGridViewSystemMessage.DefaultCellStyle = dataGridViewCellStyle2;
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; 
