@@ -31,7 +31,7 @@
  *                       conversation event (2) whose conv_last_msg is the revoked message.
  *   TIMProfileGetUserProfileList  in: ["id",...] or {"friendship_getprofilelist_param_identifier_array":[...]}
  *                       out: [{user_profile_identifier, user_profile_nick_name (company),
- *                       user_profile_face_url (the account's headUrl, relative to DownLoadUrl)}]
+ *                       user_profile_face_url (the account's headUrl as a full files/ address)}]
  *   TIMGroupGetJoinedGroupList    [group info]
  *   TIMGroupGetGroupInfoList      in: ["gid",...] (or an object holding that array)
  *                       out: [{get_groups_info_result_code, get_groups_info_result_desc, get_groups_info_result_info: group info}]

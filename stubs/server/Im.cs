@@ -270,7 +270,7 @@ namespace StubServer
         JObject ImProfile(string id)
         {
             var a = UserBy("txToken", id);
-            return a == null ? null : new JObject { ["user_profile_identifier"] = id, ["user_profile_nick_name"] = a["company"], ["user_profile_face_url"] = a["headUrl"] ?? "" };
+            return a == null ? null : new JObject { ["user_profile_identifier"] = id, ["user_profile_nick_name"] = a["company"], ["user_profile_face_url"] = BaseUrl + "files/" + a["headUrl"] };
         }
 
         [Route("im/profiles")]
