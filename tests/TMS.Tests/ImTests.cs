@@ -40,6 +40,10 @@ namespace TMS.Tests
             Assert.NotNull(SysData.FaceForm);
             // the conversation list, the system conversation first
             Assert.Equal("administrator", Ui.Run(() => Find<IMUserItem>(mf).First().CurrConvInfoModel.conv_id));
+            // opening it reports it read: the server's unread count is gone too
+            Assert.NotEqual(0, (int)Conv("administrator")["conv_unread_num"]);
+            Ui.Run(() => Call(mf, "UserItem_Click", Find<IMUserItem>(mf).First()));
+            Assert.Equal(0, (int)Conv("administrator")["conv_unread_num"]);
         }
 
         /// <summary>删除会话 on a group row deletes the group conversation (its own type), on the server too.</summary>
@@ -50,10 +54,7 @@ namespace TMS.Tests
             IMUserItem group = Ui.Run(() => Find<IMUserItem>(mf).First(u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001"));
             Ui.Run(() => Call(group, "toolStripMenuItem1_Click", null, null));
             Assert.DoesNotContain(Ui.Run(() => Find<IMUserItem>(mf).ToList()), u => u.CurrConvInfoModel.conv_id == "@TGS#2TMS0001");
-            string json = null;
-            TIMCommCallback.CallbackDelegate done = (code, desc, p, ud) => json = (string)Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(p);
-            Ui.Run(() => TIMCommon.TIMConvGetConvList(done, IntPtr.Zero));
-            Assert.DoesNotContain("@TGS#2TMS0001", json);
+            Assert.Null(Conv("@TGS#2TMS0001"));
         }
 
         [Fact]
@@ -64,13 +65,14 @@ namespace TMS.Tests
             IMTalk talk = Ui.Run(() => { mf.ConvCreateAndOpen("tx1002"); return mf.talk; });
             Assert.Equal("tx1002", Ui.Run(() => (string)talk.Tag));
 
-            // sent from IMTalk: shown in the own talk (send callback → SetMsgValue) and pushed to the peer
+            // sent from IMTalk with Enter: shown in the own talk (send callback → SetMsgValue) and pushed to the peer; the box is left empty
             Ui.Run(() =>
             {
                 talk.txtmsg.Text = "你好[龇牙]";
-                Call(talk, "btnSend_Click", null, null);
+                Call(talk.txtmsg, "WndProc", Message.Create(talk.txtmsg.Handle, 0x0102, (IntPtr)'\r', IntPtr.Zero));
             });
             IMMessageItemNew mine = WaitItem(talk, "你好[龇牙]");
+            Assert.Equal("", Ui.Run(() => talk.txtmsg.Text));
             JArray got = Poll(peer, 'm');
             Assert.Equal("你好[龇牙]", (string)got[0]["message_elem_array"][0]["text_elem_content"]);
             Assert.Equal("tx1001", (string)got[0]["message_conv_id"]);
@@ -85,6 +87,11 @@ namespace TMS.Tests
             Assert.Equal(EnumHelper.TIMMsgStatus.kTIMMsg_Revoked, Ui.Run(() => mine.model.message_status));
             JArray convs = Poll(peer, 'c');
             Assert.Equal(6, (int)convs[0]["conv_last_msg"]["message_status"]);
+
+            // 删除会话 on the open conversation: the peer's next message brings the row back as unread
+            Ui.Run(() => Call(Find<IMUserItem>(mf).First(u => u.CurrConvInfoModel.conv_id == "tx1002"), "toolStripMenuItem1_Click", null, null));
+            Im("send?sid=" + peer + "&conv_type=1&conv_id=tx1001", "{\"message_elem_array\":[{\"elem_type\":0,\"text_elem_content\":\"在吗\"}]}");
+            Until(() => Find<IMUserItem>(mf).Any(u => u.CurrConvInfoModel.conv_id == "tx1002" && u.labelUnReadCount.Text == "1"));
         }
 
         [Fact]
@@ -160,6 +167,15 @@ namespace TMS.Tests
                     if (line.Length > 0 && line[0] == kind)
                         return JArray.Parse(line.Substring(line.IndexOf('[')));
             throw new TimeoutException("no push " + kind);
+        }
+
+        /// <summary>The client's conversation conv_id as the server lists it (TIMConvGetConvList), or null.</summary>
+        static JToken Conv(string conv_id)
+        {
+            string json = null;
+            TIMCommCallback.CallbackDelegate done = (code, desc, p, ud) => json = (string)Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(p);
+            Ui.Run(() => TIMCommon.TIMConvGetConvList(done, IntPtr.Zero));
+            return JArray.Parse(json).FirstOrDefault(c => (string)c["conv_id"] == conv_id);
         }
 
         string Im(string route, string body)
