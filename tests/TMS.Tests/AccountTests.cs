@@ -31,11 +31,7 @@ namespace TMS.Tests
 
         public void Dispose()
         {
-            Ui.Run(() =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                    if (f is MyAccountForm || f is VerifyCodeForm || f is SetSavePwdForm || f is WithdrawForm || f is ZGMessageBox) f.Close();
-            });
+            CloseDialogs();
             if (SysData.User == mine) SysData.User = before;
         }
 
@@ -229,10 +225,6 @@ namespace TMS.Tests
             HttpUtils.HttpPost(AppConfig.AppAPI + "api/platform/login/pc/login", "account=" + SysData.User.account + "&password=" + password);
 
         static string Text(System.Windows.Forms.Control root, string name) => Ui.Run(() => C(root, name).Text);
-
-        /// <summary>Clicks without waiting: the click may open a modal dialog.</summary>
-        static void Click(System.Windows.Forms.Control root, string name) =>
-            Ui.Run(() => root.BeginInvoke(new Action(() => OnClick.Invoke(C(root, name), new object[] { EventArgs.Empty }))));
 
         static ZGMessageBox Box() => Ui.Run(() => Application.OpenForms.OfType<ZGMessageBox>().LastOrDefault(b => b.Visible));
     }

@@ -47,11 +47,7 @@ namespace TMS.Tests
 
         public void Dispose()
         {
-            Ui.Run(() =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                    if (f is MyBusinessCardForm || f is InsertPhoneForm || f is BusinessBrandForm || f is ZGMessageBox) f.Close();
-            });
+            CloseDialogs();
             SysData.User = before;
         }
 
@@ -65,7 +61,7 @@ namespace TMS.Tests
             Assert.Equal(new[] { "大众", "丰田", "解放", "博世" }, Brands(card));
 
             AddPhone(card, "王五", "13912345678");
-            Later(card, "btnBrand_LinkClicked");
+            Later(() => Call(card, "btnBrand_LinkClicked", null, null));
             var bf = Wait<BusinessBrandForm>();
             Ui.Run(() =>
             {
@@ -78,7 +74,7 @@ namespace TMS.Tests
             string path = HttpUtils.HttpWxUpLoad(AppConfig.HostUpLoad, Public.BitmapToBytes(new System.Drawing.Bitmap(4, 3)), ".png", "Distributor").InfoToArray()["filePath"].ToString();
             Ui.Run(() => Field<List<ZGImage>>(card, "Images2").Add(new ZGImage { Tag = path }));
 
-            Later(card, "btnOK_Click");
+            Later(() => Call(card, "btnOK_Click", null, null));
             Assert.Equal("保存成功", Msg());
             Until(() => !card.Visible);
             lock (fx.Server.Gate)
@@ -143,13 +139,13 @@ namespace TMS.Tests
 
         static string Save(MyBusinessCardForm card)
         {
-            Later(card, "btnOK_Click");
+            Later(() => Call(card, "btnOK_Click", null, null));
             return Msg();
         }
 
         static void AddPhone(MyBusinessCardForm card, string duty, string tel)
         {
-            Later(card, "btnAddPhone_LinkClicked");
+            Later(() => Call(card, "btnAddPhone_LinkClicked", null, null));
             var f = Wait<InsertPhoneForm>();
             Ui.Run(() =>
             {
@@ -161,8 +157,5 @@ namespace TMS.Tests
         }
 
         static List<string> Brands(MyBusinessCardForm card) => Ui.Run(() => Find<BrandCheckItemUC>(card).Select(i => i.Title).ToList());
-
-        /// <summary>Calls a handler without waiting: it may open a modal dialog.</summary>
-        static void Later(Form f, string handler) => Ui.Run(() => f.BeginInvoke(new Action(() => Call(f, handler, null, null))));
     }
 }

@@ -124,6 +124,9 @@ namespace TMS.Tests
 
         public static T Run<T>(Func<T> f) => (T)Target.Invoke(f);
 
+        /// <summary>Queues a on the UI thread without waiting for it.</summary>
+        public static void Post(Action a) => Target.BeginInvoke(a);
+
         public static void Run(Action a) => Target.Invoke(a);
     }
 
@@ -196,16 +199,34 @@ namespace TMS.Tests
             return form;
         }
 
+        /// <summary>Runs a on the UI thread without waiting (it may show a modal dialog); tells when it has returned.</summary>
+        public static Func<bool> Later(Action a)
+        {
+            bool done = false;
+            Ui.Post(() => { a(); done = true; });
+            return () => done;
+        }
+
+        /// <summary>Clicks c (or its child named name) without waiting: the click may open a modal dialog.</summary>
+        public static Func<bool> Click(Ctl c, string name = null) => Later(() => OnClick.Invoke(name == null ? c : C(c, name), new object[] { EventArgs.Empty }));
+
+        /// <summary>Closes every open dialog (BaseForm) and message box, newest first.</summary>
+        public static void CloseDialogs() => Ui.Run(() =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                if (f is BaseForm || f is ZGMessageBox) f.Close();
+        });
+
         public static void Until(Func<bool> ok) => Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return Ui.Run(ok); }, 15000));
 
-        /// <summary>Waits for a message box, closes it; its text.</summary>
-        public static string Msg()
+        /// <summary>Waits for a message box and answers it (确定 when ok); its text.</summary>
+        public static string Msg(bool ok = true)
         {
             var box = Wait<ZGMessageBox>();
             return Ui.Run(() =>
             {
                 string text = string.Concat(Find<Label>(box).Select(l => l.Text));
-                box.Close();
+                box.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
                 return text;
             });
         }

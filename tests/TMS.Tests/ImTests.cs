@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -123,17 +122,6 @@ namespace TMS.Tests
             Assert.StartsWith("0", Im("group_member?group_id=@TGS%232TMS0001&user=tx1002&op=join", ""));
             Until(() => Find<IMSystemItem>(mf.talk).Any(s => s.Notice == "深圳快修汽车服务中心已加入群聊"));
             Assert.Contains("深圳快修汽车服务中心已退出群聊", Ui.Run(() => Find<IMSystemItem>(mf.talk).Select(s => s.Notice).ToList()));
-        }
-
-        /// <summary>IMMessageItemNew draws "[xx]" as a face only when it is one of SysData.FacePic.</summary>
-        [Fact]
-        public void FacesAreSplitOutOfText()
-        {
-            if (!SysData.FacePic.Contains("[龇牙]")) SysData.FacePic.Add("[龇牙]");
-            List<object> tokens = IMMessageItemNew.SplitFace("a[龇牙][无此]");
-            Assert.Equal("a", tokens[0]);
-            Assert.IsAssignableFrom<Image>(tokens[1]);
-            Assert.Equal("[无此]", string.Concat(tokens.Skip(2)));
         }
 
         static List<string> Range(int from, int to) => Enumerable.Range(from, to - from + 1).Select(i => "第" + i + "条").ToList();

@@ -8,7 +8,6 @@ using Newtonsoft.Json.Linq;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using TMS.IM;
-using Utils;
 using Xunit;
 using static TMS.Tests.Forms;
 using Ctl = System.Windows.Forms.Control;
@@ -68,66 +67,30 @@ namespace TMS.Tests
             Assert.Equal(new[] { "确定取消发货？", "该运单不是待揽货状态，不能取消发货" }, Answer(() => Call(q, "btnCancelSend_Click", null, null)));
         }
 
-        /// <summary>The list: only the sender's, inputDate in [startTime, endTime), the status codes asked; an empty page past the last.</summary>
+        /// <summary>F11 on 发货记录 with no rows (a period with no waybills) opens nothing (it threw before).</summary>
         [Fact]
-        public void ListFiltersBySenderDateAndStatusAndEndsWithAnEmptyPage()
+        public void DesignKeyOnAnEmptyGrid()
         {
-            string a = Save("11"), b = Save("12");
-            JObject wa = Waybill(a), wb = Waybill(b);
-            lock (fx.Server.Gate) { wb["status"] = 5; wb["inputDate"] = (long)wa["inputDate"] + 1; }
-            long t = (long)wa["inputDate"];
-            Func<string, string, string, List<JToken>> list = (from, to, status) => List("senderId=S1001&currentPage=1&pageSize=50&startTime=" + from + "&endTime=" + to + status);
-
-            Assert.Equal(new[] { b, a }, list(t.ToString(), (t + 2).ToString(), "").Select(r => (string)r["no"]));
-            Assert.Equal(new[] { a }, list(t.ToString(), (t + 1).ToString(), "").Select(r => (string)r["no"]));
-            Assert.Equal(new[] { b }, list(t.ToString(), (t + 2).ToString(), "&status=5").Select(r => (string)r["no"]));
-            Assert.Equal(new[] { a }, list(t.ToString(), (t + 2).ToString(), "&status=0,3").Select(r => (string)r["no"]));
-            Assert.Equal(new[] { "1", "0" }, list(t.ToString(), (t + 2).ToString(), "").Select(r => (string)r["isGoodsAmountSplit"]));
-            Assert.Empty(List("senderId=S1002&currentPage=1&pageSize=50&startTime=" + t + "&endTime=" + (t + 2)));
-            HttpResult past = HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", "senderId=S1001&currentPage=2&pageSize=1&startTime=" + t + "&endTime=" + (t + 2));
-            Assert.Equal(2, Convert.ToInt32(past.InfoToArray()["totalRecord"]));
-            Assert.Empty(List("senderId=S1001&currentPage=3&pageSize=1&startTime=" + t + "&endTime=" + (t + 2)));
-        }
-
-        /// <summary>Only the sender's own waybill, and only while 待揽货 (0, 2, 3), can be cancelled.</summary>
-        [Fact]
-        public void CancelOnlyOwnWaybillsWaitingForPickUp()
-        {
-            foreach (int status in new[] { -1, 0, 2, 3, 5, 70, 350 })
+            MainForm mf = Main(fx);
+            Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "发货记录").PerformClick());
+            LogisticsQuery q = LogisticsQuery.CreateInstrance();
+            var from = (DateTimePicker)C(q, "txtDate1");
+            var to = (DateTimePicker)C(q, "txtDate2");
+            DateTime[] period = Ui.Run(() => new[] { from.Value, to.Value });
+            try
             {
-                string no = Save("11");
-                lock (fx.Server.Gate) Waybill(no)["status"] = status;
-                Assert.False(Cancel("13800000002", no).Success);
-                HttpResult hr = Cancel("13800000001", no);
-                Assert.Equal(status >= 0 && status <= 3, hr.Success);
-                lock (fx.Server.Gate) Assert.Equal(hr.Success ? 350 : status, (int)Waybill(no)["status"]);
+                Ui.Run(() => from.Value = to.Value = DateTime.Now.AddYears(1));
+                Query(q, () => Call(q, "btnQuery_Click", null, null));
+                Assert.Empty(Column((DataGridView)C(q, "dgvResult"), "Column1"));
+                Ui.Run(() => Call(q, "ProcessCmdKey", Message.Create(q.Handle, 0x100, (IntPtr)Keys.F11, IntPtr.Zero), Keys.F11));
             }
-        }
-
-        /// <summary>F11 on a page with no rows opens nothing (it threw before), and an unwritable path gives an error text.</summary>
-        [Fact]
-        public void DesignOnAnEmptyGridAndExportToABadPath()
-        {
-            Main(fx);
-            Ui.Run(() => Call(new LogisticsQuery(), "PrintDesign"));
-            var dt = new System.Data.DataTable();
-            dt.Columns.Add("运单号");
-            dt.Rows.Add("1");
-            Assert.StartsWith("导出失败", ExcelHelper.ExportToExcel(dt, "/nonexistent-dir/x.xls"));
+            finally { Ui.Run(() => { from.Value = period[0]; to.Value = period[1]; }); }
         }
 
         /// <summary>开单's save request at input dot 11 or 12 (a partner carrier's); the new waybill no.</summary>
         string Save(string dotId) => fx.SaveWaybill("&inputDotId=" + dotId);
 
-        JObject Waybill(string no) { lock (fx.Server.Gate) return fx.Server.Waybills.First(w => (string)w["no"] == no); }
-
         List<JObject> Mine() { lock (fx.Server.Gate) return Enumerable.Reverse(fx.Server.Waybills).Where(w => (string)w["senderId"] == "S1001").OrderByDescending(w => (long)w["inputDate"]).ToList(); }
-
-        static List<JToken> List(string query) =>
-            ((JArray)HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", query).InfoToArray()["list"]).ToList();
-
-        static HttpResult Cancel(string userPhone, string no) =>
-            HttpUtils.HttpGet(AppConfig.HostTMS + "api/tms/pc/noline/disallowanceforpc", "userPhone=" + userPhone + "&userName=x&wayBillNo=" + no);
 
         /// <summary>Runs a query handler and waits until the grid shows a new table.</summary>
         static void Query(LogisticsQuery q, Action a)

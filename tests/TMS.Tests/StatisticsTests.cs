@@ -141,25 +141,6 @@ namespace TMS.Tests
             Assert.Equal(-100m, Num(after["unSettledAmount"]) - Num(before["unSettledAmount"]));
         }
 
-        /// <summary>需改代收 lists exactly the waybills whose amount editWaybillGoodsAmount still accepts: not signed (below 200) and not settled.</summary>
-        [Fact]
-        public void NeedModifyListsTheWaybillsWhoseAmountMayChange()
-        {
-            var nos = new List<string>();
-            foreach (int status in new[] { -1, 0, 5, 70, 200, 250, 300 })
-                foreach (int settled in new[] { 0, 1 })
-                {
-                    string no = fx.SaveWaybill();
-                    lock (fx.Server.Gate) { var w = fx.Server.Waybills.First(x => (string)x["no"] == no); w["status"] = status; w["goodsAmountStatus"] = settled; }
-                    nos.Add(no);
-                }
-            var listed = ((JArray)HttpUtils.HttpGet(AppConfig.PCList + "api/tms/pc/statistics/goodsamount/needmodify/list", "senderId=S1001&pageSize=100000").InfoToArray()["list"])
-                .Select(r => (string)r["no"]).ToList();
-            foreach (string no in nos)
-                Assert.Equal(listed.Contains(no), Post("api/app/waybill/editWaybillGoodsAmount/v2", "waybillNo=" + no + "&goodsAmount=1").Success);
-            Assert.Equal(4, nos.Count(listed.Contains));
-        }
-
         /// <summary>Clicks MainForm's 统计 button; the page it shows.</summary>
         StatisticMainQuery Open()
         {

@@ -24,7 +24,6 @@ namespace TMS.Tests
     {
         readonly ServerFixture fx;
         readonly UserModel before = SysData.User;
-        static Form host;
 
         public WaybillTests(ServerFixture fx)
         {
@@ -39,11 +38,7 @@ namespace TMS.Tests
 
         public void Dispose()
         {
-            Ui.Run(() =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                    if (f is BaseForm || f is ZGMessageBox) f.Close();
-            });
+            CloseDialogs();
             SysData.User = before;
         }
 
@@ -58,11 +53,11 @@ namespace TMS.Tests
             string dir = Path.Combine(Public.AppPath(), "print_out");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             var page = Page();
-            Click(Get(page, "btnPrintSet"));
+            Click(page, "btnPrintSet");
             var set = Wait<PrintSetForm>();
             Ui.Run(() => { Get(set, "cbPrinter").Text = "标签打印机"; OnClick.Invoke(Get(set, "btnSave"), new object[] { EventArgs.Empty }); });
 
-            Click(Get(page, "btnSenders"));
+            Click(page, "btnSenders");
             Press(Wait<SenderForm>(), "确定");
             Until(() => Get(page, "txtsenderName").Text == "广州顺达汽配商行白云仓");
             Ui.Run(() => { Get(page, "txtreceiverMobile").Text = "13900002222"; page.ActiveControl = Get(page, "txtreceiverMobile"); });
@@ -79,7 +74,7 @@ namespace TMS.Tests
                 ((RadioButton)Get(page, "rbpayType1")).Checked = true;
             });
 
-            var saved = Click(Get(page, "btnSave"));
+            var saved = Click(page, "btnSave");
             var stores = Wait<ChoiceStoreForm>();
             var store = Ui.Run(() => stores.Controls.Find("imgCheck", true)[0]);
             Click(store);
@@ -87,7 +82,7 @@ namespace TMS.Tests
             Ui.Run(() => ((CheckBox)store.Parent.Controls.Find("cbisSupportClaim", true)[0]).Checked = true);
             Press(stores, "确定");
             Press(Wait<PayWayForm>(), "稍后支付");
-            Assert.Equal("是否打印", Msg(true));
+            Assert.Equal("是否打印", Msg());
 
             string no = Ui.Run(() => Get(page, "txtno").Text);
             JObject w;
@@ -121,11 +116,11 @@ namespace TMS.Tests
                 ((ComboBox)Get(page, "cmbreceiverAreaId")).SelectedValue = "440111";
                 Get(page, "txtgoodsName").Text = "轮胎";
             });
-            Click(Get(page, "btnSave"));
-            Assert.Equal("请选择运费支付方！", Msg(true));
+            Click(page, "btnSave");
+            Assert.Equal("请选择运费支付方！", Msg());
             Ui.Run(() => { ((RadioButton)Get(page, "rbpayType2")).Checked = true; Get(page, "txtgoodsAmount").Text = "-3"; });
-            Click(Get(page, "btnSave"));
-            Assert.Equal("请输入正确的代收货款！", Msg(true));
+            Click(page, "btnSave");
+            Assert.Equal("请输入正确的代收货款！", Msg());
             Ui.Run(() =>
             {
                 Get(page, "txtgoodsAmount").Text = "0";
@@ -134,8 +129,8 @@ namespace TMS.Tests
                 ((ComboBox)Get(page, "txtsenderCityName")).SelectedValue = "330100";
                 ((ComboBox)Get(page, "txtsenderAreaName")).SelectedValue = "330106";
             });
-            Click(Get(page, "btnSave"));
-            Assert.Equal("所选区域暂无服务网点，请重新选择", Msg(true));
+            Click(page, "btnSave");
+            Assert.Equal("所选区域暂无服务网点，请重新选择", Msg());
             lock (fx.Server.Gate) Assert.Equal(count, fx.Server.Waybills.Count);
         }
 
@@ -196,7 +191,7 @@ namespace TMS.Tests
             Until(() => ((PictureBox)Get(qr, "zgImage1")).Image != null && Get(qr, "lbMsg").Text == "15");
             var link = (LinkLabel)Get(qr, "linkRefreshPayState");
             Later(() => Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])));
-            Assert.Equal("取货费尚未支付，请扫码支付", Msg(true));
+            Assert.Equal("取货费尚未支付，请扫码支付", Msg());
             Assert.True(Ui.Run(() => qr.Visible));
 
             Assert.True(fx.Server.PaymentNotice(no));
@@ -206,7 +201,7 @@ namespace TMS.Tests
 
             Later(() => result = pay.ShowDialog());
             Press(Wait<PayWayForm>(), "扫码支付");
-            Assert.Equal("该运单无需支付取货费", Msg(true));
+            Assert.Equal("该运单无需支付取货费", Msg());
             Until(() => !Application.OpenForms.OfType<PaySupplierClaimForm>().Any());
         }
 
@@ -220,46 +215,29 @@ namespace TMS.Tests
 
         static DataTable Table(string path) => JsonHelper.ToObject<DataTable>(HttpUtils.HttpGet(AppConfig.HostQuery + path, "").Info);
 
-        /// <summary>The 开单 page (a singleton) on a form of its own, cleared as 开下一单 does.</summary>
-        static UCCanvassion Page() => Ui.Run(() =>
+        /// <summary>The 开单 page from MainForm's 开单 button, cleared as 开下一单 does.</summary>
+        UCCanvassion Page()
         {
-            var page = UCCanvassion.CreateInstrance();
-            if (page.Parent != Host()) host.Controls.Add(page);
-            OnClick.Invoke(Get(page, "btnNew"), new object[] { EventArgs.Empty });
-            return page;
-        });
-
-        static Form Host()
-        {
-            if (host == null)
+            MainForm mf = Main(fx);
+            return Ui.Run(() =>
             {
-                host = new Form { Size = new System.Drawing.Size(1100, 700) };
-                host.Show();
-            }
-            return host;
+                Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "开单").PerformClick();
+                var page = (UCCanvassion)mf.splitContainer1.Panel2.Controls[0];
+                OnClick.Invoke(C(page, "btnNew"), new object[] { EventArgs.Empty });
+                return page;
+            });
         }
-
-        /// <summary>Runs a on the UI thread without waiting (it may show a modal dialog).</summary>
-        static void Later(Action a) => Ui.Run(() => Host().BeginInvoke(a));
 
         /// <summary>Saves (F6) and answers the message the save shows.</summary>
         static string Save(UCCanvassion page)
         {
-            var done = Click(Get(page, "btnSave"));
-            string text = Msg(true);
+            var done = Click(page, "btnSave");
+            string text = Msg();
             Until(done);
             return text;
         }
 
         static System.Windows.Forms.Control Get(System.Windows.Forms.Control root, string name) => Ui.Run(() => C(root, name));
-
-        /// <summary>Clicks without waiting (the click may open a modal dialog); tells when the click is handled.</summary>
-        static Func<bool> Click(System.Windows.Forms.Control c)
-        {
-            bool done = false;
-            Ui.Run(() => c.BeginInvoke(new Action(() => { OnClick.Invoke(c, new object[] { EventArgs.Empty }); done = true; })));
-            return () => done;
-        }
 
         static void Press(Form f, string text) => Click(Ui.Run(() => f.Controls.OfType<Button>().Single(b => b.Text == text)));
 
@@ -269,17 +247,5 @@ namespace TMS.Tests
             var m = Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
             c.PreProcessMessage(ref m);
         })));
-
-        /// <summary>Waits for a message box and answers it (确定 when ok); its text.</summary>
-        static string Msg(bool ok)
-        {
-            var box = Wait<ZGMessageBox>();
-            return Ui.Run(() =>
-            {
-                string text = Forms.Field<string>(box, "_Msg");
-                box.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
-                return text;
-            });
-        }
     }
 }
