@@ -1,4 +1,4 @@
-using System.Drawing;
+using System;
 using System.Windows.Forms;
 using TMS.IM.Model;
 
@@ -8,7 +8,7 @@ namespace TMS.IM.Canvassion
     /// 支付取货费：显示运单号和应付取货费（服务站的上门取货设置：按单 settleAmount，按件再乘件数）。
     /// “扫码支付”打开 PaySupplierClaimForm，支付成功返回 OK；“稍后支付”返回 Cancel，运单仍待支付取货费
     /// </summary>
-    public class PayWayForm : BaseForm
+    public partial class PayWayForm : BaseForm
     {
         public w_waybillModel waybill;
         public claimGoodsModel claimGoodsModel;
@@ -19,29 +19,27 @@ namespace TMS.IM.Canvassion
 
         public PayWayForm(int payType)
         {
+            InitializeComponent();
             this.payType = payType;
-            Text = "支付取货费";
-            Font = new Font("微软雅黑", 10F);
-            ClientSize = new Size(360, 170);
-            BackColor = Color.White;
-            Label lbInfo = new Label { Bounds = new Rectangle(20, 20, 320, 80) };
-            Button btnPay = new Button { Text = "扫码支付", Bounds = new Rectangle(150, 120, 95, 32) };
-            btnPay.Click += (s, e) => {
-                using (PaySupplierClaimForm frm = new PaySupplierClaimForm()) {
-                    frm.CustomValue1 = waybill.no;
-                    frm.CustomValue2 = claimGoodsModel.settleType + "";
-                    frm.CustomValue3 = PickUpAmount();
-                    frm.CustomValue4 = this.payType + "";
-                    frm.CustomValue5 = claimGoodsModel.dotId + "";
-                    if (frm.ShowDialog() == DialogResult.OK) {
-                        DialogResult = DialogResult.OK;
-                    }
+        }
+
+        private void PayWayForm_Load(object sender, EventArgs e)
+        {
+            lbInfo.Text = string.Format("运单号：{0}\r\n\r\n上门取货，应付取货费：￥{1}", waybill.no, PickUpAmount());
+        }
+
+        private void btnPay_Click(object sender, EventArgs e)
+        {
+            using (PaySupplierClaimForm frm = new PaySupplierClaimForm()) {
+                frm.CustomValue1 = waybill.no;
+                frm.CustomValue2 = claimGoodsModel.settleType + "";
+                frm.CustomValue3 = PickUpAmount();
+                frm.CustomValue4 = this.payType + "";
+                frm.CustomValue5 = claimGoodsModel.dotId + "";
+                if (frm.ShowDialog() == DialogResult.OK) {
+                    DialogResult = DialogResult.OK;
                 }
-            };
-            Button btnLater = new Button { Text = "稍后支付", Bounds = new Rectangle(255, 120, 85, 32), DialogResult = DialogResult.Cancel };
-            Controls.AddRange(new System.Windows.Forms.Control[] { lbInfo, btnPay, btnLater });
-            CancelButton = btnLater;
-            Load += (s, e) => lbInfo.Text = string.Format("运单号：{0}\r\n\r\n上门取货，应付取货费：￥{1}", waybill.no, PickUpAmount());
+            }
         }
 
         /// <summary>
