@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Windows.Forms;
 using TMS.IM.CodeHelper;
 using Utils;
 
@@ -9,35 +7,15 @@ namespace TMS.IM
     /// <summary>
     /// 运单详情（只读）：打开时按运单号读取运单（getWaybillByNo），逐项列出
     /// </summary>
-    public class WayBillDetailForm : BaseForm
+    public partial class WayBillDetailForm : BaseForm
     {
         private string waybillNo;
-        private DataGridView dgvDetail = new DataGridView();
 
         public WayBillDetailForm(string no)
         {
+            InitializeComponent();
             waybillNo = no;
             Text = "运单详情 - " + no;
-            Font = new Font("微软雅黑", 10F);
-            ClientSize = new Size(560, 600);
-            dgvDetail.Dock = DockStyle.Fill;
-            dgvDetail.ReadOnly = true;
-            dgvDetail.AllowUserToAddRows = false;
-            dgvDetail.RowHeadersVisible = false;
-            dgvDetail.ColumnHeadersVisible = false;
-            dgvDetail.BackgroundColor = Color.White;
-            dgvDetail.Columns.Add("item", "项目");
-            dgvDetail.Columns.Add("value", "内容");
-            dgvDetail.Columns[0].Width = 130;
-            dgvDetail.Columns[0].DefaultCellStyle.BackColor = Color.FromArgb(240, 244, 248);
-            dgvDetail.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dgvDetail.Columns[1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            dgvDetail.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
-            Button btnClose = new Button { Text = "关闭", Dock = DockStyle.Bottom, Height = 36, DialogResult = DialogResult.Cancel };
-            Controls.Add(dgvDetail);
-            Controls.Add(btnClose);
-            CancelButton = btnClose;
-            Load += WayBillDetailForm_Load;
         }
 
         private void WayBillDetailForm_Load(object sender, EventArgs e)
