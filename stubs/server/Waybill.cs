@@ -51,12 +51,15 @@ namespace StubServer
                 var w = (JObject)s.DeepClone();
                 w["inputDate"] = NowMs() - (long)((double)w["daysAgo"] * 86400000);
                 w["updateTime"] = NowMs() - (long)((double)w["updatedDaysAgo"] * 86400000);
-                w["no"] = "8" + DateTimeOffset.FromUnixTimeMilliseconds((long)w["inputDate"]).LocalDateTime.ToString("yyMMdd") + (++waybillSeq).ToString("D5");
+                w["no"] = NewWaybillNo(DateTimeOffset.FromUnixTimeMilliseconds((long)w["inputDate"]).LocalDateTime);
                 w.Remove("daysAgo");
                 w.Remove("updatedDaysAgo");
                 Waybills.Add(w);
             }
         }
+
+        /// <summary>The next waybill no.: 8, the day it was made (yyMMdd), a running number.</summary>
+        string NewWaybillNo(DateTime day) => "8" + day.ToString("yyMMdd") + (++waybillSeq).ToString("D5");
 
         JObject WaybillByNo(string no) => Waybills.FirstOrDefault(w => (string)w["no"] == no);
 
@@ -138,7 +141,7 @@ namespace StubServer
                 if (guest != null) { w["receiverId"] = guest["guestNo"]; w["receiverRegisterMobile"] = guest["registerMobile"]; }
                 var city = (r["receiverCityName"] ?? "").TrimEnd('市');
                 var line = Rows("sendLines").FirstOrDefault(l => (string)l["storeId"] == r["inputStoreId"] && city != "" && ((string)l["name"]).Split('-').Last().Contains(city));
-                string no = "8" + DateTime.Now.ToString("yyMMdd") + (++waybillSeq).ToString("D5");
+                string no = NewWaybillNo(DateTime.Now);
                 w["no"] = no;
                 w["status"] = r["isSupplierPickUp"] == "1" ? -1 : 0;
                 w["goodsAmountStatus"] = 0;
