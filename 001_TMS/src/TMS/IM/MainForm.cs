@@ -324,6 +324,7 @@ namespace TMS.IM
             item.labelUnReadCount.Visible = false;
             ConvInfoModel conv = item.CurrConvInfoModel;
             conv.conv_unread_num = 0;
+            ReportReaded(conv);
             pnlTalk.Controls.Clear();
             if (conv.conv_id == AppConfig.SystemId)
             {
@@ -331,7 +332,6 @@ namespace TMS.IM
                 IMSystemView view = new IMSystemView();
                 view.Dock = DockStyle.Fill;
                 pnlTalk.Controls.Add(view);
-                ReportReaded(conv);
                 return;
             }
             talk = new IMTalk();
@@ -349,7 +349,6 @@ namespace TMS.IM
             param.Add("msg_getmsglist_param_is_remble", true);
             TIMCommon.TIMMsgGetMsgList(Marshal.StringToHGlobalAnsi(conv.conv_id), conv.conv_type, ToNative(param),
                 talk.CurCallbackDelegate(), GCHandle.ToIntPtr(GCHandle.Alloc(talk)));
-            ReportReaded(conv);
         }
 
         private void ReportReaded(ConvInfoModel conv)
