@@ -40,7 +40,7 @@ namespace TMS.Tests
             // the image caches Program.Main creates
             foreach (string dir in new[] { "Image", "HeadImage" }) System.IO.Directory.CreateDirectory(Application.StartupPath + "/Data/" + dir);
             MainForm mf = Main(fx);
-            Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "商圈").PerformClick());
+            Ui.Run(() => Nav(mf, "商圈").PerformClick());
             return BusinessAreaQuery.CreateInstrance();
         }
 

@@ -55,7 +55,7 @@ namespace TMS.Tests
         public void CardIsEditedSavedShownAgainAndItsBrandsReachThePublishPage()
         {
             MainForm mf = Main(fx);
-            Ui.Run(() => mf.BeginInvoke(new Action(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "电子名片").PerformClick())));
+            Later(() => Nav(mf, "电子名片").PerformClick());
             var card = Wait<MyBusinessCardForm>();
             Assert.Equal("广州天河汽配城A区", Ui.Run(() => C(card, "txtrepairCenterName").Text));
             Assert.Equal(new[] { "大众", "丰田", "解放", "博世" }, Brands(card));
@@ -93,7 +93,7 @@ namespace TMS.Tests
             Assert.Contains("3M", Ui.Run(() => { var e = new BusinessAreaEdit(); e.IniForm(); return Find<CheckBox>(e).Select(c => c.Text).ToList(); }));
 
             // opened again: what was saved (two pictures load before the brands are read)
-            Ui.Run(() => mf.BeginInvoke(new Action(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "电子名片").PerformClick())));
+            Later(() => Nav(mf, "电子名片").PerformClick());
             var again = Wait<MyBusinessCardForm>();
             Assert.Equal(new[] { "大众", "丰田", "解放", "3M" }, Brands(again));
             Assert.Equal(new[] { "13800000001", "13912345678" }, Ui.Run(() => Field<DataTable>(again, "dtMain").Rows.Cast<DataRow>().Select(r => r["tel"].ToString()).ToList()));

@@ -150,6 +150,9 @@ namespace TMS.Tests
             }
         }
 
+        /// <summary>MainForm's navigation button with this text (on the UI thread).</summary>
+        public static CCWin.SkinControl.SkinButton Nav(MainForm mf, string text) => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == text);
+
         public static LoginForm ShowLogin() => Ui.Run(() => { var f = new LoginForm(); f.chkAutoLogin.Checked = false; f.Show(); return f; });
 
         /// <summary>Types into the boxes and clicks 登录; the text of the message box it shows (closed here), or null.</summary>
@@ -219,14 +222,14 @@ namespace TMS.Tests
 
         public static void Until(Func<bool> ok) => Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(50); return Ui.Run(ok); }, 15000));
 
-        /// <summary>Waits for a message box and answers it (确定 when ok); its text.</summary>
-        public static string Msg(bool ok = true)
+        /// <summary>Waits for a message box and answers it with 确定; its text.</summary>
+        public static string Msg()
         {
             var box = Wait<ZGMessageBox>();
             return Ui.Run(() =>
             {
                 string text = string.Concat(Find<Label>(box).Select(l => l.Text));
-                box.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
+                box.DialogResult = DialogResult.OK;
                 return text;
             });
         }

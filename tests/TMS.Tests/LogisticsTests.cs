@@ -28,10 +28,7 @@ namespace TMS.Tests
         public void QueryPageExportAndCancelThroughTheTrackingPage()
         {
             for (int i = 0; i < 21; i++) Save(i % 2 == 0 ? "11" : "12");
-            MainForm mf = Main(fx);
-            Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "发货记录").PerformClick());
-            LogisticsQuery q = LogisticsQuery.CreateInstrance();
-            Assert.Same(q, Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
+            LogisticsQuery q = Open();
             var grid = (DataGridView)C(q, "dgvResult");
 
             // 查询: today's waybills of the user, newest first, 20 a page; partner dots' rows orange
@@ -71,9 +68,7 @@ namespace TMS.Tests
         [Fact]
         public void DesignKeyOnAnEmptyGrid()
         {
-            MainForm mf = Main(fx);
-            Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "发货记录").PerformClick());
-            LogisticsQuery q = LogisticsQuery.CreateInstrance();
+            LogisticsQuery q = Open();
             var from = (DateTimePicker)C(q, "txtDate1");
             var to = (DateTimePicker)C(q, "txtDate2");
             DateTime[] period = Ui.Run(() => new[] { from.Value, to.Value });
@@ -85,6 +80,16 @@ namespace TMS.Tests
                 Ui.Run(() => Call(q, "ProcessCmdKey", Message.Create(q.Handle, 0x100, (IntPtr)Keys.F11, IntPtr.Zero), Keys.F11));
             }
             finally { Ui.Run(() => { from.Value = period[0]; to.Value = period[1]; }); }
+        }
+
+        /// <summary>Clicks MainForm's 发货记录 button; the page it shows.</summary>
+        LogisticsQuery Open()
+        {
+            MainForm mf = Main(fx);
+            Ui.Run(() => Nav(mf, "发货记录").PerformClick());
+            LogisticsQuery q = LogisticsQuery.CreateInstrance();
+            Assert.Same(q, Ui.Run(() => mf.splitContainer1.Panel2.Controls[0]));
+            return q;
         }
 
         /// <summary>开单's save request at input dot 11 or 12 (a partner carrier's); the new waybill no.</summary>

@@ -145,7 +145,7 @@ namespace TMS.Tests
         StatisticMainQuery Open()
         {
             MainForm mf = Main(fx);
-            Ui.Run(() => Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "统计").PerformClick());
+            Ui.Run(() => Nav(mf, "统计").PerformClick());
             return Ui.Run(() => (StatisticMainQuery)mf.splitContainer1.Panel2.Controls[0]);
         }
 

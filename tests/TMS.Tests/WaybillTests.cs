@@ -221,7 +221,7 @@ namespace TMS.Tests
             MainForm mf = Main(fx);
             return Ui.Run(() =>
             {
-                Find<CCWin.SkinControl.SkinButton>(mf).First(b => b.Text == "开单").PerformClick();
+                Nav(mf, "开单").PerformClick();
                 var page = (UCCanvassion)mf.splitContainer1.Panel2.Controls[0];
                 OnClick.Invoke(C(page, "btnNew"), new object[] { EventArgs.Empty });
                 return page;
