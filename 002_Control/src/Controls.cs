@@ -133,9 +133,11 @@ public class ClientHelper
     /// <param name="msg"></param>
     public static void ShowMsg(string msg, bool ShowScroll)
     {
-        ZGMessageBox f = new ZGMessageBox(msg);
-        f.ShowScroll = ShowScroll;
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg))
+        {
+            f.ShowScroll = ShowScroll;
+            f.ShowDialog();
+        }
     }
 
     /// <summary>
@@ -144,8 +146,10 @@ public class ClientHelper
     /// <param name="msg"></param>
     public static void ShowMsg(string msg, string Title)
     {
-        ZGMessageBox f = new ZGMessageBox(msg,Title);
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg,Title))
+        {
+            f.ShowDialog();
+        }
     }
 
     /// <summary>
@@ -154,9 +158,11 @@ public class ClientHelper
     /// <param name="msg"></param>
     public static void ShowMsg(string msg, string Title, bool ShowScroll)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, Title);
-        f.ShowScroll = ShowScroll;
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg, Title))
+        {
+            f.ShowScroll = ShowScroll;
+            f.ShowDialog();
+        }
     }
     /// <summary>
     /// 错误消息框
@@ -164,9 +170,11 @@ public class ClientHelper
     /// <param name="msg"></param>
     public static void ShowError(string msg,int type=0)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Warning);
-        f.type = type;
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Warning))
+        {
+            f.type = type;
+            f.ShowDialog();
+        }
     }
     /// <summary>
     /// 错误消息框,自定义title
@@ -175,8 +183,10 @@ public class ClientHelper
     /// <param name="title"></param>
     public static void ShowError(string msg,string Title)
     {
-        ZGMessageBox f = new ZGMessageBox(msg,Title,BaseHelper.MessageType.Warning);
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg,Title,BaseHelper.MessageType.Warning))
+        {
+            f.ShowDialog();
+        }
     }
     /// <summary>
     /// 确认是否消息框
@@ -203,10 +213,12 @@ public class ClientHelper
     /// <returns></returns>
     public static bool ShowConfirm(string msg,bool ShowScroll)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Question);
-        f.ShowScroll = ShowScroll;
-        f.ShowDialog();
-        return f.YesOrNo;
+        using (ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Question))
+        {
+            f.ShowScroll = ShowScroll;
+            f.ShowDialog();
+            return f.YesOrNo;
+        }
     }
     /// <summary>
     /// 确认是否消息框
@@ -216,9 +228,11 @@ public class ClientHelper
     /// <returns></returns>
     public static bool ShowConfirm(string msg, string Title)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, Title,BaseHelper.MessageType.Question);
-        f.ShowDialog();
-        return f.YesOrNo;
+        using (ZGMessageBox f = new ZGMessageBox(msg, Title,BaseHelper.MessageType.Question))
+        {
+            f.ShowDialog();
+            return f.YesOrNo;
+        }
     }
     /// <summary>
     /// 确认是否消息框
@@ -228,10 +242,12 @@ public class ClientHelper
     /// <returns></returns>
     public static bool ShowConfirm(string msg, string Title,bool ShowScroll)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, Title, BaseHelper.MessageType.Question);
-        f.ShowScroll = ShowScroll;
-        f.ShowDialog();
-        return f.YesOrNo;
+        using (ZGMessageBox f = new ZGMessageBox(msg, Title, BaseHelper.MessageType.Question))
+        {
+            f.ShowScroll = ShowScroll;
+            f.ShowDialog();
+            return f.YesOrNo;
+        }
     }
     /// <summary>
     /// 普通消息框
@@ -239,8 +255,10 @@ public class ClientHelper
     /// <param name="msg"></param>
     public static void ShowMsg(string msg,Size size)
     {
-        ZGMessageBox f = new ZGMessageBox(msg,size);
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg,size))
+        {
+            f.ShowDialog();
+        }
     }
 
     /// <summary>
@@ -249,8 +267,10 @@ public class ClientHelper
     /// <param name="msg"></param>
     public static void ShowMsg(string msg, string Title,Size size)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, Title,size);
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg, Title,size))
+        {
+            f.ShowDialog();
+        }
     }
     /// <summary>
     /// 错误消息框
@@ -258,8 +278,10 @@ public class ClientHelper
     /// <param name="msg"></param>
     public static void ShowError(string msg, Size size)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Warning,size);
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Warning,size))
+        {
+            f.ShowDialog();
+        }
     }
     /// <summary>
     /// 错误消息框,自定义title
@@ -268,8 +290,10 @@ public class ClientHelper
     /// <param name="title"></param>
     public static void ShowError(string msg, string Title,Size size)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, Title, BaseHelper.MessageType.Warning,size);
-        f.ShowDialog();
+        using (ZGMessageBox f = new ZGMessageBox(msg, Title, BaseHelper.MessageType.Warning,size))
+        {
+            f.ShowDialog();
+        }
     }
     /// <summary>
     /// 确认是否消息框
@@ -278,9 +302,11 @@ public class ClientHelper
     /// <returns></returns>
     public static bool ShowConfirm(string msg, Size size)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Question,size);
-        f.ShowDialog();
-        return f.YesOrNo;
+        using (ZGMessageBox f = new ZGMessageBox(msg, BaseHelper.MessageType.Question,size))
+        {
+            f.ShowDialog();
+            return f.YesOrNo;
+        }
     }
     /// <summary>
     /// 确认是否消息框
@@ -290,8 +316,10 @@ public class ClientHelper
     /// <returns></returns>
     public static bool ShowConfirm(string msg, string Title,Size size)
     {
-        ZGMessageBox f = new ZGMessageBox(msg, Title, BaseHelper.MessageType.Question, size);
-        f.ShowDialog();
-        return f.YesOrNo;
+        using (ZGMessageBox f = new ZGMessageBox(msg, Title, BaseHelper.MessageType.Question, size))
+        {
+            f.ShowDialog();
+            return f.YesOrNo;
+        }
     }
 }

@@ -127,7 +127,7 @@ namespace TMS.Tests
         }
 
         /// <summary>
-        /// 全部分类 after a brand was chosen: the next query is no longer filtered by that brand (the class
+        /// 全部分类 after a brand was chosen queries at once, no longer filtered by that brand (the class
         /// handler's cbBrand.Text = "" clears ZGComboBoxSuper's selection).
         /// </summary>
         [Fact]
@@ -138,7 +138,7 @@ namespace TMS.Tests
             var brand = (TMS.Control.Control.ZGComboBoxSuper)C(q, "cbBrand");
             Ui.Run(() => { Call(q, "lbBuy_MouseClick", C(q, "lbAll"), null); ((ComboBox)C(q, "cbCity")).SelectedValue = "-1"; cls.SelectedValue = "0"; brand.SelectValue = "2"; q.Query(); });
             Assert.Equal(Live(p => ((string)p["brandId"]).Split(',').Contains("2:0")).Count, Total(q));
-            Ui.Run(() => { cls.SelectedValue = "-1"; q.Query(); });
+            Ui.Run(() => cls.SelectedValue = "-1");
             Assert.Equal(Live(p => true).Count, Total(q));
         }
 

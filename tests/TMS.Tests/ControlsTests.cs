@@ -42,7 +42,8 @@ namespace TMS.Tests
 
         /// <summary>
         /// Typing "a'b" into the brand picker: the quote is refused (it would break the RowFilter), the popup
-        /// lists the brands containing "ab", and Enter picks the first of them as SelectValue.
+        /// lists the brands containing "ab", and Enter picks the first of them as SelectValue; "a*b" pasted lists the
+        /// brand that holds it.
         /// </summary>
         [Fact]
         public void BrandPickerFiltersAsYouTypeAndEnterSelects()
@@ -55,7 +56,7 @@ namespace TMS.Tests
                     form.Controls.Add(cb);
                     form.Controls.Add(new TextBox { Top = 40 });
                     form.Show();
-                    DataTable brands = Table("brandId", "brandName", "11", "abc配件", "12", "奔驰", "13", "xab汽配", "14", "宝马");
+                    DataTable brands = Table("brandId", "brandName", "11", "abc配件", "12", "奔驰", "13", "xab汽配", "14", "宝马", "15", "a*b轮胎");
                     PageHelper.BindComboBox(cb, brands, "brandId", "brandName", "brandName", "全部品牌");
                     string start = cb.SelectValue + "/" + cb.Text;
                     int picked = 0;
@@ -71,7 +72,12 @@ namespace TMS.Tests
                     bool shown = popup.Visible;
 
                     Key(cb.txtText, 0x0100, (int)Keys.Return);
-                    return new { start, typed, listed, shown, value = cb.SelectValue, text = cb.Text, picked, open = popup.Visible };
+                    string value = cb.SelectValue, text = cb.Text;
+                    bool open = popup.Visible;
+                    // a wildcard pasted between other characters (typing refuses it) is matched as itself
+                    cb.txtText.Text = "a*b";
+                    string starred = string.Join(",", popup.dtMain.DefaultView.Cast<DataRowView>().Select(v => v["brandName"]));
+                    return new { start, typed, listed, shown, value, text, picked, open, starred };
                 }
             });
             Assert.Equal("-1/全部品牌", r.start);
@@ -82,6 +88,7 @@ namespace TMS.Tests
             Assert.Equal("abc配件", r.text);
             Assert.Equal(1, r.picked);
             Assert.False(r.open);
+            Assert.Equal("a*b轮胎", r.starred);
         }
 
         /// <summary>BusinessAreaQuery binds its city box with a "全部城市" row (-1) first; a city is then chosen by value.</summary>

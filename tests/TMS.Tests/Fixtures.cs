@@ -70,6 +70,15 @@ namespace TMS.Tests
             }
         }
 
+        /// <summary>Puts wrap(handler) in place of the server's handler of path; the returned action puts it back.</summary>
+        public Action Around(string path, Func<Func<StubServer.Req, StubServer.Reply>, Func<StubServer.Req, StubServer.Reply>> wrap)
+        {
+            var routes = Forms.Field<Dictionary<string, Func<StubServer.Req, StubServer.Reply>>>(Server, "routes");
+            var handler = routes[path];
+            routes[path] = wrap(handler);
+            return () => routes[path] = handler;
+        }
+
         /// <summary>开单's save request for 13800000001 (number S1001) at dot 11 of store 1 to 深圳 (2 pieces, 128.5 collected), with extra pairs overriding; the new waybill no.</summary>
         public string SaveWaybill(string extra = "")
         {

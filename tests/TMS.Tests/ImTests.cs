@@ -93,6 +93,30 @@ namespace TMS.Tests
             Until(() => Find<IMUserItem>(mf).Any(u => u.CurrConvInfoModel.conv_id == "tx1002" && u.labelUnReadCount.Text == "1"));
         }
 
+        /// <summary>
+        /// A new conversation whose last message is a custom message without data: the row shows no preview (not the
+        /// designer's) and a click opens it; later unparsable custom data empties the preview and becomes the last message.
+        /// </summary>
+        [Fact]
+        public void CustomMessagesWithoutUsableDataLeaveAnEmptyPreview()
+        {
+            MainForm mf = Main(fx);
+            fx.CopyOfUser1001("1098", "13900009998");
+            string peer = ImLogin("13900009998", "123456");
+            Action<string> send = elem => Im("send?sid=" + peer + "&conv_type=1&conv_id=tx1001", "{\"message_elem_array\":[" + elem + "]}");
+            send("{\"elem_type\":3,\"custom_elem_data\":\"\"}");
+            IMUserItem item = null;
+            Until(() => (item = Find<IMUserItem>(mf).FirstOrDefault(u => u.CurrConvInfoModel.conv_id == "tx1098")) != null);
+            Assert.Equal("", Ui.Run(() => item.lbLastMsg.Text));
+            Ui.Run(() => Call(item, "UserMouseClick", item, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal("tx1098", Ui.Run(() => mf.talk.convInfoModel.conv_id));
+
+            send("{\"elem_type\":0,\"text_elem_content\":\"hi\"}");
+            Until(() => item.lbLastMsg.Text == "hi");
+            send("{\"elem_type\":3,\"custom_elem_data\":\"x\"}");
+            Until(() => item.lbLastMsg.Text == "" && item.CurrConvInfoModel.conv_last_msg.message_elem_array[0].custom_elem_data == "x");
+        }
+
         [Fact]
         public void HistoryPagesBackwardInOrder()
         {

@@ -49,6 +49,10 @@ namespace TMS.Tests
             Assert.Equal(new[] { "运单号", "收货方", "手机号", "代收货款", "运单状态", "时间", "揽货方" }, sheet.GetRow(0).Cells.Select(c => c.StringCellValue));
             Assert.Equal(mine.Select(w => (string)w["no"] + "`"), Enumerable.Range(1, sheet.LastRowNum).Select(r => sheet.GetRow(r).GetCell(0).StringCellValue));
             Assert.Equal((double)(decimal)mine[0]["goodsAmount"], sheet.GetRow(1).GetCell(3).NumericCellValue);
+            // a page that fails midway: no partial file is reported as complete
+            Action restore = fx.Around("api/tms/pc/waybill/logistics/list", list => r => r.Int("currentPage") == 2 ? StubServer.Reply.Fail("服务器错误") : list(r));
+            try { Assert.Equal(new[] { "导出失败，请重试或点击右上角“联系客服”按钮进行反馈！" }, Answer(() => Call(q, "btnExport_Click", null, null), path: path + ".xls")); }
+            finally { restore(); }
 
             // 取消发货 of the newest (待揽货); one picked up meanwhile is refused by the server, a cancelled one by the page
             JObject newest = mine[0], other = mine[1];
@@ -64,7 +68,7 @@ namespace TMS.Tests
             Assert.Equal(new[] { "确定取消发货？", "该运单不是待揽货状态，不能取消发货" }, Answer(() => Call(q, "btnCancelSend_Click", null, null)));
         }
 
-        /// <summary>F11 on 发货记录 with no rows (a period with no waybills) opens nothing (it threw before).</summary>
+        /// <summary>F11 or a click on the 发货凭证 header on 发货记录 with no rows (a period with no waybills) opens nothing.</summary>
         [Fact]
         public void DesignKeyOnAnEmptyGrid()
         {
@@ -78,6 +82,8 @@ namespace TMS.Tests
                 Query(q, () => Call(q, "btnQuery_Click", null, null));
                 Assert.Empty(Column((DataGridView)C(q, "dgvResult"), "Column1"));
                 Ui.Run(() => Call(q, "ProcessCmdKey", Message.Create(q.Handle, 0x100, (IntPtr)Keys.F11, IntPtr.Zero), Keys.F11));
+                Ui.Run(() => Call(q, "dgvResult_CellContentClick", C(q, "dgvResult"), new DataGridViewCellEventArgs(7, -1)));
+                Assert.True(Ui.Run(() => C(q, "dgvResult").Enabled));
             }
             finally { Ui.Run(() => { from.Value = period[0]; to.Value = period[1]; }); }
         }

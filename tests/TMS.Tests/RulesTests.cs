@@ -1,7 +1,15 @@
+using System;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using TMS.IM;
+using TMS.IM.CodeHelper;
 using Utils;
 using Xunit;
 
@@ -46,6 +54,59 @@ namespace TMS.Tests
             Assert.Equal((string)shop["company"], m.company);
             Assert.Equal((string)shop["cityNumber"], m.cityNumber);
             Assert.Null(TMSCommon.GetUserModel("no-such-user"));
+        }
+
+        /// <summary>The store of a waybill (发货凭证, labels) looked up before the store cache has loaded: none, no exception.</summary>
+        [Fact]
+        public void StoreLookupBeforeTheStoreCacheLoads()
+        {
+            DataTable saved = SysData.dtStore;
+            SysData.dtStore = null;
+            try { Assert.Null(SysFunc.GetCurrentStore("1")); }
+            finally { SysData.dtStore = saved; }
+        }
+
+        /// <summary>Work behind the busy dialog that throws gives its window back and leaves the program running.</summary>
+        [Fact]
+        public void BusyDialogWorkThatThrows()
+        {
+            Assert.True(Ui.Run(() =>
+            {
+                using (var owner = new Form())
+                {
+                    owner.Show();
+                    LoadingFormHelper.AsyncAction(owner, () => { throw new InvalidOperationException("查询失败"); });
+                    return owner.Enabled;
+                }
+            }));
+            System.Threading.Thread.Sleep(300);
+        }
+
+        /// <summary>A voice message whose download breaks off is not kept, so the next play does not take it for the whole file.</summary>
+        [Fact]
+        public void BrokenDownloadLeavesNoCachedFile()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Task server = Task.Run(() =>
+            {
+                using (TcpClient c = l.AcceptTcpClient())
+                {
+                    NetworkStream s = c.GetStream();
+                    var head = new StringBuilder();
+                    while (!head.ToString().EndsWith("\r\n\r\n")) head.Append((char)s.ReadByte());
+                    byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 1000\r\n\r\n0123456789");
+                    s.Write(reply, 0, reply.Length);
+                }
+            });
+            string id = Guid.NewGuid().ToString("N") + ".amr";
+            Directory.CreateDirectory(Application.StartupPath + "/Data/Sound");
+            try
+            {
+                Assert.Equal("", Ui.Run(() => PageHelper.LoadAudio(id, "http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/" + id)));
+                Assert.False(File.Exists(Application.StartupPath + "/Data/Sound/" + id));
+            }
+            finally { l.Stop(); server.Wait(5000); }
         }
 
         /// <summary>With the server unreachable the lookups report failure instead of throwing.</summary>

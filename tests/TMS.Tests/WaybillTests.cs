@@ -134,10 +134,44 @@ namespace TMS.Tests
             lock (fx.Server.Gate) Assert.Equal(count, fx.Server.Waybills.Count);
         }
 
+        /// <summary>A receiver found by phone, then 开下一单 and a receiver typed by hand: the new waybill carries none of the one found.</summary>
+        [Fact]
+        public void NextWaybillForgetsTheReceiverFoundByPhone()
+        {
+            var page = Page();
+            Ui.Run(() => { Get(page, "txtreceiverMobile").Text = "13900001111"; page.ActiveControl = Get(page, "txtreceiverMobile"); });
+            Key(Get(page, "txtreceiverMobile"), Keys.Return);
+            Until(() => Get(page, "txtreceiverName").Text == "杭州西湖汽配城");
+            int count;
+            lock (fx.Server.Gate) count = fx.Server.Waybills.Count;
+            Ui.Run(() =>
+            {
+                OnClick.Invoke(C(page, "btnNew"), new object[] { EventArgs.Empty });
+                Get(page, "txtreceiverMobile").Text = "13700001234";
+                Get(page, "txtreceiverName").Text = "白云快修店";
+                Get(page, "txtreceiverAddress").Text = "机场路9号";
+                ((ComboBox)Get(page, "cmbreceiverAreaId")).SelectedValue = "440111";
+                Get(page, "txtgoodsName").Text = "轮胎";
+                ((RadioButton)Get(page, "rbpayType1")).Checked = true;
+            });
+            string sentId = null, sentMobile = "?";
+            Action restore = fx.Around("api/app/waybill/insertWaybill/v3", insert => r => { sentId = r["receiverId"]; sentMobile = r["receiverRegisterMobile"]; return insert(r); });
+            try
+            {
+                Click(page, "btnSave");
+                var stores = Wait<ChoiceStoreForm>();
+                Click(Ui.Run(() => stores.Controls.Find("imgCheck", true)[0]));
+                Press(stores, "确定");
+                Until(() => { lock (fx.Server.Gate) return fx.Server.Waybills.Count > count; });
+            }
+            finally { restore(); }
+            Assert.True(string.IsNullOrEmpty(sentId) && string.IsNullOrEmpty(sentMobile), sentId + "/" + sentMobile);
+        }
+
         /// <summary>
         /// Before pickup all goods fields change (goods/amount/quantity/name/update); picked up behind the page's back,
         /// the server refuses and the page re-reads and locks all but the amount; then only the amount changes
-        /// (editWaybillGoodsAmount/v2, recorded), an amount the page lets through ("-3.5") is refused by the server,
+        /// (editWaybillGoodsAmount/v2, recorded), a negative amount with decimals ("-3.5") is refused by the page,
         /// a settled amount is refused without asking, and a signed waybill cannot be saved.
         /// </summary>
         [Fact]
@@ -162,7 +196,7 @@ namespace TMS.Tests
             lock (fx.Server.Gate) change = fx.Server.AmountChanges.Last(c => (string)c["waybillNo"] == no);
             Assert.Equal("80/90/广州顺达汽配商行", (decimal)change["oldAmount"] + "/" + (decimal)change["newAmount"] + "/" + change["userName"]);
             Ui.Run(() => Get(page, "txtgoodsAmount").Text = "-3.5");
-            Assert.Equal("请输入正确的代收货款", Save(page));
+            Assert.Equal("请输入正确的代收货款！", Save(page));
             Assert.Equal(90m, Field(no, w => (decimal)w["goodsAmount"]));
 
             Field(no, w => w["goodsAmountStatus"] = 1);

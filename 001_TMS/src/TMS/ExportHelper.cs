@@ -13,16 +13,16 @@ namespace TMS
         private int pageindex = 1;
         /// <summary>
         /// Pages through the endpoint 1000 rows at a time and appends every page to dtMain until a
-        /// page is empty, the request fails, or the reply cannot be parsed. Any of these ends the
-        /// loop quietly and returns the rows gathered so far, so a partial table looks just like a
-        /// complete one.
+        /// page is empty, which returns the rows gathered. A failed request or a reply that cannot
+        /// be parsed returns null, so a partial table is never taken for a complete one.
         /// </summary>
         public DataTable GetExportData(string url,Pars par)
         {
-            // pageindex is reset on every call, but dtMain is a field that is never cleared, so
-            // calling again on the same instance appends to the earlier results.
+            // pageindex and dtMain start afresh on every call, so calling again on the same
+            // instance does not append to the earlier results.
             par.Add("pageSize", "1000");
             pageindex = 1;
+            dtMain = new DataTable();
             while(true)
             {
                 try
@@ -33,8 +33,7 @@ namespace TMS
                     par.Add("currentPage", pageindex);
                 }
                 catch { }
-                // A null result or one where Success is false ends paging without raising an
-                // error.
+                // A null result or one where Success is false ends paging with null.
                 HttpResult result = HttpUtils.HttpGet(url, par.ArrayToString());
                 if (result != null && result.Success)
                 {
@@ -67,12 +66,12 @@ namespace TMS
                     }
                     catch
                     {
-                        break;
+                        return null;
                     }
                 }
                 else
                 {
-                    break;
+                    return null;
                 }
             }
             return dtMain;
@@ -86,6 +85,7 @@ namespace TMS
         {
             par.Add("pageSize", "1000");
             pageindex = 1;
+            dtMain = new DataTable();
             while (true)
             {
                 try
@@ -123,12 +123,12 @@ namespace TMS
                     }
                     catch
                     {
-                        break;
+                        return null;
                     }
                 }
                 else
                 {
-                    break;
+                    return null;
                 }
             }
             return dtMain;

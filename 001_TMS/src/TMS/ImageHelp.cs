@@ -52,9 +52,15 @@ namespace TMS
 
             Rectangle rect = new Rectangle(0, 0, form.Width, form.Height);
 
+            // The paths and the form's previous region are released on every call.
+            FormPath.Dispose();
             FormPath = GetRoundedRectPath(rect, 10);
 
+            Region old = form.Region;
             form.Region = new Region(FormPath);
+            FormPath.Dispose();
+            if (old != null)
+                old.Dispose();
         }
 
         /// <summary>

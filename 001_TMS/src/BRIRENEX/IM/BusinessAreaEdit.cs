@@ -38,7 +38,6 @@ namespace TMS.IM
         /// <summary>
         /// 设置有默认值的文本框，当文本框内容不匹配时赋默认值
         /// </summary>
-        private string param1 = string.Empty;
         /// <summary>
         /// 页面是否初始化过
         /// </summary>
@@ -162,7 +161,10 @@ namespace TMS.IM
                                 break;
                             }
 
-                            HttpResult result = HttpUtils.HttpWxUpLoad(AppConfig.HostUpLoad, Public.BitmapToBytes(System.Drawing.Image.FromFile(filePath)), fileExtension, "PCUser");
+                            HttpResult result;
+                            // Disposed once sent, so the file is not kept locked.
+                            using (System.Drawing.Image upload = System.Drawing.Image.FromFile(filePath))
+                                result = HttpUtils.HttpWxUpLoad(AppConfig.HostUpLoad, Public.BitmapToBytes(upload), fileExtension, "PCUser");
 
                             if (result != null && result.Success)
                             {
@@ -481,17 +483,17 @@ namespace TMS.IM
             System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(txtBox.Text.ToString(), "^[一-龥a-zA-Z/]+$");
             if (match.Success)
             {
-                param1 = txtBox.Text;
+                txtBox.Tag = txtBox.Text;
             }
             else
             {
-                // param1 is shared by all three tag boxes and holds the last accepted text from
-                // any of them. Assigning Text raises this handler once more. It then stops,
-                // because the restored value either matched before or is empty.
+                // Each tag box keeps its own last accepted text in Tag. Assigning Text raises this
+                // handler once more. It then stops, because the restored value either matched
+                // before or is empty.
                 if (txtBox.Text.Length == 0)//允许用户删除整个值
-                    param1 = "";
+                    txtBox.Tag = "";
                 else//不允许输入数字
-                    txtBox.Text = param1;
+                    txtBox.Text = Convert.ToString(txtBox.Tag);
             }
         }
 

@@ -105,19 +105,19 @@ namespace TMS.IM
                         //自定义消息  
                         if (convInfoModel.conv_last_msg.message_elem_array[0].elem_type == EnumHelper.TIMElemType.kTIMElem_Custom)
                         {
-                            // Returning here ends the constructor, so none of the steps below run.
-                            if (string.IsNullOrEmpty(convInfoModel.conv_last_msg.message_elem_array[0].custom_elem_data))
-                                return;
                             //自定义类型数组
-                            Dictionary<string, object> dicCustmMsg = new Dictionary<string, object>();
-                            dicCustmMsg = Utils.JsonHelper.ToObject<Dictionary<string, object>>(convInfoModel.conv_last_msg.message_elem_array[0].custom_elem_data);
-
-                            if (dicCustmMsg == null)
+                            Dictionary<string, object> dicCustmMsg = null;
+                            // Empty data (read as null), data that is no JSON object, or no type leaves
+                            // the preview empty; the steps below still run.
+                            try
                             {
-                                return;
+                                dicCustmMsg = Utils.JsonHelper.ToObject<Dictionary<string, object>>(convInfoModel.conv_last_msg.message_elem_array[0].custom_elem_data);
+                            }
+                            catch (Exception)
+                            {
                             }
                             // Type values other than "2" to "5" leave the preview empty.
-                            string customtype = dicCustmMsg["type"].ToString();
+                            string customtype = dicCustmMsg != null && dicCustmMsg.ContainsKey("type") ? Convert.ToString(dicCustmMsg["type"]) : "";
 
                             if (customtype == "2")
                             {
@@ -185,6 +185,8 @@ namespace TMS.IM
                     string senderName = lbName.Text;
                     if (convInfoModel.conv_last_msg.message_sender == SysData.IMUserID)
                         senderName = "您";
+                    else if (CurrConvInfoModel.conv_type == EnumHelper.TIMConvType.kTIMConv_Group)
+                        senderName = GroupSenderName(convInfoModel.conv_last_msg.message_sender);
 
 
                     lastMsg = string.Format("{0}撤回了一条消息", senderName);
@@ -228,16 +230,16 @@ namespace TMS.IM
                 if (CurrConvInfoModel.conv_id == Utils.AppConfig.SystemId)
                 {
                     temp = Properties.Resources.系统消息;
-                    zgImage1.Image = ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
-                        new Size(temp.Width, temp.Height));
-                    zgImage1.Image = temp;
+                    SetImage(ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
+                        new Size(temp.Width, temp.Height)));
+                    SetImage(temp);
                 }
                 else if (CurrConvInfoModel.conv_type == EnumHelper.TIMConvType.kTIMConv_Group)
                 {
                     temp = Properties.Resources.群默认头像;
 
-                    zgImage1.Image = ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
-                        new Size(temp.Width, temp.Height));
+                    SetImage(ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
+                        new Size(temp.Width, temp.Height)));
                 }
 
                 else
@@ -249,22 +251,46 @@ namespace TMS.IM
                         temp = PageHelper.LoadHeadImage(CurrConvInfoModel.conv_id, imageUrl.ToString(), "");
                     else
                         temp = PageHelper.LoadHeadImage(CurrConvInfoModel.conv_id, Utils.AppConfig.DownLoadUrl + imageUrl.ToString(), "");
-                    zgImage1.Image = ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
-                        new Size(temp.Width, temp.Height));
+                    SetImage(ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
+                        new Size(temp.Width, temp.Height)));
                 }
             }
             catch (Exception ex)
             {
                 //异常了 设置默认图片
                 Image temp = zgImage1.Image;
-                zgImage1.Image = ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
-                    new Size(temp.Width, temp.Height));
+                SetImage(ImageHelp.CutEllipse(temp, new Rectangle(0, 0, temp.Width, temp.Height),
+                    new Size(temp.Width, temp.Height)));
 
                 string exMsg = Program.GetExceptionMsg(ex, ex.ToString());
                 TxtLog.Log(LogType.Error, string.Format("捕获异常【{0}】,【{1}】", DateTime.Now.ToShortTimeString(), exMsg));
             }
 
         }
+        /// <summary>
+        /// GetHeadImage runs on its own thread, so the image is handed to the UI thread once the
+        /// control has a window.
+        /// </summary>
+        private void SetImage(Image image)
+        {
+            if (InvokeRequired)
+                BeginInvoke(new Action(() => zgImage1.Image = image));
+            else
+                zgImage1.Image = image;
+        }
+
+        /// <summary>
+        /// In a group the one who revoked is the sender, not the group: the member's name card, else
+        /// the nickname, or the sender's id when the member is not known.
+        /// </summary>
+        private string GroupSenderName(string sender)
+        {
+            GroupMemberInfo member = CurrConvInfoModel.groupMemberInfos == null ? null : CurrConvInfoModel.groupMemberInfos.Find(s => s.group_member_info_identifier.Equals(sender));
+            if (member == null)
+                return sender;
+            return string.IsNullOrEmpty(member.group_member_info_name_card) ? member.iMUserModel.user_profile_nick_name : member.group_member_info_name_card;
+        }
+
         #region 事件
         /// <summary>
         /// 点击事件
@@ -313,8 +339,9 @@ namespace TMS.IM
             {
                     SetLableText(messageModel);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                TxtLog.Log(LogType.Error, string.Format("捕获异常【{0}】,【{1}】", DateTime.Now.ToShortTimeString(), Program.GetExceptionMsg(ex, ex.ToString())));
             }
         }
 
@@ -371,19 +398,18 @@ namespace TMS.IM
                     //自定义消息
                     if (messageModel.message_elem_array[0].elem_type == EnumHelper.TIMElemType.kTIMElem_Custom)
                     {
-                        // Returning here leaves lbLastMsg and conv_last_msg unchanged, although
-                        // lbTime was already updated above.
-                        if (string.IsNullOrEmpty(messageModel.message_elem_array[0].custom_elem_data))
-                            return;
                         //自定义类型数组
-                        Dictionary<string, object> dicCustmMsg = new Dictionary<string, object>();
-                        dicCustmMsg = Utils.JsonHelper.ToObject<Dictionary<string, object>>(messageModel.message_elem_array[0].custom_elem_data);
-
-                        if (dicCustmMsg == null)
+                        Dictionary<string, object> dicCustmMsg = null;
+                        // As in the constructor: data without a usable type leaves the preview empty,
+                        // and the message still becomes the last one below.
+                        try
                         {
-                            return;
+                            dicCustmMsg = Utils.JsonHelper.ToObject<Dictionary<string, object>>(messageModel.message_elem_array[0].custom_elem_data);
                         }
-                        string customtype = dicCustmMsg["type"].ToString();
+                        catch (Exception)
+                        {
+                        }
+                        string customtype = dicCustmMsg != null && dicCustmMsg.ContainsKey("type") ? Convert.ToString(dicCustmMsg["type"]) : "";
 
                         if (customtype == "2")
                         {
@@ -448,6 +474,8 @@ namespace TMS.IM
                 string senderName = lbName.Text;
                 if (messageModel.message_sender == SysData.IMUserID)
                     senderName = "您";
+                else if (CurrConvInfoModel.conv_type == EnumHelper.TIMConvType.kTIMConv_Group)
+                    senderName = GroupSenderName(messageModel.message_sender);
 
 
                 lastMsg = string.Format("{0}撤回了一条消息", senderName);
@@ -455,8 +483,8 @@ namespace TMS.IM
 
             //显示最后消息
             lbLastMsg.Text = lastMsg;
-            // Stored only after the labels are set, so an early return above keeps the previous
-            // last message.
+            // Stored only after the labels are set, so an exception above keeps the previous last
+            // message.
             CurrConvInfoModel.conv_last_msg = messageModel;
         }
         /// <summary>
@@ -471,7 +499,13 @@ namespace TMS.IM
             // normal handle keeps the control reachable until the handle is freed.
             GCHandle gch = GCHandle.Alloc(this); //这里的this是指调用类
             IntPtr param = GCHandle.ToIntPtr(gch);
-            int r = TIMCommon.TIMConvDelete(Marshal.StringToHGlobalAnsi(CurrConvInfoModel.conv_id), CurrConvInfoModel.conv_type, TIMCommCallback.CallbackConvDelete, param);
+            IntPtr convId = Marshal.StringToHGlobalAnsi(CurrConvInfoModel.conv_id);
+            int r = TIMCommon.TIMConvDelete(convId, CurrConvInfoModel.conv_type, TIMCommCallback.CallbackConvDelete, param);
+            // The SDK copies the id during the call. A refused call brings no callback, so the
+            // handle is freed here.
+            Marshal.FreeHGlobal(convId);
+            if (r != 0)
+                gch.Free();
         }
         /*********************************************移入/移除设置状态*****************************************/
         #region 移入，移出设置状态

@@ -310,7 +310,9 @@ namespace TMS.IM
                         {
                             tbP6.Focus();
                         }
-                        else
+                        // Only a password box gets the Backspace once more: on any other control,
+                        // such as 提交, it would come back here again and again.
+                        else if (this.ActiveControl is TextBox)
                         {
                             System.Windows.Forms.SendKeys.Send("{BACKSPACE}");
                         }

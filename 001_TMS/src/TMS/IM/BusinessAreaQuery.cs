@@ -208,6 +208,8 @@ namespace TMS.IM
                 PageHelper.BindComboBox(this.cbBrand, dtSource, "brandId", "brandName", "brandName", "全部品牌");
                 cbBrand.OnSelectedIndexChanged += cbBrand_SelectedValueChanged;
             }
+            // The list follows the new category (and the brand it cleared) at once.
+            Query();
         }
 
 

@@ -45,8 +45,8 @@ namespace TMS.IM
         {
             Task task = Task.Run(() =>
             {
-                // AddReadCount writes the new counts into curItem, not into item, so curItem must
-                // point to this same dictionary before the response is handled.
+                // AddReadCount writes the new counts into item, and into the labels only while
+                // curItem is still item.
                 AddReadCount(item);
             });
 
@@ -103,6 +103,12 @@ namespace TMS.IM
             panel3.Height = panel3.Height + h3;
             lbCity.Text = curItem["cityName"].ToString();
 
+            // The previous post's tag buttons are released with their fonts; lbBrand is kept.
+            foreach (Button old in flowLayoutPanel1.Controls.OfType<Button>().ToList())
+            {
+                old.Font.Dispose();
+                old.Dispose();
+            }
             flowLayoutPanel1.Controls.Clear();
             if (!string.IsNullOrEmpty(Public.ObjToStr(curItem["tags"])))//有标签
             {
@@ -121,11 +127,11 @@ namespace TMS.IM
                     btn.UseVisualStyleBackColor = true;
                     flowLayoutPanel1.Controls.Add(btn);
                 }
-
-                // lbBrand is re-added after the tag buttons so it follows them. When there are no
-                // tags it is not re-added, and the brand stays off the panel.
-                flowLayoutPanel1.Controls.Add(lbBrand);
             }
+
+            // lbBrand is re-added after the tag buttons so it follows them, and also when there
+            // are no tags.
+            flowLayoutPanel1.Controls.Add(lbBrand);
 
 
             lbUserName.Text = curItem["company"].ToString();
@@ -216,13 +222,14 @@ namespace TMS.IM
             List<Dictionary<string, object>> list = JsonHelper.ToObject<List<Dictionary<string, object>>>(hr.Info);
             if (list == null || list.Count == 0) return;
 
-            curItem["pvNum"] = list[0]["pvNum"];
-            curItem["rdNum"] = list[0]["rdNum"];
-
-            // AddReadCount runs on a pool thread, so the labels are updated through Invoke on the
-            // UI thread.
+            // AddReadCount runs on a pool thread, so the counts go into this post's item and the
+            // labels through Invoke on the UI thread; the labels only while the view still shows
+            // this post.
             this.Invoke(new EventHandler((object sender, EventArgs e) =>
             {
+                item["pvNum"] = list[0]["pvNum"];
+                item["rdNum"] = list[0]["rdNum"];
+                if (curItem != item) return;
                 lbReadCount.Text = curItem["pvNum"].ToString() + " 浏览";
                 lbRelayCount.Text = curItem["rdNum"].ToString() + " 热度";
             }));

@@ -35,8 +35,9 @@ namespace TMS.IM
             {
                 form.ConvCreateAndOpen(txToken);
             }
-            btnContact.Enabled = true;
+            // Re-enabled only after the delay, so clicks queued meanwhile find it disabled.
             await System.Threading.Tasks.Task.Delay(50);
+            btnContact.Enabled = true;
         }
     }
 }

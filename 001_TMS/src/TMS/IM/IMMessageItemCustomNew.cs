@@ -22,7 +22,9 @@ namespace TMS.IM
         {
             InitializeComponent();
             string data = model.message_elem_array[0].custom_elem_data;
-            Dictionary<string, object> dic = string.IsNullOrEmpty(data) ? null : JsonHelper.ToObject<Dictionary<string, object>>(data);
+            Dictionary<string, object> dic = null;
+            // data that is no JSON object shows nothing, as data without a known type
+            try { dic = JsonHelper.ToObject<Dictionary<string, object>>(data); } catch (Exception) { }
             string title;
             if (dic == null || !dic.ContainsKey("type") || !Titles.TryGetValue(Convert.ToString(dic["type"]), out title))
                 return;

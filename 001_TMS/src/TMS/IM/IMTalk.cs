@@ -128,6 +128,9 @@ namespace TMS.IM
                 //if object or file 
                 if (txtmsg.SelectionType == RichTextBoxSelectionTypes.Object)
                 {
+                    // The selected picture goes through the clipboard, so each object sends its own
+                    // picture, not whatever the clipboard held.
+                    txtmsg.Copy();
                     var img = Clipboard.GetImage();
                     if (img != null)
                     {
@@ -171,7 +174,9 @@ namespace TMS.IM
             }
             catch (SystemException err)
             {
-                txtmsg.Text = string.Empty;
+                // The typed text stays in the box, so the message is not lost.
+                TxtLog.Log(LogType.Error, string.Format("捕获异常【{0}】,【{1}】", DateTime.Now.ToShortTimeString(), Program.GetExceptionMsg(err, err.ToString())));
+                ClientHelper.ShowError("发送失败，请重试");
             }
         }
 
@@ -663,6 +668,9 @@ namespace TMS.IM
             bMore = true;
             int ret = TIMCommon.TIMMsgGetMsgList(ptr, convInfoModel.conv_type,
                 pparam, CurCallbackDelegate(), callback_data);
+            // The SDK copies both strings during the call; the list callback frees the handle.
+            Marshal.FreeHGlobal(ptr);
+            Marshal.FreeHGlobal(pparam);
         }
 
         #endregion
@@ -724,7 +732,10 @@ namespace TMS.IM
             IntPtr or_param = Marshal.StringToHGlobalAnsi(conv_id);
 
             if (message_Elem_Array == null)
+            {
+                Marshal.FreeHGlobal(or_param);
                 return -1;
+            }
 
             var type = message_Elem_Array.elem_type;
             string Json = string.Empty;
@@ -791,25 +802,33 @@ namespace TMS.IM
             }
             // Sound and Custom elements build no JSON, so they return -1 without calling the SDK,
             // just as a null element does.
-            if (string.IsNullOrEmpty(Json)) return -1;
+            if (string.IsNullOrEmpty(Json))
+            {
+                Marshal.FreeHGlobal(or_param);
+                return -1;
+            }
             // The message JSON goes to the SDK as UTF-8 so Chinese text survives. The conversation
             // id is passed as ANSI.
             IntPtr pparam = Utf8StringMarshaler.GetInstance().MarshalManagedToNative(Json);
             //3.1）获取异步回调结果指针
+            // The SDK copies both strings during the call, so they are freed once it returns.
+            int ret;
             if (iMMessageItemNew != null)
             {
                 GCHandle gch = GCHandle.Alloc(iMMessageItemNew);
                 IntPtr callback_data = GCHandle.ToIntPtr(gch);
                 //3.2）发送消息
-                return TIMCommon.TIMMsgSendNewMsg(or_param, conv_type,
+                ret = TIMCommon.TIMMsgSendNewMsg(or_param, conv_type,
                     pparam, CurSendMsgCallbackDelegate(), callback_data);
             }
             else
             {
-                 int ret = TIMCommon.TIMMsgSendNewMsg(or_param, conv_type,
+                 ret = TIMCommon.TIMMsgSendNewMsg(or_param, conv_type,
                     pparam, CurSendMsgCallbackDelegate(), IntPtr.Zero);
-                return ret;
             }
+            Marshal.FreeHGlobal(or_param);
+            Marshal.FreeHGlobal(pparam);
+            return ret;
 
         }
 

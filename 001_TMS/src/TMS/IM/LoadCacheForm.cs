@@ -432,6 +432,8 @@ namespace TMS.IM
         private void LoadCacheStore()
         {
             HttpResult httpResult = HttpUtils.HttpGet(AppConfig.HostQuery + "api/pc/tms/user/liststore");
+            // A failed request keeps the cached table.
+            if (httpResult == null || !httpResult.Success) return;
             SysData.dtStore = JsonHelper.ToObject<DataTable>(httpResult.Info);
         }
 
@@ -442,6 +444,7 @@ namespace TMS.IM
         {
             // Public and static, so it refreshes SysData.dtDot without needing a form instance.
             HttpResult httpResult = HttpUtils.HttpGet(AppConfig.HostQuery + "api/pc/tms/user/listdot");
+            if (httpResult == null || !httpResult.Success) return;
             SysData.dtDot = JsonHelper.ToObject<DataTable>(httpResult.Info);
             if (Public.HasMoreRow(SysData.dtDot))
             {
@@ -515,18 +518,19 @@ namespace TMS.IM
         }
         /// <summary>
         /// Closing is cancelled until CanClose is true, so Alt+F4 or a plain Close before then has
-        /// no effect.
+        /// no effect, and the timer goes on.
         /// </summary>
         private void LoadCacheForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.time1.Stop();
-            this.time1.Enabled = false;
-            this.time1.Dispose();
-
             if (!this.CanClose)
             {
                 e.Cancel = true;
+                return;
             }
+
+            this.time1.Stop();
+            this.time1.Enabled = false;
+            this.time1.Dispose();
         }
         /// <summary>
         /// The close button shows at 10 seconds. At 15 seconds the form closes even if GetData is

@@ -11,7 +11,7 @@ namespace TMS.IM
 {
     /// <summary>
     /// Busy dialog that runs DoAction on a thread-pool thread and closes itself when the action
-    /// ends, whether it returns or throws.
+    /// ends, whether it returns or throws (the exception is logged).
     /// </summary>
     public class LoadingForm : Form
     {
@@ -108,9 +108,10 @@ namespace TMS.IM
                     }
                     catch (Exception ex)
                     {
-                        // The wrapped exception is thrown on the pool thread, where nothing here
-                        // catches it. The finally still runs first and closes the form.
-                        throw new Exception("异步执行错误：" + ex.Message + "如果需要访问控件，请使用Invoke()执行访问控件的代码。具体请查看InnerException", ex);
+                        // Logged here: thrown on the pool thread, nothing would catch it and the
+                        // program would end. The caller finds its result unset, as after a failed
+                        // request.
+                        TxtLog.Log(LogType.Error, "异步执行错误：" + ex.Message + "如果需要访问控件，请使用Invoke()执行访问控件的代码。" + ex);
                     }
                 }
                 finally
@@ -128,14 +129,16 @@ namespace TMS.IM
 
         private void LoadingForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.time1.Stop();
-            this.time1.Enabled = false;
-            this.time1.Dispose();
-
+            // A cancelled close keeps the timer, so the count and the close button go on.
             if (!this.CanClose)
             {
                 e.Cancel = true;
+                return;
             }
+
+            this.time1.Stop();
+            this.time1.Enabled = false;
+            this.time1.Dispose();
         }
         private void picClose_Click(object sender, EventArgs e)
         {

@@ -90,8 +90,12 @@ namespace TMS.IM
                     {
                         f = false;
                         n++;
+                        // The dialog's handle may not exist yet, so the next try waits a little.
+                        System.Threading.Thread.Sleep(100);
                     }
                 }
+                if (!f)
+                    Utils.TxtLog.Log(Utils.LogType.Error, "关闭进度条失败：" + e.Message);
             }
         }
     }

@@ -182,6 +182,12 @@ namespace TMS.IM
             {
                 dt = new ExportHelper().GetExportData(AppConfig.PCList + "api/tms/pc/waybill/logistics/list", pars);
             }), "正在导出物流消息数据，请稍候...");
+            // null: a page failed, so no partial table is exported.
+            if (dt == null)
+            {
+                ClientHelper.ShowError("导出失败，请重试或点击右上角“联系客服”按钮进行反馈！");
+                return;
+            }
 
             if (Public.HasMoreRow(dt))
             {
@@ -230,6 +236,8 @@ namespace TMS.IM
 
         private void dgvResult_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a header's text (row -1) belongs to no waybill.
+            if (e.RowIndex < 0) return;
             int columnIndex = e.ColumnIndex;
             // Indices follow the AddRange order in InitializeComponent: 7 is sendVoucher and 8 is
             // Column6 (details). Reordering the grid columns breaks this mapping.

@@ -61,7 +61,10 @@ namespace TMS.IM
                         // The size check above applies to the file on disk, but what is sent is
                         // the decoded image converted back to bytes, together with the original
                         // extension.
-                        Utils.HttpResult result = Utils.HttpUtils.HttpWxUpLoad(Utils.AppConfig.HostUpLoad, Public.BitmapToBytes(Image.FromFile(Dlg.FileName)), extender, "Distributor");
+                        Utils.HttpResult result;
+                        // Disposed once sent, so the file is not kept locked.
+                        using (Image upload = Image.FromFile(Dlg.FileName))
+                            result = Utils.HttpUtils.HttpWxUpLoad(Utils.AppConfig.HostUpLoad, Public.BitmapToBytes(upload), extender, "Distributor");
 
                         if (result != null && result.Success)
                         {
@@ -191,7 +194,10 @@ namespace TMS.IM
                             return;
                         }
 
-                        Utils.HttpResult result = Utils.HttpUtils.HttpWxUpLoad(Utils.AppConfig.HostUpLoad, Public.BitmapToBytes(Image.FromFile(Dlg.FileName)), extender, "Distributor");
+                        Utils.HttpResult result;
+                        // Disposed once sent, so the file is not kept locked.
+                        using (Image upload = Image.FromFile(Dlg.FileName))
+                            result = Utils.HttpUtils.HttpWxUpLoad(Utils.AppConfig.HostUpLoad, Public.BitmapToBytes(upload), extender, "Distributor");
 
                         if (result != null && result.Success)
                         {
@@ -268,6 +274,8 @@ namespace TMS.IM
                     // GetTelList sends back as telIdN to mark the number as already stored.
                     if (dt.Columns.Contains("id"))
                         dt.Columns["id"].ColumnName = "telId";
+                    else if (!dt.Columns.Contains("telId"))
+                        dt.Columns.Add("telId", typeof(string));
                 }
 
                 // Rows are collected first and removed afterwards, because removing from Rows

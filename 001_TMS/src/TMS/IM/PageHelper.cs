@@ -172,18 +172,21 @@ namespace TMS.IM
         }
 
         /// <summary>
-        /// FileMode.Create overwrites any existing file. Any exception returns false, and a
+        /// FileMode.Create overwrites any existing file. Any exception, or a copy shorter than the
+        /// length the server announced, returns false and removes the partly written file; a
         /// completed copy returns true.
         /// </summary>
         public static bool DownloadFile1(string netfile, string myfile)
         {
+            HttpWebResponse pReq = null;
+            Stream stream = null, so = null;
             try
             {
                 HttpWebRequest wReq = (HttpWebRequest)HttpWebRequest.Create(netfile);
-                HttpWebResponse pReq = (HttpWebResponse)wReq.GetResponse();
+                pReq = (HttpWebResponse)wReq.GetResponse();
                 long totallength = pReq.ContentLength;
-                Stream stream = pReq.GetResponseStream();
-                Stream so = new FileStream(myfile, FileMode.Create);
+                stream = pReq.GetResponseStream();
+                so = new FileStream(myfile, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
                 int downloadsize = stream.Read(by, 0, (int)by.Length);
@@ -196,13 +199,26 @@ namespace TMS.IM
                     so.Write(by, 0, downloadsize);
                     downloadsize = stream.Read(by, 0, (int)by.Length);
                 }
+                // A connection closed early can end the copy without an error (Mono).
+                if (totallength > 0 && totalDownloadedByte < totallength)
+                    throw new IOException("下载中断");
                 so.Flush();
                 so.Close();
                 stream.Close();
+                pReq.Close();
                 return true;
             }
             catch (Exception)
             {
+                // Released, and the partial file removed, so a later File.Exists does not take it
+                // for a whole cached file.
+                if (so != null)
+                {
+                    so.Close();
+                    File.Delete(myfile);
+                }
+                if (stream != null) stream.Close();
+                if (pReq != null) pReq.Close();
                 return false;
             }
         }

@@ -215,6 +215,8 @@ namespace TMS.IM
             this.btnTakeGoodsAmountQuery.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnTakeGoodsAmountQuery.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.btnTakeGoodsAmountQuery.VisitedLinkColor = System.Drawing.Color.Black;
+            this.btnTakeGoodsAmountQuery.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
+            this.btnTakeGoodsAmountQuery.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
             // 
             // btnCapitalAccount
             // 

@@ -311,6 +311,8 @@ namespace TMS.IM
             }
             finally
             {
+                // Each list request allocates the handle to its talk; it is freed once answered.
+                GCHandle.FromIntPtr(user_data).Free();
             }
         }
 
@@ -358,6 +360,8 @@ namespace TMS.IM
                         IntPtr user_data1 = GCHandle.ToIntPtr(gch1);
                         TIMCommon.TIMGroupGetGroupInfoList(convIntPtr, f.CurCallbackGetGroupInfoListDelegate(), user_data1);
                     }
+                    // The SDK copies the ids during the call.
+                    Marshal.FreeHGlobal(convIntPtr);
 
                 }
             }
@@ -414,17 +418,17 @@ namespace TMS.IM
                 foreach (ConvInfoModel m in model)
                 {
                     f.SetRecallLastMsg(m);
-                    // Reaching the user's own conversation id stops the loop, so conversations
-                    // after it in the array are not updated.
+                    // The user's own conversation id goes no further, and the loop goes on with
+                    // the conversations after it in the array.
                     if (m.conv_id == SysData.IMUserID)
-                    { break; }
+                    { continue; }
 
-                    // After the open conversation is found and updated, the loop stops; later
-                    // entries in the same event are skipped.
+                    // The open conversation also gets its read status; later entries in the same
+                    // event are still updated.
                     if (m.conv_id == f.talk.convInfoModel.conv_id)
                     {
                         f.talk.UpdateMessagesStatus(m);
-                        break;
+                        continue;
                     }
                 }
             }

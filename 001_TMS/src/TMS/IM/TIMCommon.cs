@@ -174,12 +174,12 @@ namespace TMS.IM
         /// <returns></returns>
         private static int TIMMsgSendNewMsg(string conv_id, EnumHelper.TIMConvType conv_type, message_elem_array message_Elem_Array)
         {
-            // The ANSI copy of conv_id is made before the null and empty checks, so on the -1
-            // return paths it is not freed.
+            // The ANSI copy of conv_id is made before the null and empty checks, so the -1 return
+            // paths free it too.
             IntPtr ptrId = Marshal.StringToHGlobalAnsi(conv_id);
             // Returns -1 without calling the SDK when there is no element; the same -1 covers
             // element types with no builder below.
-            if (message_Elem_Array == null) return -1;
+            if (message_Elem_Array == null) { Marshal.FreeHGlobal(ptrId); return -1; }
             EnumHelper.TIMElemType elemType = message_Elem_Array.elem_type;
             string msg = string.Empty;
             switch (elemType)
@@ -249,15 +249,20 @@ namespace TMS.IM
             }
             // An empty msg means the element type is unsupported, and -1 is returned instead of an
             // SDK result code.
-            if (string.IsNullOrEmpty(msg)) return -1;
+            if (string.IsNullOrEmpty(msg)) { Marshal.FreeHGlobal(ptrId); return -1; }
             // The message body is passed as UTF-8 so that non-ASCII text survives, while conv_id
             // above is marshalled as ANSI.
             IntPtr msgPtr = Utf8StringMarshaler.GetInstance().MarshalManagedToNative(msg);
-            // The delegate is a temporary with no stored reference, so it must stay alive until
-            // the SDK calls it. A zero user_data means the image branch of CallbackMsgSendNewMsg
-            // cannot resolve its target.
-            return TIMMsgSendNewMsg(ptrId, conv_type, msgPtr, new TIMCommCallback.CallbackDelegate(TIMCommCallback.CallbackMsgSendNewMsg), default(IntPtr));
+            // The delegate is kept in a static field, so it stays alive until the SDK calls it. A
+            // zero user_data means the image branch of CallbackMsgSendNewMsg cannot resolve its
+            // target. The SDK copies both strings during the call.
+            int ret = TIMMsgSendNewMsg(ptrId, conv_type, msgPtr, sendNewMsgCallback, default(IntPtr));
+            Marshal.FreeHGlobal(ptrId);
+            Marshal.FreeHGlobal(msgPtr);
+            return ret;
         }
+
+        private static readonly TIMCommCallback.CallbackDelegate sendNewMsgCallback = new TIMCommCallback.CallbackDelegate(TIMCommCallback.CallbackMsgSendNewMsg);
 
         /// <summary>
         /// 获取会话列表

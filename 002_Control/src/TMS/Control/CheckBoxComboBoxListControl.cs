@@ -99,7 +99,8 @@ namespace TMS.Control
 
             // 2) For each item in the ComboBox, reuse the existing CheckBoxComboBoxItem or create a new one.
 
-            CheckBoxComboBoxItemList itemList = new CheckBoxComboBoxItemList();
+            // A plain list: it hooks no CheckedChanged, so only _Items below subscribes to the items.
+            List<CheckBoxComboBoxItem> itemList = new List<CheckBoxComboBoxItem>();
 
             foreach (object o in _CheckBoxComboBox.Items)
             {

@@ -207,6 +207,7 @@ namespace TMS.IM.Canvassion {
             if (frm.ShowDialog() == DialogResult.OK) {
                 //奇怪问题，txtreceiverName设置Text会触发txtreceiverMobile默认搜索，导致把联系人以及地址也带出来
                 txtreceiverName.Tag = null;
+                txtreceiverMobile.Tag = null;
                 txtreceiverName.Text = frm.CustomDataRow["company"].ToString();
                 txtreceiverLinkman.Text = frm.CustomDataRow["contact"].ToString();
                 txtreceiverMobile.Text = frm.CustomDataRow["phone"].ToString();
@@ -276,11 +277,12 @@ namespace TMS.IM.Canvassion {
 
         /// <summary>
         /// The region goes back to the user's province and city. The catch lets clearing finish
-        /// when those values are missing. The receiver Tag is cleared so no earlier receiver id is
-        /// sent.
+        /// when those values are missing. The receiver Tags are cleared so no earlier receiver id or
+        /// registered mobile is sent.
         /// </summary>
         private void CleanReceviver() {
             txtreceiverMobile.Text = "";
+            txtreceiverMobile.Tag = null;
             txtreceiverLinkman.Text = "";
             txtreceiverName.Text = "";
             txtreceiverName.Tag = null;
@@ -331,9 +333,9 @@ namespace TMS.IM.Canvassion {
                 if (!(ObjectDo.ObjectToInt(txtgoodsQuantity.Text, 0) > 0)) {
                     ClientHelper.ShowError("请输入件数！"); return false;
                 }
-                // Empty or unparsable text becomes 0 and passes, so only a negative amount is
-                // rejected here.
-                if (!(ObjectDo.ObjectToInt(txtgoodsAmount.Text, 0) >= 0)) {
+                // Empty or unparsable text becomes 0 and passes, so only a negative amount, such
+                // as "-3.5", is rejected here.
+                if (!(ObjectDo.ObjectToDecimal(txtgoodsAmount.Text, 0) >= 0)) {
                     ClientHelper.ShowError("请输入正确的代收货款！"); return false;
                 }
                 if (Public.IsNullOrEmpty(txtgoodsName.Text)) {

@@ -22,9 +22,9 @@ namespace TMS.IM.CodeHelper
 
         public static DataTable GetCurrentStore(string storeID)
         {
-            // Returns null only when storeID is empty and no store table is cached; otherwise the
-            // filter is applied to whatever is cached.
-            if (string.IsNullOrEmpty(storeID) && SysData.dtStore == null)
+            // Returns null when no store table is cached yet; otherwise the filter is applied to
+            // whatever is cached.
+            if (SysData.dtStore == null)
             {
                 return null;
             }
@@ -309,7 +309,7 @@ namespace TMS.IM.CodeHelper
                 String mobile = waybill.senderMobile;
 
                 // Mobiles of 8 characters or fewer are printed as they are; senderMobile must not
-                // be null here, or the catch below makes the whole result null.
+                // be null here, or the catch below makes the whole result null (and logs why).
                 if (waybill.senderMobile.Length > 8)
                 {
                     string str = "";
@@ -326,6 +326,7 @@ namespace TMS.IM.CodeHelper
             }
             catch (Exception e)
             {
+                TxtLog.Log(LogType.Error, string.Format("捕获异常【{0}】,【{1}】", DateTime.Now.ToShortTimeString(), Program.GetExceptionMsg(e, e.ToString())));
                 return null;
             }
             ds.Tables.Add(tbl);
@@ -562,7 +563,7 @@ namespace TMS.IM.CodeHelper
             {
                 Dictionary<string, object> infos = hr.InfoToArray();
                 // An empty or missing list is treated as success with nothing added.
-                if (infos == null || infos["list"]==null)return true;
+                if (infos == null || !infos.ContainsKey("list") || infos["list"]==null)return true;
                 List<TelMessageModel> ListTelMessageModel = JsonHelper.ToObject<List<TelMessageModel>>(infos["list"]);
                 // Messages are appended to the existing collection, so calling this twice adds the
                 // same page twice.

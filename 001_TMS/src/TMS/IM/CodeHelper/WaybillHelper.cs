@@ -65,19 +65,28 @@ namespace TMS.IM.CodeHelper
             }
 
             // Printing runs on a background thread, so true only means the print job was started;
-            // template, data or printer errors inside it never reach msg or the caller.
+            // template, data or printer errors inside it never reach msg or the caller: they are
+            // logged and shown there, and do not end the program.
             Thread statusThread = new Thread(() =>
             {
-                using (StiReport report = new StiReport())
+                try
                 {
-                    // The data is registered before the template is loaded, and every print sends
-                    // ds as built by GetPrintData: tables "箱标" and "商家自定义".
-                    report.RegData(ds);
-                    report.Load(path);
-                    report.PrinterSettings.PrinterName = printer;
-                    report.PrinterSettings.ShowDialog = false;
-                    report.Compile();
-                    report.Print();
+                    using (StiReport report = new StiReport())
+                    {
+                        // The data is registered before the template is loaded, and every print sends
+                        // ds as built by GetPrintData: tables "箱标" and "商家自定义".
+                        report.RegData(ds);
+                        report.Load(path);
+                        report.PrinterSettings.PrinterName = printer;
+                        report.PrinterSettings.ShowDialog = false;
+                        report.Compile();
+                        report.Print();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    TxtLog.Log(LogType.Error, string.Format("捕获异常【{0}】,【{1}】", DateTime.Now.ToShortTimeString(), Program.GetExceptionMsg(ex, ex.ToString())));
+                    ClientHelper.ShowError("打印失败：" + ex.Message);
                 }
             });
             // A background thread does not keep the process alive, so a print still in progress

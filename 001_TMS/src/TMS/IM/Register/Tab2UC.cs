@@ -202,13 +202,19 @@ namespace TMS.IM.Register
                             ClientHelper.ShowError("上传文件过大，请重新选择！", 0);
                             return;
                         }
-                        byte[] contents = Public.BitmapToBytes(Bitmap.FromFile(dlg.FileName));
+                        byte[] contents;
+                        // Disposed once converted, so the file is not kept locked.
+                        using (Image upload = Bitmap.FromFile(dlg.FileName))
+                            contents = Public.BitmapToBytes(upload);
                         Utils.HttpResult result = Utils.HttpUtils.HttpWxUpLoad(Utils.AppConfig.HostUpLoad, contents, extension, "PCUser");
                         if (result != null && result.Success)
                         {
                             Dictionary<string, object> dicInfo = result.InfoToArray();
                             // The preview and Tag change only after a successful upload. After a
                             // failed upload, the earlier image and file path stay in place.
+                            // The earlier preview is released, with the lock on its file.
+                            if (this.piclincenseUrl.Image != null)
+                                this.piclincenseUrl.Image.Dispose();
                             this.piclincenseUrl.Image = Bitmap.FromFile(dlg.FileName);
                             // Tag keeps the server's file path. btnOK_Click reads it into
                             // lincenseUrl. CheckInput does not look at it, so registration can be

@@ -383,7 +383,7 @@ namespace TMS.Control.Control
             {
                 if (OnTextChanged != null)
                 {
-                    OnTextChanged(new EventArgs(), e);
+                    OnTextChanged(this, e);
                 }
                 return;
             }
@@ -405,22 +405,26 @@ namespace TMS.Control.Control
 
             if (txtText.Text.Trim() == "" && this.FrmShowGrid != null)
             {
-                picState = !picState;
+                // The popup is hidden below, so the arrow state is closed, however it was opened.
+                picState = true;
                 btnShowList.Image = Resources.iconfont_down;
                 this.FrmShowGrid.Hide();
 
                 if (OnTextChanged != null)
                 {
-                    OnTextChanged(new EventArgs(), e);
+                    OnTextChanged(this, e);
                 }
                 return;
             }
+            // Wildcards ('*', '%') and brackets typed between other characters are matched as
+            // themselves, each in brackets.
+            string likeText = System.Text.RegularExpressions.Regex.Replace(txtText.Text.Trim(), @"[\*%\[\]]", "[$0]");
             //模糊查询获取数据
             if (FilterFields == null || FilterFields.Trim() == "")
             {
                 // This is a substring match anywhere in the field, using the trimmed input between
                 // '%' wildcards.
-                DataSource.DefaultView.RowFilter = TextMember + " like '%" + txtText.Text.Trim() + "%' ";
+                DataSource.DefaultView.RowFilter = TextMember + " like '%" + likeText + "%' ";
             }
             else
             {
@@ -434,11 +438,11 @@ namespace TMS.Control.Control
                         //第一个字段
                         if (i == 0)
                         {
-                            strFilterFields += listField[i].ToString() + " like '%" + txtText.Text.Trim() + "%' ";
+                            strFilterFields += listField[i].ToString() + " like '%" + likeText + "%' ";
                         }
                         else
                         {
-                            strFilterFields += "or " + listField[i].ToString() + " like '%" + txtText.Text.Trim() + "%' ";
+                            strFilterFields += "or " + listField[i].ToString() + " like '%" + likeText + "%' ";
                         }
                     }
                 }
@@ -553,7 +557,7 @@ namespace TMS.Control.Control
             }
             if (OnTextChanged != null)
             {
-                OnTextChanged(new EventArgs(), e);
+                OnTextChanged(this, e);
             }
 
             // Showing the popup can take focus, so focus goes back to the text box and typing
@@ -639,7 +643,8 @@ namespace TMS.Control.Control
         public void GetSelectData(DataRowView dr)
         {
             SelectValue = dr[ValueMember].ToString();
-            picState = !picState;
+            // The popup is hidden below, so the arrow state is closed, however it was opened.
+            picState = true;
             btnShowList.Image = Resources.iconfont_down;
             this.FrmShowGrid.Hide();
 
