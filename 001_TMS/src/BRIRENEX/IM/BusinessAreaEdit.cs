@@ -36,9 +36,6 @@ namespace TMS.IM
         /// </summary>
         private int nType = 0;
         /// <summary>
-        /// 设置有默认值的文本框，当文本框内容不匹配时赋默认值
-        /// </summary>
-        /// <summary>
         /// 页面是否初始化过
         /// </summary>
         private bool isIni = false;
