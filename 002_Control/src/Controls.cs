@@ -200,9 +200,9 @@ public class ClientHelper
             f.ShowDialog();
             // ShowDialog blocks until the box closes, so the answer is read only after the user
             // has chosen.
-            bool g = f.YesOrNo;
+            bool yesOrNo = f.YesOrNo;
             f.Dispose();
-            return g;
+            return yesOrNo;
         }
     }
     /// <summary>

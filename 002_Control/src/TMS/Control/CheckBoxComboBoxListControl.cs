@@ -85,15 +85,15 @@ namespace TMS.Control
 
             for (int i = _Items.Count -1; i >= 0; i--)
             {
-                CheckBoxComboBoxItem propertyGridItem = _Items[i];
+                CheckBoxComboBoxItem item = _Items[i];
 
-                if (!_CheckBoxComboBox.Items.Contains(propertyGridItem.ComboBoxItem))
+                if (!_CheckBoxComboBox.Items.Contains(item.ComboBoxItem))
                 {
                     // The loop runs from the end, so removing index i shifts only items already
                     // visited. Remove also unhooks the item's CheckedChanged before the item is
                     // disposed.
-                    _Items.Remove(propertyGridItem);
-                    propertyGridItem.Dispose();
+                    _Items.Remove(item);
+                    item.Dispose();
                 }
             }
 

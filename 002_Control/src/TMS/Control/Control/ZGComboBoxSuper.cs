@@ -399,8 +399,7 @@ namespace TMS.Control.Control
             }
             else
             {
-                System.Drawing.Point point = this.PointToScreen(new Point(-2, txtText.Height - 2));
-                FrmShowGrid.Location = point;
+                FrmShowGrid.Location = this.PointToScreen(new Point(-2, txtText.Height - 2));
             }
 
             if (txtText.Text.Trim() == "" && this.FrmShowGrid != null)
@@ -650,8 +649,7 @@ namespace TMS.Control.Control
 
             if (OnSelectedIndexChanged != null)
             {
-                EventArgs e = new EventArgs();
-                OnSelectedIndexChanged(this, e);
+                OnSelectedIndexChanged(this, new EventArgs());
                 this.ParentForm.SelectNextControl(this, true, true, true, true);
             }
             else
@@ -717,8 +715,7 @@ namespace TMS.Control.Control
             }
             else
             {
-                System.Drawing.Point point = this.PointToScreen(new Point(-1, txtText.Height - 2));
-                FrmShowGrid.Location = point;
+                FrmShowGrid.Location = this.PointToScreen(new Point(-1, txtText.Height - 2));
             }
 
             // picState false means the list is open and the up arrow is shown, so a second click
@@ -864,14 +861,14 @@ namespace TMS.Control.Control
             int WM_KEYDOWN = 256;
             int WM_SYSKEYDOWN = 260;
 
-            bool R = false;
+            bool handled = false;
             if (msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN)
             {
                 if (keyData == Keys.Tab)
                 {
                     if (IsFrmShowGridVisable)
                     {
-                        R = true;
+                        handled = true;
                     }
                 }
                 else if (keyData == Keys.Down)
@@ -883,10 +880,10 @@ namespace TMS.Control.Control
                             FrmShowGrid.GetGrid().Focus();
                         }
                     }
-                    R = true;
+                    handled = true;
                 }
             }
-            return R;
+            return handled;
         }
 
         private void txtText_Click(object sender, EventArgs e)
