@@ -107,10 +107,10 @@ namespace TMS.IM.Canvassion
             pars.Add("orderNo", orderNo);
 
             bool isPayed = false;
-            HttpResult result2 = HttpUtils.HttpGet(AppConfig.HostTMS + "api/tms/pc/waybill/paystate/get", pars.ArrayToString());
-            if (result2 != null && result2.Success)
+            HttpResult result = HttpUtils.HttpGet(AppConfig.HostTMS + "api/tms/pc/waybill/paystate/get", pars.ArrayToString());
+            if (result != null && result.Success)
             {
-                var info = result2.InfoToArray();
+                var info = result.InfoToArray();
                 if (info != null && info.Count > 0)
                 {
                     // Only the exact status "PAID" counts as paid.

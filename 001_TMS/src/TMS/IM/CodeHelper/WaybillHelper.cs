@@ -67,7 +67,7 @@ namespace TMS.IM.CodeHelper
             // Printing runs on a background thread, so true only means the print job was started;
             // template, data or printer errors inside it never reach msg or the caller: they are
             // logged and shown there, and do not end the program.
-            Thread statusThread = new Thread(() =>
+            Thread printThread = new Thread(() =>
             {
                 try
                 {
@@ -91,8 +91,8 @@ namespace TMS.IM.CodeHelper
             });
             // A background thread does not keep the process alive, so a print still in progress
             // ends when the application exits.
-            statusThread.IsBackground = true;
-            statusThread.Start();
+            printThread.IsBackground = true;
+            printThread.Start();
             return true;
         }
 
@@ -215,8 +215,6 @@ namespace TMS.IM.CodeHelper
             msg = "";
 
             // 检测并读取面单模板
-            string appPath = Public.AppPath();
-            string appName = Public.AppName();
             string path = Public.AppPath() + "/" + SysData.ReportName;
             if (!FileHelper.IsExistFile(path))
             {
