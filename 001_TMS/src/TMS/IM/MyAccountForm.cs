@@ -125,12 +125,6 @@ namespace TMS.IM
                     this.btnChangeBankNo.Visible = true;
                     this.btnChangePwd.Visible = true;
 
-                    DataTable listRecord = new DataTable("Datas");
-                    listRecord.Columns.Add("bankOwned", Type.GetType("System.String"));
-                    listRecord.Columns.Add("bankNo", Type.GetType("System.String"));
-                    listRecord.Columns.Add("password", Type.GetType("System.String"));
-                    listRecord.Columns.Add("c1", Type.GetType("System.String"));
-                    listRecord.Columns.Add("c2", Type.GetType("System.String"));
                     string bankNo = string.Empty;
 
                     // A number of 4 characters or fewer leaves lbBankNo empty. "6222020012345678"
@@ -140,8 +134,6 @@ namespace TMS.IM
 
                     this.lbBank.Text = string.Format("({0})", Public.ObjToStr(accountInfo["bankOwned"]));
                     this.lbBankNo.Text = bankNo;
-                    
-                    listRecord.Rows.Add(Public.ObjToStr(accountInfo["bankOwned"]), bankNo, "******", "c1", "c2");
                 }
             }
 
@@ -239,8 +231,7 @@ namespace TMS.IM
             if (mainform != null)
             {
                 mainform.SetBtnStyle(99);
-                SettlementMainQuery survey = new SettlementMainQuery();
-                mainform.SetPage(survey);
+                mainform.SetPage(new SettlementMainQuery());
             }
             this.Close();
         }

@@ -38,7 +38,7 @@ namespace TMS.IM
             }
 
             OpenFileDialog Dlg = new OpenFileDialog();
-            Dlg.Title = String.Format("上传");
+            Dlg.Title = "上传";
             if (Dlg.ShowDialog() == DialogResult.OK)
             {
                 string extender = Path.GetExtension(Dlg.FileName).ToLower();
@@ -52,7 +52,7 @@ namespace TMS.IM
                         // Integer division truncates, so any file under 3097 KiB (3,171,328 bytes)
                         // passes. For example, 3,171,327 bytes / 1024 = 3096, which is not over
                         // 3096.
-                        if (fileInfo.Length / (Int64)1024 > ((Int64)3096))
+                        if (fileInfo.Length / 1024 > 3096)
                         {
                             ClientHelper.ShowError("上传文件过大，请重新选择！");
                             return;
@@ -177,7 +177,7 @@ namespace TMS.IM
             }
 
             OpenFileDialog Dlg = new OpenFileDialog();
-            Dlg.Title = String.Format("上传");
+            Dlg.Title = "上传";
             if (Dlg.ShowDialog() == DialogResult.OK)
             {
                 string extender = Path.GetExtension(Dlg.FileName).ToLower();
@@ -188,7 +188,7 @@ namespace TMS.IM
                     {
                         FileInfo fileInfo = new FileInfo(Dlg.FileName);
 
-                        if (fileInfo.Length / (Int64)1024 > ((Int64)3096))
+                        if (fileInfo.Length / 1024 > 3096)
                         {
                             ClientHelper.ShowError("上传文件过大，请重新选择！");
                             return;
@@ -511,9 +511,7 @@ namespace TMS.IM
                 }
             }
 
-            string result = Utils.JsonHelper.ToJson(listItems);
-
-            return result;
+            return Utils.JsonHelper.ToJson(listItems);
         }
 
         private string GetMain()
@@ -523,9 +521,7 @@ namespace TMS.IM
                 return "";
             }
 
-            string result = Utils.JsonHelper.ToJson(listItems);
-
-            return result;
+            return Utils.JsonHelper.ToJson(listItems);
         }
 
         private void btnBrand_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
