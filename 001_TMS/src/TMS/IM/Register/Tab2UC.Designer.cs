@@ -131,7 +131,7 @@ namespace TMS.IM.Register
             this.cmbreceiverCityId.Name = "cmbreceiverCityId";
             this.cmbreceiverCityId.Size = new System.Drawing.Size(99, 33);
             this.cmbreceiverCityId.TabIndex = 82;
-            this.cmbreceiverCityId.SelectedIndexChanged += new System.EventHandler(this.cmbreceiverCityId_SelectedValueChanged);
+            this.cmbreceiverCityId.SelectedIndexChanged += new System.EventHandler(this.cmbreceiverCityId_SelectedIndexChanged);
             // 
             // cmbreceiverProvinceId
             // 
@@ -143,7 +143,7 @@ namespace TMS.IM.Register
             this.cmbreceiverProvinceId.Name = "cmbreceiverProvinceId";
             this.cmbreceiverProvinceId.Size = new System.Drawing.Size(90, 33);
             this.cmbreceiverProvinceId.TabIndex = 81;
-            this.cmbreceiverProvinceId.SelectedIndexChanged += new System.EventHandler(this.cmbreceiverProvinceId_SelectedValueChanged);
+            this.cmbreceiverProvinceId.SelectedIndexChanged += new System.EventHandler(this.cmbreceiverProvinceId_SelectedIndexChanged);
             // 
             // txtdetailed
             // 

@@ -17,10 +17,7 @@ namespace TMS.IM.Register
             InitializeComponent();
         }
 
-        /// <summary>
-        /// This handler is wired to SelectedIndexChanged, despite its name.
-        /// </summary>
-        private void cmbreceiverProvinceId_SelectedValueChanged(object sender, EventArgs e)
+        private void cmbreceiverProvinceId_SelectedIndexChanged(object sender, EventArgs e)
         {
             lbmsg.Text = "";
             // Both lower levels are cleared before the new city list loads, so no city or district
@@ -46,7 +43,7 @@ namespace TMS.IM.Register
         /// Districts are loaded only for the chosen city. A failed request leaves the district list
         /// empty.
         /// </summary>
-        private void cmbreceiverCityId_SelectedValueChanged(object sender, EventArgs e)
+        private void cmbreceiverCityId_SelectedIndexChanged(object sender, EventArgs e)
         {
             lbmsg.Text = "";
             cmbreceiverAreaId.DataSource = null;
