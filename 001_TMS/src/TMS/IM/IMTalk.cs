@@ -144,8 +144,7 @@ namespace TMS.IM
                 }
                 else
                 {
-                    var tmpresult = txtmsg.Text.Substring(txtmsg.Text.Length-1,1);
-                    if (tmpresult == "\n")
+                    if (txtmsg.Text.Substring(txtmsg.Text.Length-1,1) == "\n")
                     {
                         txtmsg.Text = txtmsg.Text.Substring(0, txtmsg.Text.Length - 1);
                     }
@@ -169,7 +168,7 @@ namespace TMS.IM
                     text_elem_content = content
                 };
                 // UserID is used as the conversation id, so it must be set before sending.
-                int ret = TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, null);
+                TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, null);
                 txtmsg.Text = string.Empty;
             }
             catch (SystemException err)
@@ -191,10 +190,10 @@ namespace TMS.IM
             dialog.Filter = @"图片类型|*.bmp;*.gif;*.jpeg;*.jpg;*.png;";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                string sFileName = Path.GetExtension(dialog.FileName).ToLower();
+                string extension = Path.GetExtension(dialog.FileName).ToLower();
                 // Only png, jpg, jpeg and bmp go on to be sent. Any other choice is ignored
                 // without a message.
-                if (sFileName == ".png" || sFileName == ".jpg" || sFileName == ".jpeg" || sFileName == ".bmp")
+                if (extension == ".png" || extension == ".jpg" || extension == ".jpeg" || extension == ".bmp")
                 {
                     if (File.Exists(dialog.FileName))
                     {
@@ -216,14 +215,14 @@ namespace TMS.IM
 
         private void SendImage(string imgPath)
         {
-            string sFileName = Path.GetExtension(imgPath).ToLower();
+            string extension = Path.GetExtension(imgPath).ToLower();
             // Image.FromFile keeps the file locked while the Image lives. The image becomes the
             // item's preview.
             Image image = Image.FromFile(imgPath);
             message_elem_array message_elem_array = new message_elem_array
             {
                 elem_type = EnumHelper.TIMElemType.kTIMElem_Image,
-                image_elem_format = GetImageType(sFileName),
+                image_elem_format = GetImageType(extension),
                 image_elem_level = EnumHelper.TIMImageLevel.kTIMImageLevel_Orig,
                 image_elem_orig_path = imgPath
             };
@@ -236,15 +235,15 @@ namespace TMS.IM
             // The item is queued for display before the send, so it is in the panel by the time
             // the send callback can refer to it.
             LoadMsg(iMMessageItemNew);
-            int ret = TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, iMMessageItemNew);
+            TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, iMMessageItemNew);
         }
 
-        private int GetImageType(string filename)
+        private int GetImageType(string extension)
         {
             // ".jpg" becomes "jpg" and maps to 1. Any unlisted extension, including "jpeg", maps
             // to 255.
-            filename = filename.Replace(".", "");
-            switch (filename)
+            extension = extension.Replace(".", "");
+            switch (extension)
             {
                 case "jpg":
                     return 1;
@@ -272,7 +271,7 @@ namespace TMS.IM
                 face_elem_buf = picname,
                 face_elem_index = 1
             };
-            int ret = TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, null);
+            TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, null);
         }
 
         /// <summary>
@@ -285,8 +284,6 @@ namespace TMS.IM
             OpenFileDialog dialog = new OpenFileDialog();
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                string sFileName = Path.GetExtension(dialog.FileName).ToLower();
-
                 if (File.Exists(dialog.FileName))
                 {
                     var fi = new FileInfo(dialog.FileName);
@@ -304,7 +301,7 @@ namespace TMS.IM
                         file_elem_file_name = Path.GetFileName(dialog.FileName),
                         file_elem_file_size = ObjectDo.ObjectToInt(fi.Length),
                     };
-                    int ret = TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, null);
+                    TIMMsgSendNewMsg(UserID, convInfoModel.conv_type, message_elem_array, null);
                 }
             }
         }
@@ -495,7 +492,7 @@ namespace TMS.IM
                 pnlmain.Visible = true;
         }
 
-        private delegate void DelegateSetPanel(FlowLayoutPanel lable1, IMMessageItemNew text2);
+        private delegate void DelegateSetPanel(FlowLayoutPanel panel, IMMessageItemNew item);
         private void SetLableText(FlowLayoutPanel Panel1, IMMessageItemNew Panel2)
         {
             if (InvokeRequired)
@@ -666,7 +663,7 @@ namespace TMS.IM
             // bMore is set before the request so the batch it returns goes through the group rule
             // in LoadHistorySafePost.
             bMore = true;
-            int ret = TIMCommon.TIMMsgGetMsgList(ptr, convInfoModel.conv_type,
+            TIMCommon.TIMMsgGetMsgList(ptr, convInfoModel.conv_type,
                 pparam, CurCallbackDelegate(), callback_data);
             // The SDK copies both strings during the call; the list callback frees the handle.
             Marshal.FreeHGlobal(ptr);

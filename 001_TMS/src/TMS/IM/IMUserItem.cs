@@ -166,15 +166,15 @@ namespace TMS.IM
                         if (CurrConvInfoModel.groupMemberInfos != null)
                         {
                             //找到发消息的人名称 ，发消息人的账号
-                            GroupMemberInfo tip = CurrConvInfoModel.groupMemberInfos.Find(s => s.group_member_info_identifier.Equals(CurrConvInfoModel.conv_last_msg.message_sender));
+                            GroupMemberInfo member = CurrConvInfoModel.groupMemberInfos.Find(s => s.group_member_info_identifier.Equals(CurrConvInfoModel.conv_last_msg.message_sender));
                             // A sender missing from groupMemberInfos gets no prefix.
-                            if (tip != null)
+                            if (member != null)
                             {
                                 //群名片为空就用昵称
-                                if (string.IsNullOrEmpty(tip.group_member_info_name_card))
-                                    lastMsg = string.Format("{0}:{1}", tip.iMUserModel.user_profile_nick_name, lastMsg);
+                                if (string.IsNullOrEmpty(member.group_member_info_name_card))
+                                    lastMsg = string.Format("{0}:{1}", member.iMUserModel.user_profile_nick_name, lastMsg);
                                 else
-                                    lastMsg = string.Format("{0}:{1}", tip.group_member_info_name_card, lastMsg);
+                                    lastMsg = string.Format("{0}:{1}", member.group_member_info_name_card, lastMsg);
                             }
                         }
                     }
@@ -213,9 +213,9 @@ namespace TMS.IM
         {
             // The avatar is fetched on a separate thread so the constructor does not wait for the
             // download. IsBackground keeps this thread from holding the process open on exit.
-            System.Threading.Thread setsendstateThread = new System.Threading.Thread(GetHeadImage);
-            setsendstateThread.IsBackground = true;
-            setsendstateThread.Start(imageUrl);
+            System.Threading.Thread headImageThread = new System.Threading.Thread(GetHeadImage);
+            headImageThread.IsBackground = true;
+            headImageThread.Start(imageUrl);
         }
 
         private void GetHeadImage(Object imageUrl)
@@ -456,14 +456,14 @@ namespace TMS.IM
                     if (CurrConvInfoModel.groupMemberInfos != null)
                     {
                         //找到发消息的人名称 ，发消息人的账号
-                        GroupMemberInfo tip = CurrConvInfoModel.groupMemberInfos.Find(s => s.group_member_info_identifier.Equals(messageModel.message_sender));
-                        if (tip != null)
+                        GroupMemberInfo member = CurrConvInfoModel.groupMemberInfos.Find(s => s.group_member_info_identifier.Equals(messageModel.message_sender));
+                        if (member != null)
                         {
                             //群名片为空就用昵称
-                            if (string.IsNullOrEmpty(tip.group_member_info_name_card))
-                                lastMsg = string.Format("{0}:{1}", tip.iMUserModel.user_profile_nick_name, lastMsg);
+                            if (string.IsNullOrEmpty(member.group_member_info_name_card))
+                                lastMsg = string.Format("{0}:{1}", member.iMUserModel.user_profile_nick_name, lastMsg);
                             else
-                                lastMsg = string.Format("{0}:{1}", tip.group_member_info_name_card, lastMsg);
+                                lastMsg = string.Format("{0}:{1}", member.group_member_info_name_card, lastMsg);
                         }
                     }
                 }
