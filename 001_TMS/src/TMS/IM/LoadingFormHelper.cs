@@ -105,10 +105,9 @@ namespace TMS.IM
                     catch { }
                     try
                     {
-                        var o = x.ShowDialog();
                         // Only a Cancel result shows closeMessage; any other result, including a
                         // normal finish, shows nothing.
-                        if (o == DialogResult.Cancel)
+                        if (x.ShowDialog() == DialogResult.Cancel)
                         {
                             ClientHelper.ShowError(closeMessage, 1);
                         }

@@ -178,18 +178,18 @@ namespace TMS.IM
         /// </summary>
         public static bool DownloadFile1(string netfile, string myfile)
         {
-            HttpWebResponse pReq = null;
+            HttpWebResponse wResp = null;
             Stream stream = null, so = null;
             try
             {
                 HttpWebRequest wReq = (HttpWebRequest)HttpWebRequest.Create(netfile);
-                pReq = (HttpWebResponse)wReq.GetResponse();
-                long totallength = pReq.ContentLength;
-                stream = pReq.GetResponseStream();
+                wResp = (HttpWebResponse)wReq.GetResponse();
+                long totallength = wResp.ContentLength;
+                stream = wResp.GetResponseStream();
                 so = new FileStream(myfile, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int downloadsize = stream.Read(by, 0, (int)by.Length);
+                int downloadsize = stream.Read(by, 0, by.Length);
                 while (downloadsize > 0)
                 {
                     totalDownloadedByte = downloadsize + totalDownloadedByte;
@@ -197,7 +197,7 @@ namespace TMS.IM
                     // including another download, can run between chunks.
                     Application.DoEvents();
                     so.Write(by, 0, downloadsize);
-                    downloadsize = stream.Read(by, 0, (int)by.Length);
+                    downloadsize = stream.Read(by, 0, by.Length);
                 }
                 // A connection closed early can end the copy without an error (Mono).
                 if (totallength > 0 && totalDownloadedByte < totallength)
@@ -205,7 +205,7 @@ namespace TMS.IM
                 so.Flush();
                 so.Close();
                 stream.Close();
-                pReq.Close();
+                wResp.Close();
                 return true;
             }
             catch (Exception)
@@ -218,7 +218,7 @@ namespace TMS.IM
                     File.Delete(myfile);
                 }
                 if (stream != null) stream.Close();
-                if (pReq != null) pReq.Close();
+                if (wResp != null) wResp.Close();
                 return false;
             }
         }

@@ -20,9 +20,7 @@ namespace TMS.IM
             try
             {
                 QRCodeEncoder qrCodeEncoder = new QRCodeEncoder();
-                Bitmap image;
-                image = qrCodeEncoder.Encode(str, System.Text.Encoding.UTF8);
-                return image;
+                return qrCodeEncoder.Encode(str, System.Text.Encoding.UTF8);
             }
             catch (Exception)
             {
