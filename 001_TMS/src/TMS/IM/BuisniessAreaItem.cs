@@ -107,11 +107,11 @@ namespace TMS.IM
             MainForm form = Application.OpenForms["MainForm"] as MainForm;
             // Read before SetPage so the name reflects the page the click came from, not the
             // details view.
-            string SupplyType = form.splitContainer1.Panel2.Controls[0].Name;
+            string pageName = form.splitContainer1.Panel2.Controls[0].Name;
             form.SetPage(BusinessAreaView.CreateInstrance());
             // Only a click from "BusinessAreaQuery" passes false; a click from any other page
             // passes true.
-            if (SupplyType == "BusinessAreaQuery")
+            if (pageName == "BusinessAreaQuery")
                 BusinessAreaView.CreateInstrance().LoadItem(curItem, false);
             else
                 BusinessAreaView.CreateInstrance().LoadItem(curItem, true);
@@ -147,7 +147,7 @@ namespace TMS.IM
             }
             // The popularity post runs on a pool thread and is not awaited, so the chat opens
             // without waiting on the network.
-            Task tsk = Task.Run(() =>
+            Task.Run(() =>
             {
                 AddHotCount();
             });

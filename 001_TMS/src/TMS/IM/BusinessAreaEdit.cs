@@ -298,8 +298,7 @@ namespace TMS.IM
                 {
                     var ctlImage = new PictrueBoxEx();
                     // The LoadImage result is shown as returned. No null check is made here.
-                    System.Drawing.Image image = PageHelper.LoadImage(businessItem["userId"].ToString() + "-" + businessItem["id"].ToString() + "-" + i, AppConfig.DownLoadUrl + picUrls[i]);
-                    ctlImage.CurImage = image;
+                    ctlImage.CurImage = PageHelper.LoadImage(businessItem["userId"].ToString() + "-" + businessItem["id"].ToString() + "-" + i, AppConfig.DownLoadUrl + picUrls[i]);
                     ctlImage.Tag = picUrls[i];
                     flpImages.Controls.Add(ctlImage);
                 }

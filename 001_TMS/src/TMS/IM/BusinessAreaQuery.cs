@@ -50,9 +50,7 @@ namespace TMS.IM
                 uc.CurBrandCount = dr["count"].ToString() + "商户";
                 // The image is loaded under a key made of the user token and the brand id, plus a
                 // download URL built from the row's url.
-                Image pic = PageHelper.LoadImage(SysData.User.txToken + "-" +dr["brandId"].ToString(), Utils.AppConfig.DownLoadUrl + dr["url"].ToString());
-
-                uc.CurImage = pic;
+                uc.CurImage = PageHelper.LoadImage(SysData.User.txToken + "-" +dr["brandId"].ToString(), Utils.AppConfig.DownLoadUrl + dr["url"].ToString());
                 flpBrandCount.Controls.Add(uc);
             }
             Query();

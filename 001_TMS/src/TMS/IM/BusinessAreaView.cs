@@ -43,7 +43,7 @@ namespace TMS.IM
         /// <param name="item"></param>
         public void LoadItem(Dictionary<String, object> item, bool isMe = false)
         {
-            Task task = Task.Run(() =>
+            Task.Run(() =>
             {
                 // AddReadCount writes the new counts into item, and into the labels only while
                 // curItem is still item.
@@ -352,7 +352,7 @@ namespace TMS.IM
                     lbRelayCount.Text = curItem["rdNum"].ToString() + " 热度";
 
                     //聊一聊+2
-                    Task task = Task.Run(() =>
+                    Task.Run(() =>
                     {
                         AddHotCount(2);
                     });
@@ -404,7 +404,7 @@ namespace TMS.IM
             Pars pars = new Pars();
             pars.Add("businessId", curItem["id"].ToString());
             pars.Add("type", type);
-            HttpResult hr = HttpUtils.HttpPost(AppConfig.AppAPI + "api/platform/v1/business/brand/count", pars.ArrayToString());
+            HttpUtils.HttpPost(AppConfig.AppAPI + "api/platform/v1/business/brand/count", pars.ArrayToString());
         }
 
         /// <summary>
