@@ -193,7 +193,6 @@ namespace TMS.IM
         /// </summary>
         private static void LoadFacePicArray2()
         {
-            System.Resources.ResourceManager faceResourceManager = new System.Resources.ResourceManager("Face", System.Reflection.Assembly.GetExecutingAssembly());
             TMS.IM.Properties.ResourceFace pr = new TMS.IM.Properties.ResourceFace();
 
             foreach (System.Reflection.PropertyInfo pi in pr.GetType().GetProperties(System.Reflection.BindingFlags.NonPublic |
@@ -207,15 +206,13 @@ namespace TMS.IM
                 }
                 if (pi.GetValue(pr, null) is Bitmap)
                 {
-                    Bitmap bitmap = pi.GetValue(pr, null) as Bitmap;
                     // Resource property names encode the emoji key, "__" becomes "]", "_" becomes
                     // "[", and "2x" is dropped. For example, "_smile__2x" gives "[smile]". "__"
                     // must be replaced before "_".
-                    TMS.IM.SysData.FacePic.Add(string.Format(@"{0}", pi.Name.Replace("__", "]").Replace("_", "[").Replace("2x", "")));
+                    TMS.IM.SysData.FacePic.Add(pi.Name.Replace("__", "]").Replace("_", "[").Replace("2x", ""));
                 }
             }
 
-            System.Resources.ResourceManager faceResourceManager2 = new System.Resources.ResourceManager("CustomFace", System.Reflection.Assembly.GetExecutingAssembly());
             TMS.IM.Properties.ResourceCustomFace pr2 = new TMS.IM.Properties.ResourceCustomFace();
 
             foreach (System.Reflection.PropertyInfo pi in pr2.GetType().GetProperties(System.Reflection.BindingFlags.NonPublic |
@@ -227,10 +224,9 @@ namespace TMS.IM
                 }
                 if (pi.GetValue(pr2, null) is Bitmap)
                 {
-                    Bitmap bitmap = pi.GetValue(pr2, null) as Bitmap;
                     // Custom faces keep their name and only lose the "_2x" suffix, so "heart_2x"
                     // is stored as "heart".
-                    TMS.IM.SysData.CustomFacePic.Add(string.Format(@"{0}", pi.Name.Replace("_2x", "")));
+                    TMS.IM.SysData.CustomFacePic.Add(pi.Name.Replace("_2x", ""));
                 }
             }
         }

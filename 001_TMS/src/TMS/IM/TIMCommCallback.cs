@@ -383,7 +383,6 @@ namespace TMS.IM
         /// <param name="user_data"></param>
         public static void CallbackMsgRevoke(int code, IntPtr desc, IntPtr json_params, IntPtr user_data)
         {
-            object ob = Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(json_params);
             // desc is decoded before the code check, so it must be a valid string pointer even
             // when the revoke succeeds.
             string msg = Utf8StringMarshaler.GetInstance().MarshalNativeToManaged(desc).ToString();

@@ -256,7 +256,7 @@ namespace TMS.IM
             // The delegate is kept in a static field, so it stays alive until the SDK calls it. A
             // zero user_data means the image branch of CallbackMsgSendNewMsg cannot resolve its
             // target. The SDK copies both strings during the call.
-            int ret = TIMMsgSendNewMsg(ptrId, conv_type, msgPtr, sendNewMsgCallback, default(IntPtr));
+            int ret = TIMMsgSendNewMsg(ptrId, conv_type, msgPtr, sendNewMsgCallback, IntPtr.Zero);
             Marshal.FreeHGlobal(ptrId);
             Marshal.FreeHGlobal(msgPtr);
             return ret;

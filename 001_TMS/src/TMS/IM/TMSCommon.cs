@@ -17,8 +17,7 @@ namespace TMS.IM
             Utils.HttpResult res = Utils.HttpUtils.HttpGet(Utils.AppConfig.AppAPI + "api/platform/supplierhome/v7/findsupplier",pars.ArrayToString(),"");
             if(res!=null&&res.Success)
             {
-                UserModel userMode = Utils.JsonHelper.ToObject<UserModel>(res.Info);
-                return userMode;
+                return Utils.JsonHelper.ToObject<UserModel>(res.Info);
 
             }
             return null;
@@ -34,8 +33,7 @@ namespace TMS.IM
             Utils.HttpResult res = Utils.HttpUtils.HttpGet(Utils.AppConfig.AppAPI + "api/platform/garagehome/v5/findgaragelist", pars.ArrayToString(), "");
             if (res != null && res.Success)
             {
-                List<UserModel> userMode = Utils.JsonHelper.ToObject<List<UserModel>>(res.Info);
-                return userMode;
+                return Utils.JsonHelper.ToObject<List<UserModel>>(res.Info);
 
             }
             return null;
