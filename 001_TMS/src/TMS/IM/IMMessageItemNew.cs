@@ -221,7 +221,7 @@ namespace TMS.IM
                 int end = text[i] == '[' ? text.IndexOf(']', i) : -1;
                 if (end > i && SysData.FacePic.Contains(text.Substring(i, end - i + 1)))
                 {
-                    // "[龇牙]" 的资源名为 "_龇牙__2x"（与 Program.LoadFacePicArray2 相反的换法）
+                    // "[龇牙]" 的资源名为 "_龇牙__2x"（与 Program.LoadFacePicArray 相反的换法）
                     string name = text.Substring(i, end - i + 1).Replace("]", "__").Replace("[", "_") + "2x";
                     Image face = GetFaceImage(ResourceFace.ResourceManager, name);
                     if (face != null)
@@ -288,7 +288,7 @@ namespace TMS.IM
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.FileName = elem.file_elem_file_name;
                 if (dialog.ShowDialog() != DialogResult.OK) return;
-                if (PageHelper.DownloadFile1(elem.file_elem_url, dialog.FileName))
+                if (PageHelper.DownloadFile(elem.file_elem_url, dialog.FileName))
                     ClientHelper.ShowMsg("文件已保存");
                 else
                     ClientHelper.ShowError("文件下载失败！");

@@ -38,7 +38,7 @@ namespace TMS.IM
                 }
                 else
                 {
-                    if (PageHelper.DownloadFile1(url, strPath))
+                    if (PageHelper.DownloadFile(url, strPath))
                         return strPath;
                     else
                         return "";
@@ -74,7 +74,7 @@ namespace TMS.IM
                 }
                 else
                 {
-                    if (PageHelper.DownloadFile1(url, strPath))
+                    if (PageHelper.DownloadFile(url, strPath))
                         return strPath;
                     else
                         return "";
@@ -112,7 +112,7 @@ namespace TMS.IM
                 }
                 else
                 {
-                    DownloadFile1(url, Application.StartupPath + "\\Data\\Image\\" + id);
+                    DownloadFile(url, Application.StartupPath + "\\Data\\Image\\" + id);
                     Path.ChangeExtension(Application.StartupPath + "\\Data\\Image\\" + id, "png");
                     return System.Drawing.Image.FromFile(Application.StartupPath + "/Data/Image/" + id);
                 }
@@ -176,7 +176,7 @@ namespace TMS.IM
         /// length the server announced, returns false and removes the partly written file; a
         /// completed copy returns true.
         /// </summary>
-        public static bool DownloadFile1(string netfile, string myfile)
+        public static bool DownloadFile(string netfile, string myfile)
         {
             HttpWebResponse wResp = null;
             Stream stream = null, so = null;

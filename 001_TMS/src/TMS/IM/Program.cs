@@ -106,7 +106,7 @@ namespace TMS.IM
                     LoginForm frm = new LoginForm();
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        LoadFacePicArray2();
+                        LoadFacePicArray();
                         Application.Run(new MainForm());
                     }
                 }
@@ -191,7 +191,7 @@ namespace TMS.IM
         /// <summary>
         /// 初始化系统表情
         /// </summary>
-        private static void LoadFacePicArray2()
+        private static void LoadFacePicArray()
         {
             TMS.IM.Properties.ResourceFace pr = new TMS.IM.Properties.ResourceFace();
 

@@ -27,7 +27,7 @@ namespace TMS.IM
             Application.DoEvents();
             string url = versionModel.PackageUrl;
             string file = Path.Combine(Application.StartupPath, Path.GetFileName(new Uri(url).LocalPath));
-            if (!PageHelper.DownloadFile1(url, file))
+            if (!PageHelper.DownloadFile(url, file))
             {
                 lbMsg.Text = "";
                 btnUpgrade.Enabled = true;
