@@ -62,7 +62,7 @@ public class ZGDataGridViewProgressBarColumn : DataGridViewTextBoxColumn
             // therefore applies to every row sharing it.
             DataGridViewRowCollection rows = this.DataGridView.Rows;
             int count = this.DataGridView.RowCount;
-            for (int i = 0; i < count; i = i + 1)
+            for (int i = 0; i < count; i++)
             {
                 ((ZGDataGridViewProgressBarCell)rows.SharedRow(i).Cells[this.Index]).Maximum = value;
             }
@@ -90,7 +90,7 @@ public class ZGDataGridViewProgressBarColumn : DataGridViewTextBoxColumn
             }
             DataGridViewRowCollection rows = this.DataGridView.Rows;
             int count = this.DataGridView.RowCount;
-            for (int i = 0; i < count; i = i + 1)
+            for (int i = 0; i < count; i++)
             {
                 ((ZGDataGridViewProgressBarCell)rows.SharedRow(i).Cells[this.Index]).Mimimum = value;
             }
