@@ -229,8 +229,6 @@ namespace TMS
                 //定义集合
                 IList<T> ts = new List<T>();
 
-                // 获得此模型的类型
-                Type type = typeof(T);
                 string tempName = "";
 
                 foreach (DataRow dr in dt.Rows)
