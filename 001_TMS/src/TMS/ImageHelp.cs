@@ -20,7 +20,6 @@ namespace TMS
         /// <returns></returns>
         public static Image CutEllipse(Image img, Rectangle rec, Size size)
         {
-            Size sizes = new Size(size.Width, size.Height);
             //输出图像
             Bitmap res_img = new Bitmap(size.Width, size.Height);
 
@@ -34,7 +33,7 @@ namespace TMS
                     br.ScaleTransform((float)res_img.Width / (float)rec.Width, (float)res_img.Height / (float)rec.Height);
                     //抗锯齿模式
                     g.SmoothingMode = SmoothingMode.HighQuality;
-                    g.FillEllipse(br, new Rectangle(Point.Empty, sizes));
+                    g.FillEllipse(br, new Rectangle(Point.Empty, size));
                 }
             }
             return res_img;

@@ -391,8 +391,7 @@ namespace TMS.IM
             HttpResult httpResult = HttpUtils.HttpGet(AppConfig.AppAPI + "v1/api/platform/im/findcustomerservicelist");
             if (httpResult != null && httpResult.Success)
             {
-                List<Dictionary<string, object>> list1 = JsonHelper.ToObject<List<Dictionary<string, object>>>(httpResult.Info);
-                SysData.CustomerServiceForm = new CustomerServiceForm(list1);
+                SysData.CustomerServiceForm = new CustomerServiceForm(JsonHelper.ToObject<List<Dictionary<string, object>>>(httpResult.Info));
             }
             else
             {
@@ -473,8 +472,7 @@ namespace TMS.IM
             // UI thread. The label can lag behind the step actually in progress.
             if (this.InvokeRequired)
             {
-                DelegateSetLable sll = new DelegateSetLable(SetLableTextWork);
-                this.BeginInvoke(sll, lable, text);
+                this.BeginInvoke(new DelegateSetLable(SetLableTextWork), lable, text);
             }
             else
             {
