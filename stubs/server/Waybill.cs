@@ -231,6 +231,8 @@ namespace StubServer
             lock (Gate)
             {
                 var g = guests.FirstOrDefault(x => (string)x["guestNo"] == r["guestNo"]);
+                var u = g == null ? UserBy("number", r["guestNo"]) : null;  // a user's number (a waybill's senderId): the card bound in 我的账户
+                if (u != null) return Reply.Ok(new JObject { ["bankNo"] = Wallet(u)["bankNo"] });
                 return g == null ? Reply.Fail("客户不存在") : Reply.Ok(new JObject { ["bankNo"] = g["bankNo"] });
             }
         }

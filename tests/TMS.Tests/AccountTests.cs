@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using TMS.Control;
 using TMS.IM;
+using TMS.IM.CodeHelper;
 using Utils;
 using Xunit;
 using static TMS.Tests.Forms;
@@ -47,6 +48,10 @@ namespace TMS.Tests
             Assert.Equal("两次输入的密码不一致", Submit(pwd, "112233", "112234"));
             Assert.Equal("绑定成功!", Submit(pwd, "112233", "112233"));
             Until(() => C(form, "lbBankNo").Text == "**** **** **** 5678" && C(form, "lbBank").Text == "(招商银行)" && !C(form, "btnBindBank").Visible);
+
+            // 发货凭证 of a waybill with 代收货款 sent by this account: the bound card, masked, after 代收货款
+            var waybill = WaybillHelper.GetWaybillByNo(fx.SaveWaybill("&senderId=" + mine.number));
+            Assert.Equal("***********5678", SysFunc.GetWayBillPrintText(waybill).Tables[0].Rows[0]["bankNo"]);
         }
 
         /// <summary>The 提现密码 bound with the card and changed with 修 改 leaves the login password; a withdrawal checks it, not the pay password.</summary>

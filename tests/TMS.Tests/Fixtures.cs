@@ -53,13 +53,14 @@ namespace TMS.Tests
             lock (Server.Gate) return Server.SmsCodes[phone];
         }
 
-        /// <summary>A copy of seed user 1001 as an account of its own (id, phone, token tk+id, IM id tx+id), 500 received 30 days ago.</summary>
+        /// <summary>A copy of seed user 1001 as an account of its own (id, number S+id, phone, token tk+id, IM id tx+id), 500 received 30 days ago.</summary>
         public JObject CopyOfUser1001(string id, string phone)
         {
             lock (Server.Gate)
             {
                 var u = (JObject)Server.UserBy("id", "1001").DeepClone();
                 u["id"] = id;
+                u["number"] = "S" + id;
                 u["account"] = u["userName"] = phone;
                 u["token"] = "tk" + id;
                 u["txToken"] = "tx" + id;
